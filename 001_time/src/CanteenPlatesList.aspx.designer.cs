@@ -1,0 +1,14 @@
+public partial class CanteenPlatesList
+{
+    protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+    protected global::DevExpress.Web.ASPxImage PageHeaderImage;
+    protected global::DevExpress.Web.ASPxLabel PageHeaderLabel;
+    protected global::DevExpress.Web.ASPxButton ButtonNew;
+    protected global::DevExpress.Web.ASPxButton ASPxButtonConsult;
+    protected global::DevExpress.Web.ASPxLabel ASPxLabel000;
+    protected global::SelectionTree SelectionTree;
+    protected global::DevExpress.Web.ASPxGridView ASPxGridView1;
+    protected global::DevExpress.Web.GridViewCommandColumnCustomButton editButton;
+    protected global::DevExpress.Web.GridViewCommandColumnCustomButton deleteButton;
+    protected global::GenericExport btnExport;
+}

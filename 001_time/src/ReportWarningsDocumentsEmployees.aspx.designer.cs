@@ -1,0 +1,30 @@
+public partial class ReportWarningsDocumentsEmployees
+{
+    protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+
+    protected global::DevExpress.Web.ASPxImage PageHeaderImage;
+
+    protected global::DevExpress.Web.ASPxLabel PageHeaderLabel;
+
+    protected global::DevExpress.Web.ASPxButton ASPxButtonReport;
+
+    protected global::DevExpress.Web.ASPxLabel ASPxLabelDep;
+
+    protected global::DevExpress.Web.ASPxDropDownEdit ASPxDropDownEdit1;
+
+    protected global::DevExpress.Web.ASPxLabel ASPxLabel1;
+
+    protected global::SelectionTree SelectionTree;
+
+    protected global::DevExpress.Web.ASPxLabel ASPxLabel3;
+
+    protected global::DevExpress.Web.ASPxDateEdit ASPxDateEdit1;
+
+    protected global::DevExpress.Web.ASPxLabel ASPxLabel2;
+
+    protected global::DevExpress.Web.ASPxDateEdit ASPxDateEdit2;
+
+    protected global::DevExpress.Web.ASPxGridView ASPxGridView1;
+
+    protected global::GenericExport btnExport;
+}

@@ -1,0 +1,18 @@
+namespace time.track
+{
+    public partial class AiScheduleList
+    {
+        protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+        protected global::DevExpress.Web.ASPxImage PageHeaderImage;
+        protected global::DevExpress.Web.ASPxLabel PageHeaderLabel;
+        protected global::DevExpress.Web.ASPxButton ASPxButtonConsult;
+        protected global::DevExpress.Web.ASPxLabel ASPxLabelEmployees;
+        protected SelectionTree SelectionTree;
+        protected global::DevExpress.Web.ASPxLabel ASPxLabelStartDate;
+        protected global::DevExpress.Web.ASPxDateEdit ASPxDateEditStartDate;
+        protected global::DevExpress.Web.ASPxLabel ASPxLabelEndDate;
+        protected global::DevExpress.Web.ASPxDateEdit ASPxDateEditEndDate;
+        protected global::DevExpress.Web.ASPxGridView ASPxGridView1;
+        protected GenericExport btnExport;
+    }
+}

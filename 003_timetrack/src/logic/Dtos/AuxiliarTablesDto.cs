@@ -1,0 +1,113 @@
+using System.Collections.Generic;
+
+namespace time.track.logic.Dtos {
+    /// <summary>
+    /// Carries the lookup tables as one payload. Every list has no default, so a table that was not
+    /// filled stays null rather than empty.
+    /// </summary>
+    public class AuxiliarTablesDto {
+        public List<AcademicDegreeDto> AcademicDegrees { get; set; }
+
+        public List<AlertsTypeDto> AlertsTypes { get; set; }
+
+        public List<AlertsEmailTemplateDto> AlertsEmailTemplates { get; set; }
+
+        public List<AptitudeExamDto> AptitudeExams { get; set; }
+
+        public List<BreakDto> Breaks { get; set; }
+
+        public List<BreakTypeDto> BreakTypes { get; set; }
+
+        public List<CareerFunctionDto> CareerFunctions { get; set; }
+
+        public List<CityDto> Cities { get; set; }
+
+        public List<CloudServiceTypeDto> CloudServiceTypes { get; set; }
+
+        public List<ContingentDto> Contingents { get; set; }
+
+        public List<ContractDto> Contracts { get; set; }
+
+        public List<CostCenterDto> CostCenters { get; set; }
+
+        public List<CountryDto> Countries { get; set; }
+
+        public List<DepartmentDto> Departments { get; set; }
+
+        public List<DeviceDto> Devices { get; set; }
+
+        public List<DeviceTypeBrandDto> DeviceTypeBrands { get; set; }
+
+        public List<DeviceTypeModelDto> DeviceTypeModels { get; set; }
+
+        public List<DocumentTypeDto> DocumentTypes { get; set; }
+
+        /// <summary>
+        /// Employees and Users are included alongside the lookups, so this payload can be large.
+        /// </summary>
+        public List<EmployeeDto> Employees { get; set; }
+
+        public List<EmployeeWorkCityDto> EmployeeWorkCities { get; set; }
+
+        public List<ExpenseTypeDto> ExpenseTypes { get; set; }
+
+        public List<FunctionDto> Functions { get; set; }
+
+        public List<GroupDto> Groups { get; set; }
+
+        public List<HolidayDto> Holidays { get; set; }
+
+        public List<HourPackageReasonConfigurationDto> HourPackageReasonConfigurations { get; set; }
+
+        public List<MaterialRequestOptionDto> MaterialRequestOptions { get; set; }
+
+        public List<MovimentReasonDto> MovimentReasons { get; set; }
+
+        public List<MovimentTypeDto> MovimentTypes { get; set; }
+
+        public List<MovimentDirectionDto> MovimentDirections { get; set; }
+
+        public List<NationalityDto> Nationalities { get; set; }
+
+        public List<NewTypeDto> NewTypes { get; set; }
+
+        public List<OperationalRequirementDto> OperationalRequirements { get; set; }
+
+        public List<ProfileDto> Profiles { get; set; }
+
+        public List<ScheduleDto> Schedules { get; set; }
+
+        public List<ReasonDto> Reasons { get; set; }
+
+        public List<RoleDto> Roles { get; set; }
+
+        public List<SalaryTypeDto> SalaryTypes { get; set; }
+
+        public List<ScaleRuleDto> ScaleRules { get; set; }
+
+        public List<ScaleServiceDto> ScalesServices { get; set; }
+
+        public List<SectorDto> Sectors { get; set; }
+
+        public List<SkillDto> Skills { get; set; }
+
+        public List<TaskManagementDto> TaskManagements { get; set; }
+
+        public List<TaskManagementProfileDto> TaskManagementProfiles { get; set; }
+
+        public List<TaskManagementUnitDto> TaskManagementUnits { get; set; }
+
+        public List<TypeExtraHourDto> TypeExtraHours { get; set; }
+
+        public List<UserDto> Users { get; set; }
+
+        public List<ZoneDto> Zones { get; set; }
+
+        /// <summary>
+        /// The constructor does not initialise any list.
+        /// </summary>
+        public AuxiliarTablesDto() {
+
+        }
+    }
+}
