@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using time.track.logic.Resources.Localization;
 using Resx = time.track.logic.Resources.Localization.Resx;
 using time.track.utils;
+using ReportViewModel = time.track.utils.ReportViewModel;
 
 public partial class ReportBirthdays : BasePageExtended
 {

@@ -9,6 +9,7 @@ using System.Web.UI;
 using time.track.logic.Resources.Localization;
 using Resx = time.track.logic.Resources.Localization.Resx;
 using time.track.utils;
+using ReportViewModel = time.track.utils.ReportViewModel;
 
 public partial class ReportEmployeesDataChangedHistoric : BasePageExtended
 {

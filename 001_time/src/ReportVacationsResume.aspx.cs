@@ -11,7 +11,7 @@ using time.track;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
-using static time.track.utils.ReportViewModel;
+using time.track.utils.ReportViewModel;
 
 public partial class ReportVacationsResume : BasePageExtended
 {

@@ -7,6 +7,7 @@ using System.Linq;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using time.track.utils;
+using ReportViewModel = time.track.utils.ReportViewModel;
 
 namespace time.track
 {

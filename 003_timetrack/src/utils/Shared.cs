@@ -3,7 +3,7 @@ using System.Web;
 
 namespace time.track.utils
 {
-    public class Shared
+    public partial class Shared
     {
         private static ILog log;
         private static ILog serviceLog;

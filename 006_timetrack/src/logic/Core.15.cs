@@ -13,7 +13,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using time.track.logic;
 using DataLayer;
-using SharedUtils = global::SharedUtils;
+using SharedUtils = time.track.logic.utils.SharedUtils;
 using time.track.logic.Dtos;
 
 namespace time.track.logic

@@ -15,7 +15,7 @@ using Microsoft.ApplicationBlocks.Data;
 using ClosedXML.Excel;
 
 using time.track.logic.Dtos;
-using SharedUtils = global::SharedUtils;
+using SharedUtils = time.track.logic.utils.SharedUtils;
 
 using static time.track.utils.Shared;
 using Newtonsoft.Json;

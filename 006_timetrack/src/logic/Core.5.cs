@@ -10,7 +10,7 @@ namespace time.track.logic {
 	using Dtos;
 	using log4net;
 	using time.track.utils;
-	using static SharedUtils;
+	using static time.track.logic.utils.SharedUtils;
 
 	public partial class Core {
 

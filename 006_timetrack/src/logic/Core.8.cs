@@ -4,7 +4,6 @@ using System.Linq;
 using DataLayer;
 using log4net;
 using time.track.logic.Dtos;
-using static time.track.logic.Enum;
 using static time.track.utils.Shared;
 
 namespace time.track.logic

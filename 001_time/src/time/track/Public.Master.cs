@@ -3,7 +3,6 @@ using System.Web.UI;
 
 using time.track.utils.Shared;
 using time.track.logic.utils;
-using time.track.logic.Enums;
 
 namespace time.track
 {

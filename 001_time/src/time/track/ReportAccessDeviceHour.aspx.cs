@@ -8,7 +8,6 @@ using DevExpress.XtraReports.Web;
 using time.track.utils.Shared;
 using time.track.logic.utils;
 using time.track.logic.Dtos;
-using time.track.logic.Enums;
 
 using TimeLogic;
 

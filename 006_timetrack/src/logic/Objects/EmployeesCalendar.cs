@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SharedUtils = time.track.utils.Shared;
+using SharedUtils = time.track.logic.utils.SharedUtils;
 
 namespace time.track.logic.Objects
 {

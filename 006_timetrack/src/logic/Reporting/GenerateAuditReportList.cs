@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using time.track.logic.Dtos;
 using Newtonsoft.Json;
-using SharedUtils = time.track.utils.Shared;
+using SharedUtils = time.track.logic.utils.SharedUtils;
 
 namespace time.track.logic.Reporting
 {

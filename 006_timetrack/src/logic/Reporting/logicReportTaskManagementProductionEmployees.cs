@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using SharedUtils = time.track.utils.Shared;
+using SharedUtils = time.track.logic.utils.SharedUtils;
 
 namespace time.track.logic.Reporting
 {

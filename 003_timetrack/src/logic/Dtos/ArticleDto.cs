@@ -1,0 +1,15 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using time.track.Attributes;
+
+namespace time.track.logic.Dtos {
+    [TableName("Articles")]
+    public class ArticleDto {
+        public DateTime? UpdatedAt { get; set; }
+        public DateTime? DeletedAt { get; set; }
+
+        [Key]
+        public Guid IdArticles { get; set; } = Guid.NewGuid();
+        public DateTime? CreatedAt { get; set; } = DateTime.Now;
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using time.track.Attributes;
+
+namespace time.track.logic.Dtos {
+    [TableName("BioPhotos")]
+    public class BioPhotoDto {
+        public DateTime? UpdatedAt { get; set; }
+        public DateTime? DeletedAt { get; set; }
+
+        [Key]
+        public Guid IdBioPhotos { get; set; } = Guid.NewGuid();
+        public DateTime? CreatedAt { get; set; } = DateTime.Now;
+    }
+}

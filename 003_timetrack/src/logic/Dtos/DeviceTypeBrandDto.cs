@@ -1,0 +1,25 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using time.track.Attributes;
+
+namespace time.track.logic.Dtos
+{
+    /// <summary>
+    /// Row of the device type brands table, read and written only through the generic repository.
+    /// </summary>
+    [TableName("DevicesTypeBrand")]
+    public class DeviceTypeBrandDto
+    {
+        [Key]
+        public Guid IdDevicesTypeBrand { get; set; } = Guid.NewGuid();
+
+        /// <summary>
+        /// The generic list is ordered by this column.
+        /// </summary>
+        public string Name { get; set; } = string.Empty;
+
+        public DateTime? CreatedAt { get; set; } = DateTime.Now;
+        public DateTime? UpdatedAt { get; set; }
+        public DateTime? DeletedAt { get; set; }
+    }
+}

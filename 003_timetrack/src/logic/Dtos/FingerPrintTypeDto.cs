@@ -1,0 +1,20 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using time.track.Attributes;
+
+namespace time.track.logic.Dtos
+{
+    /// <summary>
+    /// Row of the fingerprint types table, read and written only through the generic repository.
+    /// </summary>
+    [TableName("FingerPrintsType")]
+    public class FingerPrintTypeDto
+    {
+        [Key]
+        public Guid IdFingerPrintsType { get; set; } = Guid.NewGuid();
+
+        public DateTime? CreatedAt { get; set; } = DateTime.Now;
+        public DateTime? UpdatedAt { get; set; }
+        public DateTime? DeletedAt { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace time.track.logic.Dtos;
+
+[TableName("HoursPackageRealTime")]
+public class HourPackageRealTimeDto
+{
+    [Key]
+    public Guid IdHoursPackageRealTime { get; set; } = Guid.NewGuid();
+
+    public DateTime? UpdatedAt { get; set; }
+    public DateTime? DeletedAt { get; set; }
+    public DateTime? CreatedAt { get; set; } = DateTime.Now;
+}

@@ -1,0 +1,14 @@
+namespace time.track.logic.Dtos;
+
+[TableName("Nationality")]
+public class NationalityDto
+{
+    [Key]
+    public Guid IdNationality { get; set; } = Guid.NewGuid();
+
+    public string Name { get; set; } = string.Empty;
+
+    public DateTime? UpdatedAt { get; set; }
+    public DateTime? DeletedAt { get; set; }
+    public DateTime? CreatedAt { get; set; } = DateTime.Now;
+}
