@@ -2,7 +2,7 @@ using DevExpress.Web;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.utils.Enums;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using System;
 using System.Linq;
 using System.Web.UI;

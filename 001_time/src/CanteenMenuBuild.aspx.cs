@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Logic;
 using time.track.logic.Resources.Localization;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 public partial class CanteenMenuBuild : BasePageExtended
 {

@@ -9,7 +9,7 @@ using System.Globalization;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.logic.Dtos;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using Oids = time.track.logic.Oids;
 
 public partial class CanteenMenuReservation : BasePageExtended

@@ -1,6 +1,6 @@
 using System;
 using time.track.logic.Resources.Localization;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 public partial class DashboardImportExport : BasePageExtended
 {

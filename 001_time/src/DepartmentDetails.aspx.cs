@@ -5,7 +5,7 @@ using time.track.logic.Dtos;
 using time.track.logic;
 using System.Linq;
 using DevExpress.Web;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using Resources = time.track.logic.Resources;
 
 public partial class DepartmentDetails : BasePageExtended

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using time.track.logic;
 using DevExpress.XtraReports.Web;
 using time.track.logic.Resources.Localization;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic.Dtos;
 
 public partial class ReportEmployeeChangeHistory : BasePageExtended

@@ -1,6 +1,6 @@
 using System;
 using DevExpress.Web;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic.ESS;
 using System.Collections.Generic;
 using timetracking.portal.PortalManagers;

@@ -7,7 +7,7 @@ using System.Web.UI;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.utils;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using Enums = time.track.utils.Enums;
 
 public partial class EmployeesTreatment : BasePageExtended

@@ -7,7 +7,7 @@ using System.IO;
 using System.Web.UI;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using Session = time.track.utils.Shared.Session;
 
 public partial class ExportMovementsCsv : BasePageExtended

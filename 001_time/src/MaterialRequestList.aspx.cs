@@ -3,7 +3,7 @@ using System.Linq;
 using DevExpress.Web;
 using System.Web.UI.WebControls;
 using time.track.logic.Dtos;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils.ViewModels;

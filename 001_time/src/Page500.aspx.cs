@@ -1,7 +1,7 @@
 using System;
 using System.Web.UI.WebControls;
 using time.track.logic.Resources.Localization;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 public partial class Page500 : BasePageExtended
 {

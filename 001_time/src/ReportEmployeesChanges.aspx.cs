@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using time.track.logic;
 using time.track.utils;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using Resources = time.track.logic.Resources;
 
 public partial class ReportEmployeesChanges : BasePageExtended {

@@ -14,7 +14,7 @@ using DevExpress.XtraReports.Web;
 using time.track.utils.ReportViewModel;
 using time.track.logic.PortalManagers.Report;
 using time.track.logic.PortalManagers;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using System.Security.Cryptography;
 
 public partial class ReportEmployeesCustomExport : BasePageExtended

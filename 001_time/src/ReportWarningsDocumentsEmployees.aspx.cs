@@ -11,7 +11,7 @@ using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
 using time.track.utils.AbsenceViewModel;
 using time.track.utils.ReportViewModel;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 public partial class ReportWarningsDocumentsEmployees : BasePageExtended
 {

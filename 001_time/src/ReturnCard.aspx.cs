@@ -6,7 +6,7 @@ using time.track.logic.Dtos;
 using time.track.logic.Json;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 public partial class ReturnCard : BasePageExtended
 {

@@ -14,7 +14,7 @@ using time.track.logic.Resources.Localization;
 using time.track.logic;
 using time.track.utils.ViewModels;
 using time.track.utils.Shared.Resources;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic.Dtos;
 using Newtonsoft.Json;
 using time.track.portal.Components;

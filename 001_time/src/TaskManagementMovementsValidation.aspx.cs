@@ -12,7 +12,7 @@ using time.track.logic;
 using System.Linq;
 using time.track.logic.Resources.Localization;
 using time.track.logic.Dtos;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using Microsoft.Win32;
 using time.track.logic.Services;
 

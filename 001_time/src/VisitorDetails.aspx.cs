@@ -18,7 +18,7 @@ using time.track.logic.Dtos;
 using time.track.logic.Enuns;
 using time.track.logic.Resources.Localization;
 using time.track.portal.Resources;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 #endregion
 

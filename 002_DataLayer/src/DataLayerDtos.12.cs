@@ -10,7 +10,6 @@ namespace DataLayer
 {
     public partial class DataLayerDtos
     {
-        public GenericRepository GenericRepository { set; get; }
         
 
         #region genericMethods

@@ -14,7 +14,6 @@ namespace DataLayer{
 		/// before the first call, or each call throws NullReferenceException. Exceptions raised by
 		/// the repository are not caught in this class and reach the caller unchanged.
 		/// </summary>
-		public GenericRepository GenericRepository{get; set;}
 
 		
 		#region DtosMethods

@@ -6,10 +6,9 @@ using time.track.logic.Dtos;
 
 namespace DataLayer
 {
-    public class DataLayerDtos
+    public partial class DataLayerDtos
     {
 
-        public Repositories.GenericRepository GenericRepository { get; set; }
 
         public List<EmployeeProfileSchedulesDto> GetEmployeeProfileSchedulesListDto(List<Guid> idEmployeesList, DateTime startDate, DateTime endDate)
         {

@@ -16,9 +16,8 @@ namespace DataLayer
     /// GenericRepository must be assigned before any query runs. Methods that return early on a
     /// null or empty list never touch it.
     /// </summary>
-    public class DataLayerDtos
+    public partial class DataLayerDtos
     {
-        public GenericRepository GenericRepository { get; set; }
 
         #region Views
 

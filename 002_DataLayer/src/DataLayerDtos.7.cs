@@ -6,7 +6,7 @@ using System.Linq;
 using time.track.logic.Dtos;
 using System.Data.SqlClient;
 using Microsoft.ApplicationBlocks.Data;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic.Dtos.Shared;
 using time.track.utils;
 

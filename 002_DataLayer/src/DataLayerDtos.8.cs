@@ -8,9 +8,8 @@ using time.track.utils.ReportViewModel;
 
 namespace DataLayer
 {
-    public class DataLayerDtos
+    public partial class DataLayerDtos
     {
-        public GenericRepository GenericRepository { get; set; }
 
         /// <summary>
         /// Builds one row per calendar day with 24 hourly sums (H0 to H23) plus a daily Total,

@@ -11,7 +11,7 @@ namespace DataLayer
     /// <summary>
     /// Fornece métodos de acesso a dados para os DTOs e consultas populares no sistema de gestão de tempo
     /// </summary>
-    public class DataLayerDtos
+    public partial class DataLayerDtos
     {
         /// <summary>
         /// Gera a instância da camada de acesso a dados utilizando a connectionString fornecida.

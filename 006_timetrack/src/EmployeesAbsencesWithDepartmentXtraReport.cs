@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DevExpress.XtraReports.UI;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic.Resources.Localization;
 using System.Drawing;
 using time.track.utils.ReportViewModel;

@@ -7,7 +7,7 @@ using System.Reflection;
 using time.track.logic;
 using time.track.utils;
 using time.track.utils.ReportViewModel;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 namespace time.track
 {

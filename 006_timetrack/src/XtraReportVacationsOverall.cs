@@ -5,7 +5,7 @@ using DevExpress.XtraReports.UI.PivotGrid;
 
 using System.Data;
 using time.track.logic;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using System.Drawing;
 using time.track.utils.ReportViewModel;
 

@@ -12,7 +12,7 @@ using log4net;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 public partial class XtraReportVisitorsTime : XtraReport
 {

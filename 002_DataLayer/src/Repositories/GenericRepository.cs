@@ -9,7 +9,7 @@ using System.Reflection;
 using time.track.Attributes;
 using time.track.logic;
 using time.track.logic.Dtos;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using Dapper;
 using Newtonsoft.Json;
 

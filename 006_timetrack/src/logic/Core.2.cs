@@ -14,7 +14,6 @@ namespace time.track.logic
 {
     public partial class Core
     {
-        private readonly Logic _logic;
 
         /// <summary>
         /// Regista na bd o pedido de ausência

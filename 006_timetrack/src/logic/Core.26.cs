@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Web;
 using time.track.utils;
 using time.track.utils.Enums;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic.Dtos;
 
 namespace time.track.logic

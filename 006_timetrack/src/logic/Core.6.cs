@@ -13,7 +13,7 @@ using Microsoft.ApplicationBlocks.Data;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.utils.Shared.Extensions;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 
 

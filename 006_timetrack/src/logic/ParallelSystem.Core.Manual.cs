@@ -4,7 +4,7 @@ using System;
 using System.Data;
 using System.Linq;
 using time.track.logic.Dtos;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 #endregion
 

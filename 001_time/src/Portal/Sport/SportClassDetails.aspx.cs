@@ -1,6 +1,6 @@
 using System;
 using time.track.logic.Dtos;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic;
 using time.track.utils;
 using time.track.logic.Resources.Localization;

@@ -1,7 +1,7 @@
 using System;
 using time.track.framework;
 using time.track.logic;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using System.Collections.Generic;
 using DevExpress.XtraReports.Web;
 using System.Data;

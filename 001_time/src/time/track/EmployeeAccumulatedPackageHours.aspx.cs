@@ -1,7 +1,7 @@
 using System;
 using time.track.framework;
 using time.track.logic;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using DevExpress.XtraReports.Web;
 using DevExpress.Web;
 using time.track.logic.Resources.Localization;

@@ -7,7 +7,7 @@ using System.Data;
 using System.Collections;
 using DevExpress.Web;
 using time.track.logic.Resources.Localization;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic.Resources;
 
 namespace time.track

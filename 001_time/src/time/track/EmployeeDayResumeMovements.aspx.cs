@@ -5,7 +5,7 @@ using System;
 using System.Collections;
 using System.Data;
 using Reporting;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;

@@ -1,7 +1,7 @@
 using System;
 using System.Web.UI;
 
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic.utils;
 
 namespace time.track

@@ -6,7 +6,7 @@ using System.Web.UI.WebControls;
 using DevExpress.Web;
 using DevExpress.XtraReports.Web;
 
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic.utils;
 using time.track.logic.Dtos;
 

@@ -4,7 +4,7 @@ using DevExpress.XtraReports.Web;
 using Reporting;
 using System;
 using System.Collections.Generic;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic;
 using DataLayer;
 using Newtonsoft.Json;

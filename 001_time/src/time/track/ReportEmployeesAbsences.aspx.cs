@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Reporting;
 using DevExpress.XtraReports.UI;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using DevExpress.XtraReports.Web;
 using time.track.logic.Resources.Localization;
 using time.track.logic;

@@ -1,7 +1,7 @@
 using System;
 using time.track.logic;
 using time.track.utils.ReportViewModel;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using DevExpress.Web;
 using DevExpress.XtraReports.Web;
 using time.track.logic.Resources.Localization;

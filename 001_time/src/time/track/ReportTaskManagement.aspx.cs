@@ -5,7 +5,7 @@ using DevExpress.XtraReports.Web;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils.ReportViewModel;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 namespace time.track
 {
     public partial class ReportTaskManagement : BasePageExtended

@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 using time.track.logic.Resources.Localization;
 using log4net;
 using time.track.utils;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.utils.ViewModels;
 using time.track.logic;
 using time.track.logic.Tools;

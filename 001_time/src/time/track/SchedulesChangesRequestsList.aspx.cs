@@ -6,7 +6,7 @@ using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.logic.Tools;
 using time.track.utils.Dtos.MobileAppApi;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 namespace time.track
 {

@@ -5,7 +5,7 @@ using System.Web.UI.WebControls;
 using DevExpress.Web;
 using System.Data;
 using time.track.logic.Resources.Localization;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using log4net;
 using time.track.utils;
 using time.track.utils.ViewModels;

@@ -10,7 +10,7 @@ using time.track.logic.Dtos;
 using time.track.utils.ViewModels;
 using DevExpress.Web.Data;
 using DevExpress.Utils;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 namespace time.track.portal
 {

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using time.track.logic;
 using time.track.logic.Dtos;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using static time.track.reports.BaseFormReport;
 using static time.track.utils.Shared.Enums;
 using static time.track.portal.Components;

@@ -10,7 +10,7 @@ using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
 using time.track.logic.Resources.Spinners;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.utils.ViewModels;
 using static time.track.portal.Components;
 using static time.track.reports.BaseFormReport;

@@ -9,7 +9,7 @@ using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.utils;
 using time.track.utils.Enums;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using time.track.logic.Resources;
 
 namespace time.track_portal.Employees

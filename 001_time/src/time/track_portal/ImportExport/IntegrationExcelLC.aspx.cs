@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Threading;
 using time.track.logic;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 using System.IO;
 using System.Linq;
 using DevExpress.Web;

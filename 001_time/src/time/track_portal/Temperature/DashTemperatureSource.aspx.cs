@@ -9,7 +9,7 @@ using time.track.logic;
 using time.track.logic.Resources;
 using time.track.utils;
 using time.track.utils.Enums;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 namespace time.track_portal.Temperature
 {

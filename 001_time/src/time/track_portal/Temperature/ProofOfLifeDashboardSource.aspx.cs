@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 using System.Drawing.Imaging;
 using DevExpress.Web;
 using time.track.logic;
-using time.track.utils.Shared;
+using static time.track.utils.Shared;
 
 namespace time.track_portal.Temperature
 {
