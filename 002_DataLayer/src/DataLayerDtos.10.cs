@@ -1,7 +1,6 @@
 using log4net;
 using System;
 using System.Collections.Generic;
-using Time.Track.Logic;
 using time.track.logic.Dtos;
 using System.Linq;
 using Dapper;
@@ -11,7 +10,6 @@ using Newtonsoft.Json.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
-using Data;
 
 namespace DataLayer
 {

@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Linq;
-using DataLayer.Models;
 using DataLayer.Repositories;
 using Microsoft.ApplicationBlocks.Data;
-using SharedUtilsLibrary.Logs;
-using Data;
-using SharedUtilsLibrary;
 
 namespace DataLayer
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DataLayer.AccessData;
 using System.Data.SqlClient;
 using time.track.logic.Dtos;
 using DataLayer.Repositories;

@@ -1,5 +1,4 @@
 using DataLayer.Repositories;
-using DataLayer.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Data;
 using DataLayer.Repositories;
 using DataLayer;
 using time.track.logic.Dtos;

@@ -83,7 +83,7 @@ namespace DataLayer
             // The related lists are each loaded once for all employees and the whole period and
             // then filtered in memory per row, which keeps the query count fixed instead of
             // growing with the number of days.
-            var movementDtoList = GetMovementListDto(idEmployeesList, startDate, endDate, onlyBiggerThanTen: true);
+            var movementDtoList = GetMovementListDto(idEmployeesList, startDate, endDate);
             var vacationDtoList = GetVacationListDto(idEmployeesList, startDate, endDate);
             var absenceDtoList = GetAbsencesWithReasonListDto(idEmployeesList, startDate, endDate);
             // The extra hours are looked up by the ids of the rows already loaded, so they follow

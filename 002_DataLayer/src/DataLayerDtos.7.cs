@@ -1,4 +1,3 @@
-using time.track.utils.Database;
 using DataLayer.Repositories;
 using System;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using time.track.logic.Dtos;
 using System.Data.SqlClient;
 using Microsoft.ApplicationBlocks.Data;
 using static time.track.utils.Shared;
-using time.track.logic.Dtos.Shared;
 using time.track.utils;
 
 namespace DataLayer

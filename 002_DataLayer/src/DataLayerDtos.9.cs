@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using time.track.logic.Abstract;
 using time.track.logic.Dtos;
 
 namespace DataLayer

@@ -102,7 +102,7 @@ namespace DataLayer.Repositories
             }
         }
 
-        public IEnumerable<T> GetAll<T>(string orderBy = null, bool ascending = true, string optionalFilter = "") where T : class
+        public IEnumerable<T> GetAll<T>(string orderByField = null, bool orderByAscending = true, string conditions = "") where T : class
         {
             try
             {
@@ -115,11 +115,11 @@ namespace DataLayer.Repositories
                 {
                     var tableName = GetTableName<T>();
                     if (string.IsNullOrEmpty(tableName)) return Enumerable.Empty<T>();
-                    var sql = $"SELECT * FROM  {tableName} WHERE deletedAt IS NULL " + optionalFilter;
-                    if (!string.IsNullOrEmpty(orderBy))
+                    var sql = $"SELECT * FROM  {tableName} WHERE deletedAt IS NULL " + conditions;
+                    if (!string.IsNullOrEmpty(orderByField))
                     {
-                        var order = ascending ? "ASC" : "DESC";
-                        sql += $" ORDER BY {orderBy} {order}";
+                        var order = orderByAscending ? "ASC" : "DESC";
+                        sql += $" ORDER BY {orderByField} {order}";
                     }
                     return conn.Query<T>(sql, commandTimeout: DefaultSelectCommandTimeoutSeconds);
                 }
