@@ -7,7 +7,7 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
-using time.track.logic.Logic;
+using static time.track.logic.Logic;
 using time.track.logic.Resources.Localization;
 using static time.track.utils.Shared;
 

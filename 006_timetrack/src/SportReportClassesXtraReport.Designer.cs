@@ -1,5 +1,6 @@
 using time.track.logic;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 using Resources = time.track.logic.Resources;
 
 namespace time.track {

@@ -5,7 +5,6 @@ using System.Data;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using time.track.logic.Resources.Localization;
-using time.track.utils.Classes;
 
 namespace time.track
 {

@@ -9,6 +9,7 @@ using DevExpress.XtraReports.UI;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 
 namespace time.track
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.UI.PivotGrid;
 
 using System.Data;
 using time.track.logic;

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Linq;
 using time.track.logic;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 using time.track.utils.ReportViewModel;
 
 namespace time.track

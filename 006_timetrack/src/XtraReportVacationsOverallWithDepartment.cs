@@ -10,7 +10,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraTreeList.Data;
 using time.track.logic;
 using time.track.utils.ReportViewModel;
 

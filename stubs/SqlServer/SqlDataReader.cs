@@ -96,7 +96,20 @@ namespace System.Data.SqlClient
         public override long GetInt64(int ordinal) => _inner.GetInt64(ordinal);
         public override string GetName(int ordinal) => _inner.GetName(ordinal);
         public override int GetOrdinal(string name) => _inner.GetOrdinal(name);
-        public override DataTable GetSchemaTable() => _inner.GetSchemaTable();
+        /// <summary>
+        /// SQL Server's client reports no key information for a plain query, so a DataTable loaded
+        /// from a join gets no unique constraints; SQLite's key flags are cleared to match.
+        /// </summary>
+        public override DataTable GetSchemaTable()
+        {
+            var schema = _inner.GetSchemaTable();
+            foreach (DataRow row in schema.Rows)
+            {
+                if (schema.Columns.Contains("IsKey")) row["IsKey"] = false;
+                if (schema.Columns.Contains("IsUnique")) row["IsUnique"] = false;
+            }
+            return schema;
+        }
         public override string GetString(int ordinal) => _inner.GetString(ordinal);
         public override bool IsDBNull(int ordinal) => _inner.IsDBNull(ordinal);
         public override bool Read() => _inner.Read();

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using time.track.logic;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 
 namespace Reporting
 {

@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using time.track.logic;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 
 
 namespace Reporting

@@ -68,7 +68,7 @@ namespace time.track.logic
                 var hoursOfday = TimeSpan.FromHours(totalHoursOfWeek.TotalHours / 5);
                 // Schedules are loaded one day wider on each side of the week, but only keys
                 // inside the week are looked up below.
-                var schedules = GetSchedulesDictionary(employeesWorkResumeInformation.Employee.IdEmployees, startDateOfSearch.AddDays(-1), global::SharedUtils.GetEndDay(endDateOfSearch.AddDays(1)));
+                var schedules = GetSchedulesDictionary(employeesWorkResumeInformation.Employee.IdEmployees, startDateOfSearch.AddDays(-1), SharedUtils.GetEndDay(endDateOfSearch.AddDays(1)));
 
                 // When the week starts in the previous month, leading days with no schedule are
                 // dropped, and each dropped weekday takes one day's share off the total. The loop
@@ -129,7 +129,7 @@ namespace time.track.logic
                     {
                         // Only non-system absences lower the expected hours. System faults are
                         // left out because they are what this method itself produces.
-                        if (!global::SharedUtils.IsSystemFault(absences.Rows[i]["idReason"].ToString(), true)) {
+                        if (!SharedUtils.IsSystemFault(absences.Rows[i]["idReason"].ToString(), true)) {
                             int hours = Convert.ToInt32(absences.Rows[i]["hours"]);
                             int minutes = Convert.ToInt32(absences.Rows[i]["minutes"]);
                             totalHoursOfWeek = totalHoursOfWeek.Subtract(TimeSpan.FromHours(hours));
@@ -227,7 +227,7 @@ namespace time.track.logic
                                 // caller's own flow.
                                 if (dateToRemove.TotalMinutes > 0 && days.Date != date.Date)
                                 {
-                                    var workResume = _logic.Database.GetWorkResumeListDto(new List<Guid> { employeesWorkResumeInformation.Employee.IdEmployees }, days, global::SharedUtils.GetEndDay(days)).FirstOrDefault();
+                                    var workResume = _logic.Database.GetWorkResumeListDto(new List<Guid> { employeesWorkResumeInformation.Employee.IdEmployees }, days, SharedUtils.GetEndDay(days)).FirstOrDefault();
                                     if (workResume != null)
                                         UpdateAbsencesInfo(workResume, days, listAbsences);
                                 }
@@ -300,7 +300,7 @@ namespace time.track.logic
             {
                 try
                 {
-                    if (!global::SharedUtils.IsEntryMovement(mov.MovimentType))
+                    if (!SharedUtils.IsEntryMovement(mov.MovimentType))
                         continue;
 
                     if (mov.Date <= schedule.StopEntryHourDate) {
@@ -504,7 +504,7 @@ namespace time.track.logic
                 {
                     foreach (AbsenceWithReasonDto absenceR in absencesList)
                     {
-                        if (global::SharedUtils.IsSystemFault(absenceR.Absence.Reason, true))
+                        if (SharedUtils.IsSystemFault(absenceR.Absence.Reason, true))
                         {
                             _logic.DbMethods.delEmployeeAbsences(employeesWorkResumeInformation.Employee.IdEmployees.ToString(), absenceR.Absence.IdAbsences.ToString());
                         }

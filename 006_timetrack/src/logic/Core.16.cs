@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using time.track.data;
 using time.track.logic.Dtos;
 using time.track.utils;
 

@@ -1,5 +1,3 @@
-using Capsules;
-using DevExpress.XtraEditors;
 using Microsoft.ApplicationBlocks.Data;
 using System;
 using System.Collections;
@@ -16,7 +14,6 @@ using System.Net.Security;
 using System.Runtime.InteropServices;
 using System.Web.UI;
 using System.Windows.Forms;
-using time.track.data;
 using time.track.logic.Dtos;
 using time.track.utils;
 using time.track.utils.Enums;
@@ -797,7 +794,7 @@ namespace time.track.logic
 
                                                     if (_logic.Parameters.ParametersDto.AutomaticRecalcData)
                                                     {
-                                                        RecalcData(employeeIds: new List<Guid>() { employeeAutomaticInOutDto.IdEmployee }, dateIni: employeeAutomaticInOutDto.LastRun.Date, dateEnd: employeeAutomaticInOutDto.LastRun, recalcAbsencesToo: true);
+                                                        RecalcData(new List<Guid>() { employeeAutomaticInOutDto.IdEmployee }, employeeAutomaticInOutDto.LastRun.Date, employeeAutomaticInOutDto.LastRun, false);
                                                     }
                                                 }
                                             }
@@ -820,7 +817,7 @@ namespace time.track.logic
 
                                                 if (_logic.Parameters.ParametersDto.AutomaticRecalcData)
                                                 {
-                                                    RecalcData(employeeIds: new List<Guid>() { employeeAutomaticInOutDto.IdEmployee }, dateIni: employeeAutomaticInOutDto.LastRun.Date, dateEnd: employeeAutomaticInOutDto.LastRun, recalcAbsencesToo: true);
+                                                    RecalcData(new List<Guid>() { employeeAutomaticInOutDto.IdEmployee }, employeeAutomaticInOutDto.LastRun.Date, employeeAutomaticInOutDto.LastRun, false);
                                                 }
                                             }
                                         }

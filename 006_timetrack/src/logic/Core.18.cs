@@ -590,7 +590,7 @@ namespace time.track.logic
         /// or a message ending with the employee number. An exception is logged and also returns
         /// the empty string.
         /// </summary>
-        public string CheckReasonsContingent(string idEmployee, string emplNumber, string idReasons, DateTime startDate, DateTime endDate, bool diasSeguidos, bool insert, bool reasonChanged, string idAbsences)
+        public string CheckReasonsContingent(string idEmployee, string emplNumber, string idReasons, DateTime startDate, DateTime endDate, bool diasSeguidos, bool insert, bool reasonChanged = false, string idAbsences = "")
         {
             try
             {

@@ -116,7 +116,7 @@ namespace time.track.logic
         /// Decides whether a request counts as approved after this call. Any exception yields
         /// false.
         /// </summary>
-        public bool CheckApprovedOrNot(string type, string idGeneral, string idEmployeeMakesRequest, string idEmployeeForWichIsRequest, bool automaticApproval, bool insert, bool isToApprove)
+        public bool CheckApprovedOrNot(string type, string idGeneral, string idEmployeeMakesRequest, string idEmployeeForWichIsRequest, bool automaticApproval, bool insert, bool isToApprove = true)
         {
             bool approved = false;
             try
@@ -265,7 +265,7 @@ namespace time.track.logic
         /// Returns -2 when the approver's id already appears in the stored list. Otherwise it
         /// returns 1, even after a logged exception.
         /// </summary>
-        public int AddOrUpdateApprovals(string type, string idGeneral, string idEmployeeMakesRequest, string idEmployeeForWichIsRequest, bool approved, bool isToApprove)
+        public int AddOrUpdateApprovals(string type, string idGeneral, string idEmployeeMakesRequest, string idEmployeeForWichIsRequest, bool approved, bool isToApprove = true)
         {
             try
             {

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using time.track.logic.Dtos;
-using time.track.logic.NonBusiness;
 using time.track.utils;
 using time.track.utils.Dtos.Helpers;
 using time.track.utils.Enums;
@@ -239,7 +238,7 @@ namespace time.track.logic
                             AddMovementDto(movement.Date.AddSeconds(-1), movement.IdEmployee, MovementSource.AutomaticGeneration, null, null, "",
                                 false, true, "Inicio de assiduidade automático",
                                 null, "0", 1, null, "", 0, (double)movement.Latitude, (double)movement.Longitude,
-                                approved: true, setByCore: true);
+                                approved: true);
                         }
                     }
                     else
@@ -262,7 +261,7 @@ namespace time.track.logic
                                 AddMovementDto(movement.Date.AddSeconds(-1), movement.IdEmployee, MovementSource.AutomaticGeneration, null, null, "",
                                     false, true, "Inicio de assiduidade automático",
                                     null, "0", 1, null, "", 0, (double)movement.Latitude, (double)movement.Longitude,
-                                    approved: true, setByCore: true);
+                                    approved: true);
                             }
                         }
                     }
@@ -295,7 +294,7 @@ namespace time.track.logic
                                 movement.IdEmployee, MovementSource.AutomaticGeneration,
                                 Oids.idMovimentsTypeTaskStop, null, "", false, true, "Fecho de tarefa automático com movimento de assiduidade",
                                 null, findLastMovementOfDay.WorkCode, 1, null, "", 0, (double)movement.Latitude, (double)movement.Longitude,
-                                approved: true, setByCore: true);
+                                approved: true);
                         }
                     }
 
@@ -339,7 +338,7 @@ namespace time.track.logic
                             movement.IdEmployee, MovementSource.AutomaticGeneration,
                             Oids.idMovimentsTypeTaskStop, null, "", false, true, "Fecho de tarefa automático",
                             null, findLastMovementOfDay.WorkCode, 1, null, "", 0, (double)movement.Latitude, (double)movement.Longitude,
-                            approved: true, setByCore: true);
+                            approved: true);
                     }
                 }
             }

@@ -446,7 +446,7 @@ namespace time.track.logic
         /// Recomputes the approved vacation days for one employee and year, then stores them in the
         /// yearly resume row.
         /// </summary>
-        public void RefreshVacationsResume(string idEmployee, int year, string notes)
+        public void RefreshVacationsResume(string idEmployee, int year, string notes = "-1")
         {
             try
             {
@@ -455,7 +455,7 @@ namespace time.track.logic
                 for (int i = 0; i < dtAllVacations.Rows.Count; i++)
                 {
                     // Missing or non-numeric numberDays count as 0.
-                    totalVacationsApproved += global::SharedUtils.GetDouble(dtAllVacations.Rows[i]["numberDays"], 0);
+                    totalVacationsApproved += SharedUtils.GetDouble(dtAllVacations.Rows[i]["numberDays"], 0);
                 }
 
                 //ver e dias de ausencias por conta de ferias
@@ -491,7 +491,7 @@ namespace time.track.logic
                 {
                     // Total, older and code are written back unchanged. A notes value of "-1"
                     // keeps the stored notes, and any other value replaces them.
-                    _logic.DbMethods.UpdateVacationsResume(dtVacationsResume.Rows[0]["idVacationsResume"].ToString(), idEmployee, year, global::SharedUtils.GetDouble(dtVacationsResume.Rows[0]["total"], 0), totalVacationsApproved, global::SharedUtils.GetDouble(dtVacationsResume.Rows[0]["older"], 0), dtVacationsResume.Rows[0]["code"].ToString(), notes == "-1" ? dtVacationsResume.Rows[0]["notes"].ToString() : notes);
+                    _logic.DbMethods.UpdateVacationsResume(dtVacationsResume.Rows[0]["idVacationsResume"].ToString(), idEmployee, year, SharedUtils.GetDouble(dtVacationsResume.Rows[0]["total"], 0), totalVacationsApproved, SharedUtils.GetDouble(dtVacationsResume.Rows[0]["older"], 0), dtVacationsResume.Rows[0]["code"].ToString(), notes == "-1" ? dtVacationsResume.Rows[0]["notes"].ToString() : notes);
                 }
             }
             catch (Exception ex)
@@ -677,7 +677,7 @@ namespace time.track.logic
                                 // If the name appears more than once, the last row wins.
                                 if (dtEmployeesParameters.Rows[i]["name"].ToString() == "rejectedMovementsOutsideScheduleCreateMovementOnSchedule")
                                 {
-                                    rejectedMovementsOutsideScheduleCreateMovementOnSchedule = global::SharedUtils.GetBool(dtEmployeesParameters.Rows[i]["value"], false);
+                                    rejectedMovementsOutsideScheduleCreateMovementOnSchedule = SharedUtils.GetBool(dtEmployeesParameters.Rows[i]["value"], false);
                                 }
                             }
                         }

@@ -27,20 +27,20 @@ namespace time.track.logic
             // alternates extra-hours entries and exits.
             if (schedule.EmployeeHasSchedule && !isEmployeeOnVacations && !isHoliday)
             {
-                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + " Employee has Schedule");
+                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + " Employee has Schedule");
                 // The first punch ever recorded for a scheduled employee is always a schedule in,
                 // whatever the time of day. No window is checked.
                 if (lastMovement.Rows.Count == 0)
                 {
-                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "if (lastMov.Rows.Count == 0)");
+                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "if (lastMov.Rows.Count == 0)");
                     if (update)
                     {
-                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleIN, schedule, reasonDto);
                     }
                     else
                     {
-                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                         AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleIN,
                             idDevice, string.Empty, "Employee -" + nameEmployee + " SCHEDULE IN on date: " + movementDate.ToString(),
                             workCode, tnaEvent, reasonDto);
@@ -49,7 +49,7 @@ namespace time.track.logic
                 }
                 else
                 {
-                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "employee has moviments");
+                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "employee has moviments");
                     // Only the first row is read, so the caller must put the most recent movement
                     // first. Its type and date drive every decision below.
                     string movementType = lastMovement.Rows[0]["movimentType"].ToString();
@@ -77,7 +77,7 @@ namespace time.track.logic
                         if (movementType == Util.constMovementTypeScheduleIN
                            || movementType == Util.constMovementTypeBreakIN || movementType == Util.constMovementTypeExtraHoursIN)
                         {
-                            utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                            Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
 
                             if (update)
                             {
@@ -94,7 +94,7 @@ namespace time.track.logic
                         
                         if (movementType == Util.constMovementTypeScheduleOUT || movementType == Util.constMovementTypeBreakOUT || movementType == Util.constMovementTypeExtraHoursMovementtTypeScheduleOUT)
                         {
-                            utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                            Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
 
                             if (update)
                             {
@@ -114,7 +114,7 @@ namespace time.track.logic
                         }
                     }
 
-                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "have schedule");
+                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "have schedule");
                 
                     // The window chain below expects StartEntryHourDate <= StopEntryHourDate <
                     // StartExitHourDate <= StopExitHourDate. With entry 08:00–09:00 and exit
@@ -129,12 +129,12 @@ namespace time.track.logic
                         {
                             if (update)
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                 UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleOUT, schedule, reasonDto);
                             }
                             else
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                 AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " work IN on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                             }
 
@@ -150,7 +150,7 @@ namespace time.track.logic
                             // extra hours in on days without schedule
                             if (update)
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
                                 // With TypologyExtraHoursOnlyOnDaysWithoutSchedule set, extra time
                                 // on a scheduled day is stored as a plain schedule in. Extra-hours
                                 // types are then kept for days without a schedule, and the same
@@ -162,7 +162,7 @@ namespace time.track.logic
                             }
                             else
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
                                 AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), (
                                   _logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule ?
                                     Util.constMovementTypeScheduleIN :
@@ -175,7 +175,7 @@ namespace time.track.logic
                         {
                             if (update)
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
                                 UpdateMovement(movementDate, idEmployees, (
                                   _logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule ?
                                     Util.constMovementTypeScheduleOUT :
@@ -183,7 +183,7 @@ namespace time.track.logic
                             }
                             else
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
                                 if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                 {
                                     AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours OUT on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
@@ -213,7 +213,7 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakOUT");
 
                                         if (noWorkCodesSet)
                                         {
@@ -227,7 +227,7 @@ namespace time.track.logic
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakOUT");
 
                                         if (noWorkCodesSet)
                                         {
@@ -259,12 +259,12 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleIN, schedule, reasonDto);
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                         AddMovement(schedule.EntryHourDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleIN, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + schedule.EntryHourDate.ToString(), workCode, tnaEvent, reasonDto);
                                     }
                                 }
@@ -272,12 +272,12 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleIN, schedule, reasonDto);
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                         AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleIN, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                                     }
                                 }
@@ -291,12 +291,12 @@ namespace time.track.logic
                             {
                                 if (update)
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                     UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleIN, schedule, reasonDto);
                                 }
                                 else
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                     AddMovement(schedule.EntryHourDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleIN, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + schedule.EntryHourDate.ToString(), workCode, tnaEvent, reasonDto);
                                 }
                             }
@@ -304,12 +304,12 @@ namespace time.track.logic
                             {
                                 if (update)
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                     UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleIN, schedule, reasonDto);
                                 }
                                 else
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                     AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleIN, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                                 }
                             }
@@ -324,12 +324,12 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakIN");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakIN");
                                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeBreakIN, schedule, reasonDto);
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakIN");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakIN");
                                         AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeBreakIN, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                                     }
                                     return true;
@@ -346,12 +346,12 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleIN, schedule, reasonDto);
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                         AddMovement(schedule.EntryHourDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleIN, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + schedule.EntryHourDate.ToString(), workCode, tnaEvent, reasonDto);
                                     }
                                 }
@@ -359,12 +359,12 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleIN, schedule, reasonDto);
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                         AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleIN, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                                     }
                                 }
@@ -380,12 +380,12 @@ namespace time.track.logic
                             {
                                 if (update)
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                     UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleOUT, schedule, reasonDto);
                                 }
                                 else
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                     AddMovement(schedule.EntryHourDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + schedule.EntryHourDate.ToString(), workCode, tnaEvent, reasonDto);
                                 }
                             }
@@ -393,12 +393,12 @@ namespace time.track.logic
                             {
                                 if (update)
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                     UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleOUT, schedule, reasonDto);
                                 }
                                 else
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                     AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                                 }
                             }
@@ -416,7 +416,7 @@ namespace time.track.logic
                         {
                             if (update)
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakOUT");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakOUT");
 
                                 if (noWorkCodesSet)
                                 {
@@ -429,7 +429,7 @@ namespace time.track.logic
                             }
                             else
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakOUT");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakOUT");
 
                                 if (noWorkCodesSet)
                                 {
@@ -447,12 +447,12 @@ namespace time.track.logic
                         {
                             if (update)
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                 UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleIN, schedule, reasonDto);
                             }
                             else
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                 AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleIN, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                             }
                             return true;
@@ -464,12 +464,12 @@ namespace time.track.logic
                             {
                                 if (update)
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakIN");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakIN");
                                     UpdateMovement(movementDate, idEmployees, Util.constMovementTypeBreakIN, schedule, reasonDto);
                                 }
                                 else
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakIN");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "breakIN");
                                     AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeBreakIN, idDevice, string.Empty, "Employee -" + nameEmployee + " Break IN on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                                 }
                                 return true;
@@ -479,12 +479,12 @@ namespace time.track.logic
                             {
                                 if (update)
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                     UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleIN, schedule, reasonDto);
                                 }
                                 else
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleIN");
                                     AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleIN, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                                 }
                                 return true;
@@ -511,12 +511,12 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleOUT, schedule, reasonDto);
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         AddMovement(schedule.ExitHourDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.ExitHourDate.ToString(), workCode, tnaEvent, reasonDto);
                                     }
                                 }
@@ -524,12 +524,12 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleOUT, schedule, reasonDto);
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                                     }
                                 }
@@ -542,12 +542,12 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleOUT, schedule, reasonDto);
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         AddMovement(schedule.ExitHourDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.ExitHourDate.ToString(), workCode, tnaEvent, reasonDto);
                                     }
                                 }
@@ -555,12 +555,12 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleOUT, schedule, reasonDto);
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                                     }
                                 }
@@ -610,7 +610,7 @@ namespace time.track.logic
                                     {
                                         if (update)
                                         {
-                                            utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
+                                            Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
                                             UpdateMovement(movementDate, idEmployees, (
                                               _logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule ?
                                                 Util.constMovementTypeScheduleIN :
@@ -618,7 +618,7 @@ namespace time.track.logic
                                         }
                                         else
                                         {
-                                            utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
+                                            Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
                                             if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                             {
                                                 AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleIN, idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
@@ -643,7 +643,7 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
                                         UpdateMovement(movementDate, idEmployees, (
                                           _logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule ?
                                             Util.constMovementTypeScheduleIN :
@@ -651,7 +651,7 @@ namespace time.track.logic
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
                                         if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                         {
                                             AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleIN, idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
@@ -670,12 +670,12 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleOUT, schedule, reasonDto);
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         AddMovement(schedule.ExitHourDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.ExitHourDate.ToString(), workCode, tnaEvent, reasonDto);
                                     }
                                 }
@@ -683,12 +683,12 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleOUT, schedule, reasonDto);
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                                     }
                                 }
@@ -706,7 +706,7 @@ namespace time.track.logic
                             {
                                 if (update)
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
                                     UpdateMovement(movementDate, idEmployees, (
                                        _logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule ?
                                         Util.constMovementTypeScheduleOUT :
@@ -714,7 +714,7 @@ namespace time.track.logic
                                 }
                                 else
                                 {
-                                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
+                                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
                                     if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                     {
                                         AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " extra hours OUT on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
@@ -732,12 +732,12 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleOUT, schedule, reasonDto);
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         AddMovement(schedule.ExitHourDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.ExitHourDate.ToString(), workCode, tnaEvent, reasonDto);
                                     }
                                 }
@@ -745,12 +745,12 @@ namespace time.track.logic
                                 {
                                     if (update)
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleOUT, schedule, reasonDto);
                                     }
                                     else
                                     {
-                                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                                     }
                                 }
@@ -770,12 +770,12 @@ namespace time.track.logic
                         {
                             if (update)
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                 UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleOUT, schedule, reasonDto);
                             }
                             else
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                 AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                             }
                             return true;
@@ -784,7 +784,7 @@ namespace time.track.logic
                         {
                             if (update)
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
                                 UpdateMovement(movementDate, idEmployees, (
                                   _logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule ?
                                     Util.constMovementTypeScheduleIN :
@@ -792,7 +792,7 @@ namespace time.track.logic
                             }
                             else
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
                                 if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                 {
                                     AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleIN, idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours IN on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
@@ -808,7 +808,7 @@ namespace time.track.logic
                         {
                             if (update)
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
                                 UpdateMovement(movementDate, idEmployees, (
                                   _logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule ?
                                     Util.constMovementTypeScheduleOUT :
@@ -816,7 +816,7 @@ namespace time.track.logic
                             }
                             else
                             {
-                                utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
+                                Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
                                 if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                 {
                                     AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours OUT on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
@@ -842,7 +842,7 @@ namespace time.track.logic
                 // branch then returns true, even with no previous movement.
                 if (lastMovement.Rows.Count == 0)
                 {
-                    utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
+                    Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
                     if (update)
                     {
                         UpdateMovement(movementDate, idEmployees, Util.constMovementTypeExtraHoursIN, schedule, reasonDto);
@@ -862,7 +862,7 @@ namespace time.track.logic
                     if (movementType == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || //IN
                     movementType == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53")
                     {
-                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
+                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                         if (update)
                         {
                             UpdateMovement(movementDate, idEmployees, Util.constMovementTypeScheduleOUT, schedule, reasonDto);
@@ -874,7 +874,7 @@ namespace time.track.logic
                     }
                     else if (movementType == "efbee471-0088-4938-b963-2d3ef7b63a55")//EXTRA HOURS IN
                     {
-                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
+                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
                         if (update)
                         {
                             UpdateMovement(movementDate, idEmployees, Util.constMovementTypeExtraHoursMovementtTypeScheduleOUT, schedule, reasonDto);
@@ -888,7 +888,7 @@ namespace time.track.logic
                     movementType == "0570cc01-35b1-4060-a64b-dc047fcb5276" ||
                     movementType == "537680e4-965b-4464-a75d-9571fca36bb5")//extraHoursOutScheduleMovementType Type
                     {
-                        utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
+                        Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
                         if (update)
                         {
                             UpdateMovement(movementDate, idEmployees, Util.constMovementTypeExtraHoursIN, schedule, reasonDto);

@@ -19,7 +19,7 @@ namespace time.track.logic
         /// </summary>
         public string AddMovement(DateTime date, string idEmployee,
             string employeeName, string idSchedule, string moveType,
-            string idDevice, string photo, string infoString, string workCode, int tnaEvent, ReasonDto reasonDto, string justification = "")
+            string idDevice, string photo, string infoString, string workCode, int tnaEvent, ReasonDto reasonDto = null, string justification = "")
         {
             try
             {

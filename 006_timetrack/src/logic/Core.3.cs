@@ -41,7 +41,7 @@ namespace time.track.logic
         /// before approval by count. If neither applies, or the type needs no approval, the result
         /// is true.
         /// </summary>
-        public bool CheckApprovedOrNot(string type, Guid idGeneral, Guid idEmployeeMakesRequest, Guid idEmployeeForWichIsRequest, bool automaticApproval, bool insert, bool isToApprove, Guid? idReason = null)
+        public bool CheckApprovedOrNot(string type, Guid idGeneral, Guid idEmployeeMakesRequest, Guid idEmployeeForWichIsRequest, bool automaticApproval, bool insert = true, bool isToApprove = true, Guid? idReason = null)
         {
             bool approveOperationDone = false;
             try

@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using log4net;
 using log4net.Appender;

@@ -4,8 +4,6 @@ namespace time.track.logic {
 	using System.Collections.Generic;
 	using System.Linq;
 	using DataLayer;
-	using DevExpress.Data.Browsing;
-	using DevExpress.XtraEditors.Base;
 	using DevExpress.XtraReports.UI;
 	using Dtos;
 	using log4net;
@@ -64,7 +62,7 @@ namespace time.track.logic {
 			Guid idEmployees,
 			DateTime startDate,
 			DateTime endDate,
-			bool recalcMovements,
+			bool recalcMovements = false,
 			List<EmployeeProfileSchedulesDto> employeesProfilesSchedules = null,
 			EmployeeParameterSettings employeeParameters = null,
 			List<MovementDto> movements = null,
@@ -348,7 +346,7 @@ namespace time.track.logic {
 					if (!isNextDayWithSchedule && movements != null && movements.Count > 0) {
 						List<MovementDto> movementsOfDay = [.. movements.Where(x => x.IdEmployee == idEmployees && x.Date >= currentSchedule.StartOfDay && x.Date <= currentSchedule.EndOfDay)];
 						if (movementsOfDay.Count % 2 != 0 && movementsOfDay.Count > 0) {
-							DateTime lastClock = movementsOfDay[^1].Date;
+							DateTime lastClock = movementsOfDay[movementsOfDay.Count - 1].Date;
 							DateTime searchEnd = lastClock.AddHours(16);
 							MovementDto closingMovement = movements.Where(x => x.IdEmployee == idEmployees && x.Date > currentSchedule.EndOfDay && x.Date <= searchEnd).FirstOrDefault();
 							if (closingMovement != null) {

@@ -12,7 +12,6 @@ using log4net;
 using Microsoft.ApplicationBlocks.Data;
 using time.track.logic;
 using time.track.logic.Dtos;
-using time.track.utils.Shared.Extensions;
 using static time.track.utils.Shared;
 
 

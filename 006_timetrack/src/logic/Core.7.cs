@@ -1,4 +1,3 @@
-using DataLayer.DataLayerOperations;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,16 +6,14 @@ using System.Linq;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Native;
 using System.Xml.XPath;
-using DevExpress.XtraEditors;
 using time.track.utils;
-using time.track.utils.Reports;
 using time.track.logic.Dtos;
 
 namespace time.track.logic
 {
     public partial class Core
     {
-          public void RecalcData(DataTable dtEmployees, string idEmployees, DateTime startDate, DateTime endDate, bool recalcMovements, ArrayList selectedIdEmployees, List<Guid> idEmployeesList = null)        {
+          public void RecalcData(DataTable dtEmployees, string idEmployees, DateTime startDate, DateTime endDate, bool recalcMovements = false, ArrayList selectedIdEmployees = null, List<Guid> idEmployeesList = null)        {
             // An explicit list wins. Otherwise the table is used first, then the single id, then
             // the selection. Each string is parsed with Guid.Parse, which throws on a malformed
             // id.

@@ -11,7 +11,7 @@ using time.track.logic.Dtos;
 using time.track.utils;
 using time.track.utils.Enums;
 using static time.track.utils.Shared;
-using Utils = time.track.logic.Dtos.Utils;
+using Utils = time.track.logic.Utils;
 
 namespace time.track.logic
 {

@@ -308,7 +308,7 @@ namespace time.track.logic
             return false;
         }
 
-        public bool IsDuplicatedMoviment(DateTime date, string idEmployee, bool checkAll)
+        public bool IsDuplicatedMoviment(DateTime date, string idEmployee, bool checkAll = false)
         {
             // Id "0" is never treated as a duplicate, so no query runs for it.
             if (idEmployee == "0")

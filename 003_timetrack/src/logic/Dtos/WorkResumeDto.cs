@@ -67,6 +67,13 @@ public class WorkResumeDto
     public DateTime CompensatoryBreak { get; set; } = SharedUtils.GetMinimunDate();
     public DateTime NightWork { get; set; } = SharedUtils.GetMinimunDate();
 
+    // Day totals in minutes, as the monthly report prints them.
+    public int HoursExpectedWork { get; set; } = 0;
+    public int HoursEfectiveWork { get; set; } = 0;
+    public int HoursEfectiveWorkManualValue { get; set; } = 0;
+    public int HoursLateTime { get; set; } = 0;
+    public int HoursExtra { get; set; } = 0;
+
     [NotMapped, JsonIgnore] public TimeSpan MinWorkHoursTimeSpan { get => MinWorkHours - SharedUtils.GetMinimunDate(); set => MinWorkHours = SharedUtils.GetMinimunDate().Add(value); }
     [NotMapped, JsonIgnore] public TimeSpan EfectiveWorkHoursTimeSpan { get => EfectiveWorkHours - SharedUtils.GetMinimunDate(); set => EfectiveWorkHours = SharedUtils.GetMinimunDate().Add(value); }
     [NotMapped, JsonIgnore] public TimeSpan FullEfectiveWorkHoursTimeSpan { get => FullEfectiveWorkHours - SharedUtils.GetMinimunDate(); set => FullEfectiveWorkHours = SharedUtils.GetMinimunDate().Add(value); }
@@ -80,6 +87,7 @@ public class WorkResumeDto
     [NotMapped, JsonIgnore] public TimeSpan HolidayUntil8hTimeSpan { get => HolidayUntil8h - SharedUtils.GetMinimunDate(); set => HolidayUntil8h = SharedUtils.GetMinimunDate().Add(value); }
     [NotMapped, JsonIgnore] public TimeSpan HolidayAfter8hTimeSpan { get => HolidayAfter8h - SharedUtils.GetMinimunDate(); set => HolidayAfter8h = SharedUtils.GetMinimunDate().Add(value); }
     [NotMapped, JsonIgnore] public TimeSpan WeeklyComplementaryBreakUntil8hTimeSpan { get => WeeklyComplementaryBreakUntil8h - SharedUtils.GetMinimunDate(); set => WeeklyComplementaryBreakUntil8h = SharedUtils.GetMinimunDate().Add(value); }
+    [NotMapped, JsonIgnore] public TimeSpan NightWorkTimeSpan { get => NightWork - SharedUtils.GetMinimunDate(); set => NightWork = SharedUtils.GetMinimunDate().Add(value); }
     [NotMapped, JsonIgnore] public TimeSpan WeeklyComplementaryBreakAfter8hTimeSpan { get => WeeklyComplementaryBreakAfter8h - SharedUtils.GetMinimunDate(); set => WeeklyComplementaryBreakAfter8h = SharedUtils.GetMinimunDate().Add(value); }
 
     /// <summary>

@@ -7,6 +7,10 @@ public class WorkResumeExtraHourDto
     public Guid IdWorkResumeExtraHours { get; set; } = Guid.NewGuid();
 
     public Guid IdWorkResume { get; set; } = Guid.Empty;
+    public Guid IdEmployee { get; set; } = Guid.Empty;
+    public DateTime Date { get; set; } = SharedUtils.GetMinimunDate();
+    public DateTime ExtraHours { get; set; } = SharedUtils.GetMinimunDate();
+    public bool ExtraHoursApproved { get; set; } = false;
 
     public DateTime? CreatedAt { get; set; } = DateTime.Now;
     public DateTime? UpdatedAt { get; set; }

@@ -34,7 +34,7 @@ namespace time.track.logic.Reporting
 
             // Absences are not requested here; each record's Absences are read below, so the calls
             // must stay in step if that changes.
-            var workResumesList = pLogic.Database.GetWorkResumeAggregate(idEmployeeList, startDate, endDate, includeDimensions: false, includeCrossEmployees: false, includeAbsences: false, includeReads: false, includeReadsRegulations: false, includeReadsLunch: false);
+            var workResumesList = pLogic.Database.GetWorkResumeAggregate(idEmployeeList, startDate, endDate);
 
             foreach (var idEmployee in idEmployeeList)
             {
@@ -298,7 +298,7 @@ namespace time.track.logic.Reporting
 
             List<Guid> employeeIdsList = employeeReportList.Select(x => x.IdEmployees).ToList();
             List<AbsenceWithReasonDto> absenceList = pLogic.Database.GetAbsencesWithReasonListDto(employeeIdsList, startDate, endDate, reasonList, option);
-            List<WorkResumeAggregateDto> workResumeAggregateDtos = pLogic.Database.GetWorkResumeAggregate(employeeIdsList, startDate, endDate, includeDimensions: false, includeCrossEmployees: false, includeAbsences: false, includeReads: false, includeReadsRegulations: false, includeReadsLunch: false);
+            List<WorkResumeAggregateDto> workResumeAggregateDtos = pLogic.Database.GetWorkResumeAggregate(employeeIdsList, startDate, endDate);
 
             foreach (var employee in employeeReportList)
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using time.track.dataLayer;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
 using time.track.utils.ReportViewModel;

@@ -5,16 +5,11 @@ using System.Linq;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraReports.UI;
-using ICSharpCode.SharpZipLib.Zip;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
-using time.track.logic.Resources.Localization.EmployeeDetail;
-using time.track.logic.Resources.Localization.MonthlyReport;
-using time.track.logic.Resources.Localization.TimeTrack;
-using time.track.logic.Services.Interfaces;
 using time.track.utils;
 using time.track.utils.ReportViewModel;
-using Utils = time.track.logic.Services.Utils;
+using Utils = time.track.logic.Utils;
 
 namespace time.track.logic.Reporting {
     /// <summary>
@@ -61,7 +56,7 @@ namespace time.track.logic.Reporting {
             // below looks back one month, so earlier days of that month must be present.
             var employeeHourPackageResume = pLogic.Database.GetHourPackageResumeListDto(idEmployeeList, new DateTime(startDate.Year, startDate.Month, 1), endDate);
             foreach (var idEmployee in idEmployeeList) {
-                List<WorkResumeAggregateDto> vs = overallResumeMonth.Where(_ => _.IdEmployee == idEmployee).ToList();
+                List<WorkResumeAggregateDto> vs = overallResumeMonth.Where(_ => _.WorkResume.IdEmployee == idEmployee).ToList();
                 var workResumeExtraHours = employeeExtraHours.Where(_ => _.IdEmployee == idEmployee).ToList();
                 var employee = pLogic.AuxiliarTables.Employees.FirstOrDefault(n => n.IdEmployee == idEmployee);
                 // Employees missing from the auxiliary table, or with no aggregate rows in the
@@ -93,7 +88,7 @@ namespace time.track.logic.Reporting {
                     // A day either has a work resume, which produces a full row, or it falls to
                     // the branch below. That branch can show expected hours, absences and
                     // vacations without punches.
-                    var resume = vs.FirstOrDefault(n => n.Date.Date == currentDate);
+                    var resume = vs.FirstOrDefault(n => n.WorkResume.Date.Date == currentDate);
                     if (resume != null) {
                         // inicio resume normal
                         var hoursPackageResume = resume.HoursPackageResume;
@@ -748,7 +743,7 @@ namespace time.track.logic.Reporting {
 
                             // Only the first absence of the day sets the colours. The description
                             // is built from all of them.
-                            var filteredDayAbsences = absences.Where(_ => _.Absence.Date == currentDate).ToList();
+                            var filteredDayAbsences = absences.Where(_ => _.Absence.StartDate.Date == currentDate).ToList();
                             if (filteredDayAbsences != null && filteredDayAbsences.Count > 0) {
                                 var lst = filteredDayAbsences.First();
                                 hasExceptions = true;

@@ -1,6 +1,5 @@
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using time.track.data;
 using time.track.utils;
 namespace time.track.logic.Reporting
 {

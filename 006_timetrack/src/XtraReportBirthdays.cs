@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using time.track.utils.ReportViewModel;
+using time.track.logic;
+using time.track.logic.Resources.Localization;
+
+namespace time.track
+{
+    /// <summary>
+    /// The employees' birthdays of a month.
+    /// </summary>
+    public partial class XtraReportBirthdays : DevExpress.XtraReports.UI.XtraReport
+    {
+        private readonly Logic _logic;
+
+        public XtraReportBirthdays(Logic logic)
+        {
+            InitializeComponent();
+            _logic = logic;
+            setLanguage();
+        }
+
+        /// <summary>
+        /// Lists the birthdays of date's month. An empty title keeps the default one.
+        /// </summary>
+        public void AddData(List<BirthdaysReportViewModel> reportBirthdaysList, DateTime date, string companyName, string title, bool brandConfig)
+        {
+            setLogo(brandConfig);
+            xrLabelCompany.Text = companyName;
+            if (!string.IsNullOrEmpty(title))
+                xrLabelReportTitle.Text = title;
+            xrLabelPeriod.Text = date.ToString("MM-yyyy");
+            xrLabelUsername.Text = _logic.EmployeeDetails.User.Username;
+            DataSource = reportBirthdaysList;
+        }
+
+        /// <summary>
+        /// The configured logo replaces the built-in one when branding is forced or a logo other
+        /// than the two default file names is set. A failed load is only logged.
+        /// </summary>
+        private void setLogo(bool brandConfig)
+        {
+            try
+            {
+                if (brandConfig || (!_logic.Parameters.ParametersDto.CompanyLogo.Equals("logologic.png") && !_logic.Parameters.ParametersDto.CompanyLogo.Equals("report_logo.jpg")))
+                {
+                    Image logo = logic.Utils.SafeImageFromBytes(_logic.DbMethods.getEmployeeProfilePicture(_logic.Parameters.ParametersDto.CompanyLogo, "99999999-9999-9999-9999-999999999999", true));
+                    xrPictureBoxLogo.Image = logo ?? logic.Utils.SafeImageFromBytes(_logic.DbMethods.getEmployeePicture(_logic.Parameters.ParametersDto.CompanyLogo));
+                }
+            }
+            catch (Exception e)
+            {
+                time.track.utils.Shared.Log.Error("setLogo: " + e.Message, e);
+            }
+        }
+
+        private void setLanguage()
+        {
+            xrLabelReportTitle.Text = Resx.Birthdays;
+            xrLabelPeriodCaption.Text = Resx.Period + ":";
+            xrTableCellCaptionNumber.Text = Resx.Number;
+            xrTableCellCaptionName.Text = Resx.Name;
+            xrTableCellCaptionDepName.Text = Resx.Department;
+            xrTableCellCaptionDateBirth.Text = Resx.Birthdate;
+            xrLabelUserCaption.Text = Resx.User + ":";
+        }
+    }
+}

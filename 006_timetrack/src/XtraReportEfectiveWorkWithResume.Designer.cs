@@ -1,0 +1,853 @@
+using System.Drawing;
+using DevExpress.Drawing;
+using DevExpress.XtraReports.UI;
+
+namespace time.track
+{
+    partial class XtraReportEfectiveWorkWithResume
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
+            xrPictureBoxLogo = new DevExpress.XtraReports.UI.XRPictureBox();
+            xrLabelReportTitle = new DevExpress.XtraReports.UI.XRLabel();
+            xrLabelPeriodCaption = new DevExpress.XtraReports.UI.XRLabel();
+            xrLabelPeriod = new DevExpress.XtraReports.UI.XRLabel();
+            ReportHeader = new DevExpress.XtraReports.UI.ReportHeaderBand();
+            xrLabelEmployee = new DevExpress.XtraReports.UI.XRLabel();
+            xrLabelEmployeeDepartment = new DevExpress.XtraReports.UI.XRLabel();
+            Detail = new DevExpress.XtraReports.UI.DetailBand();
+            xrTableCaption = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRowCaption = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCellCaptionDateStr = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionWeekDayName = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionExpectedHours = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionEfectiveHours = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionExtraHours = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionLate = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionAbsenceInfo = new DevExpress.XtraReports.UI.XRTableCell();
+            DetailReportHeader = new DevExpress.XtraReports.UI.ReportHeaderBand();
+            xrTableDetail = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRowDetail = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCellDateStr = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellWeekDayName = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellExpectedHours = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellEfectiveHours = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellExtraHours = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellLate = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellAbsenceInfo = new DevExpress.XtraReports.UI.XRTableCell();
+            DetailReportDetail = new DevExpress.XtraReports.UI.DetailBand();
+            DetailReport = new DevExpress.XtraReports.UI.DetailReportBand();
+            xrTableCaptionTotals = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRowCaptionTotals = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCellCaptionTotalsExpected = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionTotalsEfective = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionTotalsExtra = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionTotalsTotalExtraHours1 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionTotalsTotalExtraHours2 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionTotalsTotalExtraHoursSunday = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionTotalsTotalExtraHoursHoliday = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionTotalsTotalNocturnal = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionTotalsTotalInjustified = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellCaptionTotalsTotalLate = new DevExpress.XtraReports.UI.XRTableCell();
+            DetailReportTotalsHeader = new DevExpress.XtraReports.UI.ReportHeaderBand();
+            xrTableDetailTotals = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRowDetailTotals = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCellTotalsExpected = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellTotalsEfective = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellTotalsExtra = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellTotalsTotalExtraHours1 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellTotalsTotalExtraHours2 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellTotalsTotalExtraHoursSunday = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellTotalsTotalExtraHoursHoliday = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellTotalsTotalNocturnal = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellTotalsTotalInjustified = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCellTotalsTotalLate = new DevExpress.XtraReports.UI.XRTableCell();
+            DetailReportTotalsDetail = new DevExpress.XtraReports.UI.DetailBand();
+            DetailReportTotals = new DevExpress.XtraReports.UI.DetailReportBand();
+            xrPageInfoDateTime = new DevExpress.XtraReports.UI.XRPageInfo();
+            xrLabelUserCaption = new DevExpress.XtraReports.UI.XRLabel();
+            xrLabelUsername = new DevExpress.XtraReports.UI.XRLabel();
+            ReportFooter = new DevExpress.XtraReports.UI.ReportFooterBand();
+            BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
+            ((System.ComponentModel.ISupportInitialize)(xrTableCaption)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(xrTableDetail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(xrTableCaptionTotals)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(xrTableDetailTotals)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            // 
+            // TopMargin
+            // 
+            TopMargin.HeightF = 20F;
+            TopMargin.Name = "TopMargin";
+            // 
+            // xrPictureBoxLogo
+            // 
+            xrPictureBoxLogo.ImageSource = new DevExpress.XtraPrinting.Drawing.ImageSource(time.track.logic.Properties.Resources.report_logo, true);
+            xrPictureBoxLogo.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            xrPictureBoxLogo.Name = "xrPictureBoxLogo";
+            xrPictureBoxLogo.SizeF = new System.Drawing.SizeF(225F, 75F);
+            xrPictureBoxLogo.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
+            // 
+            // xrLabelReportTitle
+            // 
+            xrLabelReportTitle.Font = new DXFont("Arial", 14.25F, DXFontStyle.Bold);
+            xrLabelReportTitle.LocationFloat = new DevExpress.Utils.PointFloat(500F, 10F);
+            xrLabelReportTitle.Name = "xrLabelReportTitle";
+            xrLabelReportTitle.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrLabelReportTitle.SizeF = new System.Drawing.SizeF(599F, 35F);
+            xrLabelReportTitle.StylePriority.UseFont = false;
+            xrLabelReportTitle.StylePriority.UseTextAlignment = false;
+            xrLabelReportTitle.Text = "Xtra Report Efective Work With Resume";
+            xrLabelReportTitle.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopRight;
+            // 
+            // xrLabelPeriodCaption
+            // 
+            xrLabelPeriodCaption.BackColor = Color.FromArgb(245, 245, 245);
+            xrLabelPeriodCaption.Font = new DXFont("Arial", 9.75F, DXFontStyle.Bold);
+            xrLabelPeriodCaption.LocationFloat = new DevExpress.Utils.PointFloat(0F, 80F);
+            xrLabelPeriodCaption.Name = "xrLabelPeriodCaption";
+            xrLabelPeriodCaption.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrLabelPeriodCaption.SizeF = new System.Drawing.SizeF(80F, 17F);
+            xrLabelPeriodCaption.StylePriority.UseBackColor = false;
+            xrLabelPeriodCaption.StylePriority.UseFont = false;
+            xrLabelPeriodCaption.StylePriority.UseTextAlignment = false;
+            xrLabelPeriodCaption.Text = "Period:";
+            xrLabelPeriodCaption.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // xrLabelPeriod
+            // 
+            xrLabelPeriod.BackColor = Color.FromArgb(245, 245, 245);
+            xrLabelPeriod.Font = new DXFont("Arial", 9.75F);
+            xrLabelPeriod.LocationFloat = new DevExpress.Utils.PointFloat(80F, 80F);
+            xrLabelPeriod.Name = "xrLabelPeriod";
+            xrLabelPeriod.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrLabelPeriod.SizeF = new System.Drawing.SizeF(1019F, 17F);
+            xrLabelPeriod.StylePriority.UseBackColor = false;
+            xrLabelPeriod.StylePriority.UseFont = false;
+            xrLabelPeriod.StylePriority.UseTextAlignment = false;
+            xrLabelPeriod.Text = "";
+            xrLabelPeriod.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // ReportHeader
+            // 
+            ReportHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { xrPictureBoxLogo, xrLabelReportTitle, xrLabelPeriodCaption, xrLabelPeriod });
+            ReportHeader.HeightF = 100F;
+            ReportHeader.Name = "ReportHeader";
+            // 
+            // xrLabelEmployee
+            // 
+            xrLabelEmployee.BackColor = Color.FromArgb(245, 245, 245);
+            xrLabelEmployee.Font = new DXFont("Arial", 9.75F, DXFontStyle.Bold);
+            xrLabelEmployee.LocationFloat = new DevExpress.Utils.PointFloat(0F, 10F);
+            xrLabelEmployee.Name = "xrLabelEmployee";
+            xrLabelEmployee.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrLabelEmployee.SizeF = new System.Drawing.SizeF(700F, 20F);
+            xrLabelEmployee.StylePriority.UseBackColor = false;
+            xrLabelEmployee.StylePriority.UseFont = false;
+            xrLabelEmployee.StylePriority.UseTextAlignment = false;
+            xrLabelEmployee.Text = "[number] - [name]";
+            xrLabelEmployee.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // xrLabelEmployeeDepartment
+            // 
+            xrLabelEmployeeDepartment.BackColor = Color.FromArgb(245, 245, 245);
+            xrLabelEmployeeDepartment.Font = new DXFont("Arial", 9.75F);
+            xrLabelEmployeeDepartment.LocationFloat = new DevExpress.Utils.PointFloat(700F, 10F);
+            xrLabelEmployeeDepartment.Name = "xrLabelEmployeeDepartment";
+            xrLabelEmployeeDepartment.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrLabelEmployeeDepartment.SizeF = new System.Drawing.SizeF(399F, 20F);
+            xrLabelEmployeeDepartment.StylePriority.UseBackColor = false;
+            xrLabelEmployeeDepartment.StylePriority.UseFont = false;
+            xrLabelEmployeeDepartment.StylePriority.UseTextAlignment = false;
+            xrLabelEmployeeDepartment.Text = "[depName]";
+            xrLabelEmployeeDepartment.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // Detail
+            // 
+            Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { xrLabelEmployee, xrLabelEmployeeDepartment });
+            Detail.HeightF = 35F;
+            Detail.Name = "Detail";
+            // 
+            // xrTableCaption
+            // 
+            xrTableCaption.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            xrTableCaption.Name = "xrTableCaption";
+            xrTableCaption.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { xrTableRowCaption });
+            xrTableCaption.SizeF = new System.Drawing.SizeF(1099F, 25F);
+            // 
+            // xrTableRowCaption
+            // 
+            xrTableRowCaption.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] { xrTableCellCaptionDateStr, xrTableCellCaptionWeekDayName, xrTableCellCaptionExpectedHours, xrTableCellCaptionEfectiveHours, xrTableCellCaptionExtraHours, xrTableCellCaptionLate, xrTableCellCaptionAbsenceInfo });
+            xrTableRowCaption.Name = "xrTableRowCaption";
+            xrTableRowCaption.Weight = 1D;
+            // 
+            // xrTableCellCaptionDateStr
+            // 
+            xrTableCellCaptionDateStr.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionDateStr.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionDateStr.Name = "xrTableCellCaptionDateStr";
+            xrTableCellCaptionDateStr.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionDateStr.StylePriority.UseBackColor = false;
+            xrTableCellCaptionDateStr.StylePriority.UseFont = false;
+            xrTableCellCaptionDateStr.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionDateStr.Text = "Date Str";
+            xrTableCellCaptionDateStr.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionDateStr.Weight = 1D;
+            // 
+            // xrTableCellCaptionWeekDayName
+            // 
+            xrTableCellCaptionWeekDayName.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionWeekDayName.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionWeekDayName.Name = "xrTableCellCaptionWeekDayName";
+            xrTableCellCaptionWeekDayName.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionWeekDayName.StylePriority.UseBackColor = false;
+            xrTableCellCaptionWeekDayName.StylePriority.UseFont = false;
+            xrTableCellCaptionWeekDayName.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionWeekDayName.Text = "Week Day Name";
+            xrTableCellCaptionWeekDayName.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionWeekDayName.Weight = 1D;
+            // 
+            // xrTableCellCaptionExpectedHours
+            // 
+            xrTableCellCaptionExpectedHours.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionExpectedHours.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionExpectedHours.Name = "xrTableCellCaptionExpectedHours";
+            xrTableCellCaptionExpectedHours.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionExpectedHours.StylePriority.UseBackColor = false;
+            xrTableCellCaptionExpectedHours.StylePriority.UseFont = false;
+            xrTableCellCaptionExpectedHours.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionExpectedHours.Text = "Expected Hours";
+            xrTableCellCaptionExpectedHours.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionExpectedHours.Weight = 1D;
+            // 
+            // xrTableCellCaptionEfectiveHours
+            // 
+            xrTableCellCaptionEfectiveHours.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionEfectiveHours.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionEfectiveHours.Name = "xrTableCellCaptionEfectiveHours";
+            xrTableCellCaptionEfectiveHours.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionEfectiveHours.StylePriority.UseBackColor = false;
+            xrTableCellCaptionEfectiveHours.StylePriority.UseFont = false;
+            xrTableCellCaptionEfectiveHours.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionEfectiveHours.Text = "Efective Hours";
+            xrTableCellCaptionEfectiveHours.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionEfectiveHours.Weight = 1D;
+            // 
+            // xrTableCellCaptionExtraHours
+            // 
+            xrTableCellCaptionExtraHours.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionExtraHours.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionExtraHours.Name = "xrTableCellCaptionExtraHours";
+            xrTableCellCaptionExtraHours.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionExtraHours.StylePriority.UseBackColor = false;
+            xrTableCellCaptionExtraHours.StylePriority.UseFont = false;
+            xrTableCellCaptionExtraHours.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionExtraHours.Text = "Extra Hours";
+            xrTableCellCaptionExtraHours.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionExtraHours.Weight = 1D;
+            // 
+            // xrTableCellCaptionLate
+            // 
+            xrTableCellCaptionLate.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionLate.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionLate.Name = "xrTableCellCaptionLate";
+            xrTableCellCaptionLate.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionLate.StylePriority.UseBackColor = false;
+            xrTableCellCaptionLate.StylePriority.UseFont = false;
+            xrTableCellCaptionLate.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionLate.Text = "Late";
+            xrTableCellCaptionLate.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionLate.Weight = 1D;
+            // 
+            // xrTableCellCaptionAbsenceInfo
+            // 
+            xrTableCellCaptionAbsenceInfo.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionAbsenceInfo.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionAbsenceInfo.Name = "xrTableCellCaptionAbsenceInfo";
+            xrTableCellCaptionAbsenceInfo.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionAbsenceInfo.StylePriority.UseBackColor = false;
+            xrTableCellCaptionAbsenceInfo.StylePriority.UseFont = false;
+            xrTableCellCaptionAbsenceInfo.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionAbsenceInfo.Text = "Absence Info";
+            xrTableCellCaptionAbsenceInfo.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            xrTableCellCaptionAbsenceInfo.Weight = 2D;
+            // 
+            // DetailReportHeader
+            // 
+            DetailReportHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { xrTableCaption });
+            DetailReportHeader.HeightF = 25F;
+            DetailReportHeader.Name = "DetailReportHeader";
+            // 
+            // xrTableDetail
+            // 
+            xrTableDetail.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            xrTableDetail.Name = "xrTableDetail";
+            xrTableDetail.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { xrTableRowDetail });
+            xrTableDetail.SizeF = new System.Drawing.SizeF(1099F, 25F);
+            // 
+            // xrTableRowDetail
+            // 
+            xrTableRowDetail.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] { xrTableCellDateStr, xrTableCellWeekDayName, xrTableCellExpectedHours, xrTableCellEfectiveHours, xrTableCellExtraHours, xrTableCellLate, xrTableCellAbsenceInfo });
+            xrTableRowDetail.Name = "xrTableRowDetail";
+            xrTableRowDetail.Weight = 1D;
+            // 
+            // xrTableCellDateStr
+            // 
+            xrTableCellDateStr.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellDateStr.Font = new DXFont("Arial", 8F);
+            xrTableCellDateStr.Name = "xrTableCellDateStr";
+            xrTableCellDateStr.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellDateStr.StylePriority.UseBorders = false;
+            xrTableCellDateStr.StylePriority.UseFont = false;
+            xrTableCellDateStr.StylePriority.UseTextAlignment = false;
+            xrTableCellDateStr.Text = "[dateStr]";
+            xrTableCellDateStr.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellDateStr.Weight = 1D;
+            // 
+            // xrTableCellWeekDayName
+            // 
+            xrTableCellWeekDayName.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellWeekDayName.Font = new DXFont("Arial", 8F);
+            xrTableCellWeekDayName.Name = "xrTableCellWeekDayName";
+            xrTableCellWeekDayName.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellWeekDayName.StylePriority.UseBorders = false;
+            xrTableCellWeekDayName.StylePriority.UseFont = false;
+            xrTableCellWeekDayName.StylePriority.UseTextAlignment = false;
+            xrTableCellWeekDayName.Text = "[weekDayName]";
+            xrTableCellWeekDayName.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellWeekDayName.Weight = 1D;
+            // 
+            // xrTableCellExpectedHours
+            // 
+            xrTableCellExpectedHours.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellExpectedHours.Font = new DXFont("Arial", 8F);
+            xrTableCellExpectedHours.Name = "xrTableCellExpectedHours";
+            xrTableCellExpectedHours.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellExpectedHours.StylePriority.UseBorders = false;
+            xrTableCellExpectedHours.StylePriority.UseFont = false;
+            xrTableCellExpectedHours.StylePriority.UseTextAlignment = false;
+            xrTableCellExpectedHours.Text = "[expectedHours]";
+            xrTableCellExpectedHours.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellExpectedHours.Weight = 1D;
+            // 
+            // xrTableCellEfectiveHours
+            // 
+            xrTableCellEfectiveHours.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellEfectiveHours.Font = new DXFont("Arial", 8F);
+            xrTableCellEfectiveHours.Name = "xrTableCellEfectiveHours";
+            xrTableCellEfectiveHours.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellEfectiveHours.StylePriority.UseBorders = false;
+            xrTableCellEfectiveHours.StylePriority.UseFont = false;
+            xrTableCellEfectiveHours.StylePriority.UseTextAlignment = false;
+            xrTableCellEfectiveHours.Text = "[efectiveHours]";
+            xrTableCellEfectiveHours.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellEfectiveHours.Weight = 1D;
+            // 
+            // xrTableCellExtraHours
+            // 
+            xrTableCellExtraHours.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellExtraHours.Font = new DXFont("Arial", 8F);
+            xrTableCellExtraHours.Name = "xrTableCellExtraHours";
+            xrTableCellExtraHours.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellExtraHours.StylePriority.UseBorders = false;
+            xrTableCellExtraHours.StylePriority.UseFont = false;
+            xrTableCellExtraHours.StylePriority.UseTextAlignment = false;
+            xrTableCellExtraHours.Text = "[extraHours]";
+            xrTableCellExtraHours.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellExtraHours.Weight = 1D;
+            // 
+            // xrTableCellLate
+            // 
+            xrTableCellLate.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellLate.Font = new DXFont("Arial", 8F);
+            xrTableCellLate.Name = "xrTableCellLate";
+            xrTableCellLate.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellLate.StylePriority.UseBorders = false;
+            xrTableCellLate.StylePriority.UseFont = false;
+            xrTableCellLate.StylePriority.UseTextAlignment = false;
+            xrTableCellLate.Text = "[late]";
+            xrTableCellLate.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellLate.Weight = 1D;
+            // 
+            // xrTableCellAbsenceInfo
+            // 
+            xrTableCellAbsenceInfo.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellAbsenceInfo.Font = new DXFont("Arial", 8F);
+            xrTableCellAbsenceInfo.Name = "xrTableCellAbsenceInfo";
+            xrTableCellAbsenceInfo.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellAbsenceInfo.StylePriority.UseBorders = false;
+            xrTableCellAbsenceInfo.StylePriority.UseFont = false;
+            xrTableCellAbsenceInfo.StylePriority.UseTextAlignment = false;
+            xrTableCellAbsenceInfo.Text = "[absenceInfo]";
+            xrTableCellAbsenceInfo.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            xrTableCellAbsenceInfo.Weight = 2D;
+            // 
+            // DetailReportDetail
+            // 
+            DetailReportDetail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { xrTableDetail });
+            DetailReportDetail.HeightF = 25F;
+            DetailReportDetail.Name = "DetailReportDetail";
+            // 
+            // DetailReport
+            // 
+            DetailReport.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { DetailReportHeader, DetailReportDetail });
+            DetailReport.Name = "DetailReport";
+            // 
+            // xrTableCaptionTotals
+            // 
+            xrTableCaptionTotals.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            xrTableCaptionTotals.Name = "xrTableCaptionTotals";
+            xrTableCaptionTotals.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { xrTableRowCaptionTotals });
+            xrTableCaptionTotals.SizeF = new System.Drawing.SizeF(1099F, 25F);
+            // 
+            // xrTableRowCaptionTotals
+            // 
+            xrTableRowCaptionTotals.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] { xrTableCellCaptionTotalsExpected, xrTableCellCaptionTotalsEfective, xrTableCellCaptionTotalsExtra, xrTableCellCaptionTotalsTotalExtraHours1, xrTableCellCaptionTotalsTotalExtraHours2, xrTableCellCaptionTotalsTotalExtraHoursSunday, xrTableCellCaptionTotalsTotalExtraHoursHoliday, xrTableCellCaptionTotalsTotalNocturnal, xrTableCellCaptionTotalsTotalInjustified, xrTableCellCaptionTotalsTotalLate });
+            xrTableRowCaptionTotals.Name = "xrTableRowCaptionTotals";
+            xrTableRowCaptionTotals.Weight = 1D;
+            // 
+            // xrTableCellCaptionTotalsExpected
+            // 
+            xrTableCellCaptionTotalsExpected.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionTotalsExpected.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionTotalsExpected.Name = "xrTableCellCaptionTotalsExpected";
+            xrTableCellCaptionTotalsExpected.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionTotalsExpected.StylePriority.UseBackColor = false;
+            xrTableCellCaptionTotalsExpected.StylePriority.UseFont = false;
+            xrTableCellCaptionTotalsExpected.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionTotalsExpected.Text = "Expected";
+            xrTableCellCaptionTotalsExpected.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionTotalsExpected.Weight = 1D;
+            // 
+            // xrTableCellCaptionTotalsEfective
+            // 
+            xrTableCellCaptionTotalsEfective.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionTotalsEfective.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionTotalsEfective.Name = "xrTableCellCaptionTotalsEfective";
+            xrTableCellCaptionTotalsEfective.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionTotalsEfective.StylePriority.UseBackColor = false;
+            xrTableCellCaptionTotalsEfective.StylePriority.UseFont = false;
+            xrTableCellCaptionTotalsEfective.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionTotalsEfective.Text = "Efective";
+            xrTableCellCaptionTotalsEfective.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionTotalsEfective.Weight = 1D;
+            // 
+            // xrTableCellCaptionTotalsExtra
+            // 
+            xrTableCellCaptionTotalsExtra.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionTotalsExtra.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionTotalsExtra.Name = "xrTableCellCaptionTotalsExtra";
+            xrTableCellCaptionTotalsExtra.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionTotalsExtra.StylePriority.UseBackColor = false;
+            xrTableCellCaptionTotalsExtra.StylePriority.UseFont = false;
+            xrTableCellCaptionTotalsExtra.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionTotalsExtra.Text = "Extra";
+            xrTableCellCaptionTotalsExtra.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionTotalsExtra.Weight = 1D;
+            // 
+            // xrTableCellCaptionTotalsTotalExtraHours1
+            // 
+            xrTableCellCaptionTotalsTotalExtraHours1.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionTotalsTotalExtraHours1.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionTotalsTotalExtraHours1.Name = "xrTableCellCaptionTotalsTotalExtraHours1";
+            xrTableCellCaptionTotalsTotalExtraHours1.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionTotalsTotalExtraHours1.StylePriority.UseBackColor = false;
+            xrTableCellCaptionTotalsTotalExtraHours1.StylePriority.UseFont = false;
+            xrTableCellCaptionTotalsTotalExtraHours1.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionTotalsTotalExtraHours1.Text = "Total Extra Hours1";
+            xrTableCellCaptionTotalsTotalExtraHours1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionTotalsTotalExtraHours1.Weight = 1D;
+            // 
+            // xrTableCellCaptionTotalsTotalExtraHours2
+            // 
+            xrTableCellCaptionTotalsTotalExtraHours2.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionTotalsTotalExtraHours2.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionTotalsTotalExtraHours2.Name = "xrTableCellCaptionTotalsTotalExtraHours2";
+            xrTableCellCaptionTotalsTotalExtraHours2.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionTotalsTotalExtraHours2.StylePriority.UseBackColor = false;
+            xrTableCellCaptionTotalsTotalExtraHours2.StylePriority.UseFont = false;
+            xrTableCellCaptionTotalsTotalExtraHours2.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionTotalsTotalExtraHours2.Text = "Total Extra Hours2";
+            xrTableCellCaptionTotalsTotalExtraHours2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionTotalsTotalExtraHours2.Weight = 1D;
+            // 
+            // xrTableCellCaptionTotalsTotalExtraHoursSunday
+            // 
+            xrTableCellCaptionTotalsTotalExtraHoursSunday.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionTotalsTotalExtraHoursSunday.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionTotalsTotalExtraHoursSunday.Name = "xrTableCellCaptionTotalsTotalExtraHoursSunday";
+            xrTableCellCaptionTotalsTotalExtraHoursSunday.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionTotalsTotalExtraHoursSunday.StylePriority.UseBackColor = false;
+            xrTableCellCaptionTotalsTotalExtraHoursSunday.StylePriority.UseFont = false;
+            xrTableCellCaptionTotalsTotalExtraHoursSunday.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionTotalsTotalExtraHoursSunday.Text = "Total Extra Hours Sunday";
+            xrTableCellCaptionTotalsTotalExtraHoursSunday.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionTotalsTotalExtraHoursSunday.Weight = 1D;
+            // 
+            // xrTableCellCaptionTotalsTotalExtraHoursHoliday
+            // 
+            xrTableCellCaptionTotalsTotalExtraHoursHoliday.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionTotalsTotalExtraHoursHoliday.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionTotalsTotalExtraHoursHoliday.Name = "xrTableCellCaptionTotalsTotalExtraHoursHoliday";
+            xrTableCellCaptionTotalsTotalExtraHoursHoliday.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionTotalsTotalExtraHoursHoliday.StylePriority.UseBackColor = false;
+            xrTableCellCaptionTotalsTotalExtraHoursHoliday.StylePriority.UseFont = false;
+            xrTableCellCaptionTotalsTotalExtraHoursHoliday.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionTotalsTotalExtraHoursHoliday.Text = "Total Extra Hours Holiday";
+            xrTableCellCaptionTotalsTotalExtraHoursHoliday.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionTotalsTotalExtraHoursHoliday.Weight = 1D;
+            // 
+            // xrTableCellCaptionTotalsTotalNocturnal
+            // 
+            xrTableCellCaptionTotalsTotalNocturnal.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionTotalsTotalNocturnal.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionTotalsTotalNocturnal.Name = "xrTableCellCaptionTotalsTotalNocturnal";
+            xrTableCellCaptionTotalsTotalNocturnal.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionTotalsTotalNocturnal.StylePriority.UseBackColor = false;
+            xrTableCellCaptionTotalsTotalNocturnal.StylePriority.UseFont = false;
+            xrTableCellCaptionTotalsTotalNocturnal.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionTotalsTotalNocturnal.Text = "Total Nocturnal";
+            xrTableCellCaptionTotalsTotalNocturnal.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionTotalsTotalNocturnal.Weight = 1D;
+            // 
+            // xrTableCellCaptionTotalsTotalInjustified
+            // 
+            xrTableCellCaptionTotalsTotalInjustified.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionTotalsTotalInjustified.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionTotalsTotalInjustified.Name = "xrTableCellCaptionTotalsTotalInjustified";
+            xrTableCellCaptionTotalsTotalInjustified.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionTotalsTotalInjustified.StylePriority.UseBackColor = false;
+            xrTableCellCaptionTotalsTotalInjustified.StylePriority.UseFont = false;
+            xrTableCellCaptionTotalsTotalInjustified.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionTotalsTotalInjustified.Text = "Total Injustified";
+            xrTableCellCaptionTotalsTotalInjustified.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionTotalsTotalInjustified.Weight = 1D;
+            // 
+            // xrTableCellCaptionTotalsTotalLate
+            // 
+            xrTableCellCaptionTotalsTotalLate.BackColor = Color.FromArgb(245, 245, 245);
+            xrTableCellCaptionTotalsTotalLate.Font = new DXFont("Arial", 8F, DXFontStyle.Bold);
+            xrTableCellCaptionTotalsTotalLate.Name = "xrTableCellCaptionTotalsTotalLate";
+            xrTableCellCaptionTotalsTotalLate.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellCaptionTotalsTotalLate.StylePriority.UseBackColor = false;
+            xrTableCellCaptionTotalsTotalLate.StylePriority.UseFont = false;
+            xrTableCellCaptionTotalsTotalLate.StylePriority.UseTextAlignment = false;
+            xrTableCellCaptionTotalsTotalLate.Text = "Total Late";
+            xrTableCellCaptionTotalsTotalLate.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellCaptionTotalsTotalLate.Weight = 1D;
+            // 
+            // DetailReportTotalsHeader
+            // 
+            DetailReportTotalsHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { xrTableCaptionTotals });
+            DetailReportTotalsHeader.HeightF = 25F;
+            DetailReportTotalsHeader.Name = "DetailReportTotalsHeader";
+            // 
+            // xrTableDetailTotals
+            // 
+            xrTableDetailTotals.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            xrTableDetailTotals.Name = "xrTableDetailTotals";
+            xrTableDetailTotals.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { xrTableRowDetailTotals });
+            xrTableDetailTotals.SizeF = new System.Drawing.SizeF(1099F, 25F);
+            // 
+            // xrTableRowDetailTotals
+            // 
+            xrTableRowDetailTotals.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] { xrTableCellTotalsExpected, xrTableCellTotalsEfective, xrTableCellTotalsExtra, xrTableCellTotalsTotalExtraHours1, xrTableCellTotalsTotalExtraHours2, xrTableCellTotalsTotalExtraHoursSunday, xrTableCellTotalsTotalExtraHoursHoliday, xrTableCellTotalsTotalNocturnal, xrTableCellTotalsTotalInjustified, xrTableCellTotalsTotalLate });
+            xrTableRowDetailTotals.Name = "xrTableRowDetailTotals";
+            xrTableRowDetailTotals.Weight = 1D;
+            // 
+            // xrTableCellTotalsExpected
+            // 
+            xrTableCellTotalsExpected.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellTotalsExpected.Font = new DXFont("Arial", 8F);
+            xrTableCellTotalsExpected.Name = "xrTableCellTotalsExpected";
+            xrTableCellTotalsExpected.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellTotalsExpected.StylePriority.UseBorders = false;
+            xrTableCellTotalsExpected.StylePriority.UseFont = false;
+            xrTableCellTotalsExpected.StylePriority.UseTextAlignment = false;
+            xrTableCellTotalsExpected.Text = "[expected]";
+            xrTableCellTotalsExpected.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellTotalsExpected.Weight = 1D;
+            // 
+            // xrTableCellTotalsEfective
+            // 
+            xrTableCellTotalsEfective.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellTotalsEfective.Font = new DXFont("Arial", 8F);
+            xrTableCellTotalsEfective.Name = "xrTableCellTotalsEfective";
+            xrTableCellTotalsEfective.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellTotalsEfective.StylePriority.UseBorders = false;
+            xrTableCellTotalsEfective.StylePriority.UseFont = false;
+            xrTableCellTotalsEfective.StylePriority.UseTextAlignment = false;
+            xrTableCellTotalsEfective.Text = "[efective]";
+            xrTableCellTotalsEfective.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellTotalsEfective.Weight = 1D;
+            // 
+            // xrTableCellTotalsExtra
+            // 
+            xrTableCellTotalsExtra.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellTotalsExtra.Font = new DXFont("Arial", 8F);
+            xrTableCellTotalsExtra.Name = "xrTableCellTotalsExtra";
+            xrTableCellTotalsExtra.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellTotalsExtra.StylePriority.UseBorders = false;
+            xrTableCellTotalsExtra.StylePriority.UseFont = false;
+            xrTableCellTotalsExtra.StylePriority.UseTextAlignment = false;
+            xrTableCellTotalsExtra.Text = "[extra]";
+            xrTableCellTotalsExtra.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellTotalsExtra.Weight = 1D;
+            // 
+            // xrTableCellTotalsTotalExtraHours1
+            // 
+            xrTableCellTotalsTotalExtraHours1.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellTotalsTotalExtraHours1.Font = new DXFont("Arial", 8F);
+            xrTableCellTotalsTotalExtraHours1.Name = "xrTableCellTotalsTotalExtraHours1";
+            xrTableCellTotalsTotalExtraHours1.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellTotalsTotalExtraHours1.StylePriority.UseBorders = false;
+            xrTableCellTotalsTotalExtraHours1.StylePriority.UseFont = false;
+            xrTableCellTotalsTotalExtraHours1.StylePriority.UseTextAlignment = false;
+            xrTableCellTotalsTotalExtraHours1.Text = "[totalExtraHours1]";
+            xrTableCellTotalsTotalExtraHours1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellTotalsTotalExtraHours1.Weight = 1D;
+            // 
+            // xrTableCellTotalsTotalExtraHours2
+            // 
+            xrTableCellTotalsTotalExtraHours2.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellTotalsTotalExtraHours2.Font = new DXFont("Arial", 8F);
+            xrTableCellTotalsTotalExtraHours2.Name = "xrTableCellTotalsTotalExtraHours2";
+            xrTableCellTotalsTotalExtraHours2.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellTotalsTotalExtraHours2.StylePriority.UseBorders = false;
+            xrTableCellTotalsTotalExtraHours2.StylePriority.UseFont = false;
+            xrTableCellTotalsTotalExtraHours2.StylePriority.UseTextAlignment = false;
+            xrTableCellTotalsTotalExtraHours2.Text = "[totalExtraHours2]";
+            xrTableCellTotalsTotalExtraHours2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellTotalsTotalExtraHours2.Weight = 1D;
+            // 
+            // xrTableCellTotalsTotalExtraHoursSunday
+            // 
+            xrTableCellTotalsTotalExtraHoursSunday.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellTotalsTotalExtraHoursSunday.Font = new DXFont("Arial", 8F);
+            xrTableCellTotalsTotalExtraHoursSunday.Name = "xrTableCellTotalsTotalExtraHoursSunday";
+            xrTableCellTotalsTotalExtraHoursSunday.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellTotalsTotalExtraHoursSunday.StylePriority.UseBorders = false;
+            xrTableCellTotalsTotalExtraHoursSunday.StylePriority.UseFont = false;
+            xrTableCellTotalsTotalExtraHoursSunday.StylePriority.UseTextAlignment = false;
+            xrTableCellTotalsTotalExtraHoursSunday.Text = "[totalExtraHoursSunday]";
+            xrTableCellTotalsTotalExtraHoursSunday.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellTotalsTotalExtraHoursSunday.Weight = 1D;
+            // 
+            // xrTableCellTotalsTotalExtraHoursHoliday
+            // 
+            xrTableCellTotalsTotalExtraHoursHoliday.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellTotalsTotalExtraHoursHoliday.Font = new DXFont("Arial", 8F);
+            xrTableCellTotalsTotalExtraHoursHoliday.Name = "xrTableCellTotalsTotalExtraHoursHoliday";
+            xrTableCellTotalsTotalExtraHoursHoliday.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellTotalsTotalExtraHoursHoliday.StylePriority.UseBorders = false;
+            xrTableCellTotalsTotalExtraHoursHoliday.StylePriority.UseFont = false;
+            xrTableCellTotalsTotalExtraHoursHoliday.StylePriority.UseTextAlignment = false;
+            xrTableCellTotalsTotalExtraHoursHoliday.Text = "[totalExtraHoursHoliday]";
+            xrTableCellTotalsTotalExtraHoursHoliday.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellTotalsTotalExtraHoursHoliday.Weight = 1D;
+            // 
+            // xrTableCellTotalsTotalNocturnal
+            // 
+            xrTableCellTotalsTotalNocturnal.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellTotalsTotalNocturnal.Font = new DXFont("Arial", 8F);
+            xrTableCellTotalsTotalNocturnal.Name = "xrTableCellTotalsTotalNocturnal";
+            xrTableCellTotalsTotalNocturnal.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellTotalsTotalNocturnal.StylePriority.UseBorders = false;
+            xrTableCellTotalsTotalNocturnal.StylePriority.UseFont = false;
+            xrTableCellTotalsTotalNocturnal.StylePriority.UseTextAlignment = false;
+            xrTableCellTotalsTotalNocturnal.Text = "[totalNocturnal]";
+            xrTableCellTotalsTotalNocturnal.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellTotalsTotalNocturnal.Weight = 1D;
+            // 
+            // xrTableCellTotalsTotalInjustified
+            // 
+            xrTableCellTotalsTotalInjustified.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellTotalsTotalInjustified.Font = new DXFont("Arial", 8F);
+            xrTableCellTotalsTotalInjustified.Name = "xrTableCellTotalsTotalInjustified";
+            xrTableCellTotalsTotalInjustified.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellTotalsTotalInjustified.StylePriority.UseBorders = false;
+            xrTableCellTotalsTotalInjustified.StylePriority.UseFont = false;
+            xrTableCellTotalsTotalInjustified.StylePriority.UseTextAlignment = false;
+            xrTableCellTotalsTotalInjustified.Text = "[totalInjustified]";
+            xrTableCellTotalsTotalInjustified.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellTotalsTotalInjustified.Weight = 1D;
+            // 
+            // xrTableCellTotalsTotalLate
+            // 
+            xrTableCellTotalsTotalLate.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            xrTableCellTotalsTotalLate.Font = new DXFont("Arial", 8F);
+            xrTableCellTotalsTotalLate.Name = "xrTableCellTotalsTotalLate";
+            xrTableCellTotalsTotalLate.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrTableCellTotalsTotalLate.StylePriority.UseBorders = false;
+            xrTableCellTotalsTotalLate.StylePriority.UseFont = false;
+            xrTableCellTotalsTotalLate.StylePriority.UseTextAlignment = false;
+            xrTableCellTotalsTotalLate.Text = "[totalLate]";
+            xrTableCellTotalsTotalLate.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            xrTableCellTotalsTotalLate.Weight = 1D;
+            // 
+            // DetailReportTotalsDetail
+            // 
+            DetailReportTotalsDetail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { xrTableDetailTotals });
+            DetailReportTotalsDetail.HeightF = 25F;
+            DetailReportTotalsDetail.Name = "DetailReportTotalsDetail";
+            // 
+            // DetailReportTotals
+            // 
+            DetailReportTotals.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { DetailReportTotalsHeader, DetailReportTotalsDetail });
+            DetailReportTotals.Name = "DetailReportTotals";
+            // 
+            // xrPageInfoDateTime
+            // 
+            xrPageInfoDateTime.Font = new DXFont("Arial", 9.75F);
+            xrPageInfoDateTime.LocationFloat = new DevExpress.Utils.PointFloat(0F, 10F);
+            xrPageInfoDateTime.Name = "xrPageInfoDateTime";
+            xrPageInfoDateTime.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrPageInfoDateTime.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
+            xrPageInfoDateTime.SizeF = new System.Drawing.SizeF(300F, 23F);
+            xrPageInfoDateTime.StylePriority.UseFont = false;
+            xrPageInfoDateTime.TextFormatString = "{0:dd-MM-yyyy HH:mm:ss}";
+            // 
+            // xrLabelUserCaption
+            // 
+            xrLabelUserCaption.Font = new DXFont("Arial", 9.75F, DXFontStyle.Bold);
+            xrLabelUserCaption.LocationFloat = new DevExpress.Utils.PointFloat(700F, 10F);
+            xrLabelUserCaption.Name = "xrLabelUserCaption";
+            xrLabelUserCaption.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrLabelUserCaption.SizeF = new System.Drawing.SizeF(90F, 23F);
+            xrLabelUserCaption.StylePriority.UseFont = false;
+            xrLabelUserCaption.StylePriority.UseTextAlignment = false;
+            xrLabelUserCaption.Text = "User:";
+            xrLabelUserCaption.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // xrLabelUsername
+            // 
+            xrLabelUsername.Font = new DXFont("Arial", 9.75F);
+            xrLabelUsername.LocationFloat = new DevExpress.Utils.PointFloat(790F, 10F);
+            xrLabelUsername.Name = "xrLabelUsername";
+            xrLabelUsername.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            xrLabelUsername.SizeF = new System.Drawing.SizeF(309F, 23F);
+            xrLabelUsername.StylePriority.UseFont = false;
+            xrLabelUsername.StylePriority.UseTextAlignment = false;
+            xrLabelUsername.Text = "";
+            xrLabelUsername.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // ReportFooter
+            // 
+            ReportFooter.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { xrPageInfoDateTime, xrLabelUserCaption, xrLabelUsername });
+            ReportFooter.HeightF = 40F;
+            ReportFooter.Name = "ReportFooter";
+            // 
+            // BottomMargin
+            // 
+            BottomMargin.HeightF = 20F;
+            BottomMargin.Name = "BottomMargin";
+            // 
+            // XtraReportEfectiveWorkWithResume
+            // 
+            Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { TopMargin, ReportHeader, Detail, DetailReport, DetailReportTotals, ReportFooter, BottomMargin });
+            Landscape = true;
+            Margins = new DevExpress.Drawing.DXMargins(40F, 30F, 20F, 20F);
+            PageHeight = 827;
+            PageWidth = 1169;
+            PaperKind = DevExpress.Drawing.Printing.DXPaperKind.A4;
+            Version = "24.2";
+            DataSourceRowChanged += new DevExpress.XtraReports.UI.DataSourceRowEventHandler(XtraReportEfectiveWorkWithResume_DataSourceRowChanged);
+            ((System.ComponentModel.ISupportInitialize)(xrTableCaption)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(xrTableDetail)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(xrTableCaptionTotals)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(xrTableDetailTotals)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
+        private DevExpress.XtraReports.UI.XRPictureBox xrPictureBoxLogo;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelReportTitle;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelPeriodCaption;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelPeriod;
+        private DevExpress.XtraReports.UI.ReportHeaderBand ReportHeader;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelEmployee;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelEmployeeDepartment;
+        private DevExpress.XtraReports.UI.DetailBand Detail;
+        private DevExpress.XtraReports.UI.XRTable xrTableCaption;
+        private DevExpress.XtraReports.UI.XRTableRow xrTableRowCaption;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionDateStr;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionWeekDayName;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionExpectedHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionEfectiveHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionExtraHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionLate;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionAbsenceInfo;
+        private DevExpress.XtraReports.UI.ReportHeaderBand DetailReportHeader;
+        private DevExpress.XtraReports.UI.XRTable xrTableDetail;
+        private DevExpress.XtraReports.UI.XRTableRow xrTableRowDetail;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellDateStr;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellWeekDayName;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellExpectedHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellEfectiveHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellExtraHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellLate;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellAbsenceInfo;
+        private DevExpress.XtraReports.UI.DetailBand DetailReportDetail;
+        private DevExpress.XtraReports.UI.DetailReportBand DetailReport;
+        private DevExpress.XtraReports.UI.XRTable xrTableCaptionTotals;
+        private DevExpress.XtraReports.UI.XRTableRow xrTableRowCaptionTotals;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionTotalsExpected;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionTotalsEfective;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionTotalsExtra;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionTotalsTotalExtraHours1;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionTotalsTotalExtraHours2;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionTotalsTotalExtraHoursSunday;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionTotalsTotalExtraHoursHoliday;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionTotalsTotalNocturnal;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionTotalsTotalInjustified;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellCaptionTotalsTotalLate;
+        private DevExpress.XtraReports.UI.ReportHeaderBand DetailReportTotalsHeader;
+        private DevExpress.XtraReports.UI.XRTable xrTableDetailTotals;
+        private DevExpress.XtraReports.UI.XRTableRow xrTableRowDetailTotals;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTotalsExpected;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTotalsEfective;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTotalsExtra;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTotalsTotalExtraHours1;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTotalsTotalExtraHours2;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTotalsTotalExtraHoursSunday;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTotalsTotalExtraHoursHoliday;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTotalsTotalNocturnal;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTotalsTotalInjustified;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTotalsTotalLate;
+        private DevExpress.XtraReports.UI.DetailBand DetailReportTotalsDetail;
+        private DevExpress.XtraReports.UI.DetailReportBand DetailReportTotals;
+        private DevExpress.XtraReports.UI.XRPageInfo xrPageInfoDateTime;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelUserCaption;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelUsername;
+        private DevExpress.XtraReports.UI.ReportFooterBand ReportFooter;
+        private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
+    }
+}

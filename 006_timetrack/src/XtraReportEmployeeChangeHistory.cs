@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using time.track.logic.Dtos;
+using time.track.logic;
+using time.track.logic.Resources.Localization;
+
+namespace time.track
+{
+    /// <summary>
+    /// The history of the employees' changes (department, superior, ...) in the period.
+    /// </summary>
+    public partial class XtraReportEmployeeChangeHistory : DevExpress.XtraReports.UI.XtraReport
+    {
+        private readonly Logic _logic;
+
+        public XtraReportEmployeeChangeHistory(Logic logic)
+        {
+            InitializeComponent();
+            _logic = logic;
+            setLanguage();
+        }
+
+        /// <summary>
+        /// Lists the changes; period is shown as given. An empty title keeps the default one.
+        /// </summary>
+        public void addReportData(List<EmployeeChangeHistory> employeeChangeHistoryList, string period, string title, bool brandConfig)
+        {
+            setLogo(brandConfig);
+            if (!string.IsNullOrEmpty(title))
+                xrLabelReportTitle.Text = title;
+            xrLabelPeriod.Text = period;
+            xrLabelUsername.Text = _logic.EmployeeDetails.User.Username;
+            DataSource = employeeChangeHistoryList;
+        }
+
+        /// <summary>
+        /// The configured logo replaces the built-in one when branding is forced or a logo other
+        /// than the two default file names is set. A failed load is only logged.
+        /// </summary>
+        private void setLogo(bool brandConfig)
+        {
+            try
+            {
+                if (brandConfig || (!_logic.Parameters.ParametersDto.CompanyLogo.Equals("logologic.png") && !_logic.Parameters.ParametersDto.CompanyLogo.Equals("report_logo.jpg")))
+                {
+                    Image logo = logic.Utils.SafeImageFromBytes(_logic.DbMethods.getEmployeeProfilePicture(_logic.Parameters.ParametersDto.CompanyLogo, "99999999-9999-9999-9999-999999999999", true));
+                    xrPictureBoxLogo.Image = logo ?? logic.Utils.SafeImageFromBytes(_logic.DbMethods.getEmployeePicture(_logic.Parameters.ParametersDto.CompanyLogo));
+                }
+            }
+            catch (Exception e)
+            {
+                time.track.utils.Shared.Log.Error("setLogo: " + e.Message, e);
+            }
+        }
+
+        private void setLanguage()
+        {
+            xrLabelReportTitle.Text = Resx.EmployeeChangeHistory;
+            xrLabelPeriodCaption.Text = Resx.Period + ":";
+            xrTableCellCaptionNumber.Text = Resx.Number;
+            xrTableCellCaptionName.Text = Resx.Name;
+            xrTableCellCaptionDepartment.Text = Resx.Department;
+            xrTableCellCaptionType.Text = Resx.Type;
+            xrTableCellCaptionStartDate.Text = Resx.StartDate;
+            xrTableCellCaptionEndDate.Text = Resx.EndDate;
+            xrLabelUserCaption.Text = Resx.User + ":";
+        }
+    }
+}
