@@ -44,7 +44,6 @@ namespace time.track
             xrLabelCaptionGender.Text = Resx.Gender + ":";
             xrLabelCaptionDateBirth.Text = Resx.Birthdate + ":";
             xrLabelCaptionAge.Text = Resx.Age + ":";
-            xrLabelCaptionNationalityName.Text = Resx.Nationality + ":";
             xrLabelCaptionAddress.Text = Resx.Address + ":";
             xrLabelCaptionPostalCode.Text = Resx.PostalCode + ":";
             xrLabelCaptionCityName.Text = Resx.City + ":";
