@@ -14,7 +14,6 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Windows.Forms;
 using DataLayer;
-using DevExpress.Utils.Extensions;
 using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
 using DevExpress.Web.Data;

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using time.track.utils.ReportViewModel;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
+using time.track.utils.ReportViewModel;
 
 namespace time.track
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using time.track.utils.ReportViewModel;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
+using time.track.utils.ReportViewModel;
 
 namespace time.track
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using time.track.logic.Dtos;
 using time.track.logic;
+using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
 
 namespace time.track

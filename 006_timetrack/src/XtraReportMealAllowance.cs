@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using time.track.utils.ReportViewModel;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
+using time.track.utils.ReportViewModel;
 
 namespace time.track
 {

@@ -62,7 +62,7 @@ namespace System.Data.SqlClient
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             Translate();
-            return new SqlDataReader(_inner.ExecuteReader(behavior));
+            return new SqlDataReader(_inner.ExecuteReader(behavior), _inner.CommandText);
         }
 
         public override int ExecuteNonQuery()

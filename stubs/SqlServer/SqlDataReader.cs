@@ -3,10 +3,12 @@
 // types a computed column (one with no declared type) row by row: one SUM gives 300 as an integer
 // and 1000.5 as a real, ISNULL(text, 0) gives text or 0. Dapper builds its conversion of a column
 // from the type the reader tells before the first row, so here a computed column keeps the type of
-// its first row (integers widened to double) and later values are given in that type.
+// its first row (integers widened to double) and later values are given in that type. A column the
+// query names for a COUNT is an int, as in SQL Server.
 using System.Collections;
 using System.Data.Common;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.SqlClient
@@ -16,10 +18,16 @@ namespace System.Data.SqlClient
         private readonly SqliteDataReader _inner;
         private Type[] _types;
         private bool[] _computed;
+        private readonly HashSet<string> _counts;
 
-        public SqlDataReader(SqliteDataReader inner)
+        public SqlDataReader(SqliteDataReader inner, string sql)
         {
             _inner = inner;
+            // "COUNT(...) AS name" or "(SELECT COUNT(...) FROM ...) AS name"
+            _counts = new HashSet<string>(Regex.Matches(sql ?? "",
+                    @"(?:\bCOUNT\s*\(" + TSqlTranslator.Balanced + @"\)|\(\s*SELECT\s+COUNT\s*\(" + TSqlTranslator.Balanced + @"\)" + TSqlTranslator.Balanced + @"\))\s+AS\s+\[?(?<name>\w+)",
+                    RegexOptions.IgnoreCase | RegexOptions.Singleline)
+                .Cast<Match>().Select(m => m.Groups["name"].Value), StringComparer.OrdinalIgnoreCase);
         }
 
         public override Type GetFieldType(int ordinal)
@@ -32,7 +40,11 @@ namespace System.Data.SqlClient
                 {
                     _computed[i] = _inner.GetDataTypeName(i) == "";
                     _types[i] = _inner.GetFieldType(i);
-                    if (_computed[i] && _types[i] == typeof(long))
+                    if (_computed[i] && _counts.Contains(_inner.GetName(i)))
+                    {
+                        _types[i] = typeof(int);
+                    }
+                    else if (_computed[i] && _types[i] == typeof(long))
                     {
                         _types[i] = typeof(double);
                     }
@@ -52,6 +64,10 @@ namespace System.Data.SqlClient
             if (type == typeof(double))
             {
                 return Convert.ToDouble(value);
+            }
+            if (type == typeof(int))
+            {
+                return Convert.ToInt32(value);
             }
             return type == typeof(string) ? Convert.ToString(value, CultureInfo.InvariantCulture) : value;
         }

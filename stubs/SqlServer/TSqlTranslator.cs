@@ -12,7 +12,7 @@ namespace System.Data.SqlClient
         private const RegexOptions Options = RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant;
 
         // Text whose parentheses balance; quoted literals are skipped whole.
-        private const string Balanced = @"(?:'[^']*'|[^()']|\((?<open>)|\)(?<-open>))*?(?(open)(?!))";
+        internal const string Balanced = @"(?:'[^']*'|[^()']|\((?<open>)|\)(?<-open>))*?(?(open)(?!))";
 
         // isDateColumn tells whether a column name is declared datetime in the database.
         public static string Translate(string sql, Func<string, bool> isDateColumn)
@@ -85,8 +85,18 @@ namespace System.Data.SqlClient
             // OFFSET o ROWS FETCH NEXT n ROWS ONLY
             sql = Regex.Replace(sql, @"\bOFFSET\s+(?<o>\S+)\s+ROWS?\s+FETCH\s+(?:NEXT|FIRST)\s+(?<n>\S+)\s+ROWS?\s+ONLY\b", "LIMIT ${n} OFFSET ${o}", Options);
 
+            // A bare column in a select list is named as written, as SQL Server names it (SQLite
+            // would give the table's spelling, and Dapper's dynamic rows match names by case).
+            sql = Regex.Replace(sql, @"\bSELECT\s+(?<list>(?:'[^']*'|[^()';]|\((?<open>)|\)(?<-open>))*?(?(open)(?!)))\s+FROM\b",
+                m => m.Value.Substring(0, m.Groups["list"].Index - m.Index)
+                    + string.Join(",", SplitTopLevel(m.Groups["list"].Value).Select(item => PlainColumn.IsMatch(item) ? item + " AS [" + PlainColumn.Match(item).Groups["name"].Value + "]" : item))
+                    + m.Value.Substring(m.Groups["list"].Index + m.Groups["list"].Length - m.Index),
+                Options);
+
             return Top(sql);
         }
+
+        private static readonly Regex PlainColumn = new Regex(@"^\s*(?:DISTINCT\s+)?(?:TOP\s*(?:\(\s*\d+\s*\)|\d+)\s+)?(?:\[?\w+\]?\.)?\[?(?<name>[A-Za-z_]\w*)\]?\s*$", Options);
 
         // CREATE TABLE scripts: GO batches, the dbo schema, (max) lengths, and Guid columns that
         // compare without case like SQL Server's.

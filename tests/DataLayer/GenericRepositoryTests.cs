@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DataLayer.Repositories;
+using time.track.logic;
 using time.track.logic.Dtos;
 using Xunit;
 
@@ -72,7 +73,7 @@ namespace time.track.tests
                 Assert.True(repository.Delete<DepartmentDto>(deleted.IdDepartment));
 
                 Assert.Null(repository.Get<DepartmentDto>(deleted.IdDepartment));
-                Assert.Equal(new[] { "Sales" }, repository.GetAll<DepartmentDto>().Select(d => d.Name));
+                Assert.Equal(new[] { "Sales" }, repository.GetAll<DepartmentDto>().Where(d => d.IdDepartment != Oids.idDepartment).Select(d => d.Name));
                 var row = Assert.Single(repository.QueryCustom<DepartmentDto>("SELECT * FROM Department WHERE idDepartment = @Id", new { Id = deleted.IdDepartment }));
                 Assert.NotNull(row.DeletedAt);
                 var audit = Assert.Single(repository.GetAll<AuditLogDto>(), a => a.Action == "Delete");

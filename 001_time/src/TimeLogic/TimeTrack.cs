@@ -5,7 +5,7 @@ using time.track.logic.Resources.Localization;
 using System.Configuration;
 using System.Web;
 using time.track.framework;
-using DevExpress.DataAccess.Excel;
+using Shared = time.track.logic.Shared;
 using System;
 using time.track.utils;
 using System.Linq;

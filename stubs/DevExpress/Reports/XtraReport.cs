@@ -15,5 +15,12 @@ namespace DevExpress.XtraReports.UI
         public string Version { get; set; }
         public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
         public XRWatermarkCollection Watermarks { get; } = new XRWatermarkCollection();
+
+        // Writes the printed document as the plain PDF the document viewer serves.
+        public void ExportToPdf(string path)
+        {
+            using (var stream = System.IO.File.Create(path))
+                XtraPrinting.Native.DocumentExport.WritePdf(Native.ReportPrinter.CreateDocument(this), stream);
+        }
     }
 }

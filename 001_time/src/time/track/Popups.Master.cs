@@ -57,7 +57,7 @@ namespace time.track
                 // completeness check below.
                 this.LiteralBrandAccess.Visible = timeTrackLogic.AccessBrand;
                 this.LiteralBrandNexus.Visible = timeTrackLogic.NexusBrand;
-                this.LiteralBrandCasulo.Visible = timeTrackLogic.CasuloBrand;
+                this.LiteralBrandCasulo.Visible = timeTrackLogic.SeltelinBrand;
                 // The confirmation literals are filled only when the session carries employee
                 // header data and a footer application.
                 if (timeTrackLogic == null || timeTrackLogic.Logic == null || timeTrackLogic.Logic.EmployeeDetails == null ||

@@ -42,7 +42,7 @@ namespace time.track
                 // Brand markers follow the session flags on every request, postbacks included.
                 this.LiteralBrandAccess.Visible = timeTrackLogic.AccessBrand;
                 this.LiteralBrandNexus.Visible = timeTrackLogic.NexusBrand;
-                this.LiteralBrandCasulo.Visible = timeTrackLogic.CasuloBrand;
+                this.LiteralBrandCasulo.Visible = timeTrackLogic.SeltelinBrand;
                 // The first-load setup runs only when header and footer data are present.
                 if (timeTrackLogic == null || timeTrackLogic.Logic == null || timeTrackLogic.Logic.EmployeeDetails == null ||
                     timeTrackLogic.Logic.EmployeeDetails.HeaderName == null || timeTrackLogic.FooterApplication == null)
