@@ -6,9 +6,10 @@
 set -euo pipefail
 site="$(cd "$(dirname "$0")" && pwd)"
 root="$(dirname "$site")"
-run="$root/run/portal"
-port=8080
-fastcgi_port=9100
+# PORTAL_PORT, FASTCGI_PORT and PORTAL_RUN let a second instance run beside the first.
+run="${PORTAL_RUN:-$root/run/portal}"
+port="${PORTAL_PORT:-8080}"
+fastcgi_port="${FASTCGI_PORT:-9100}"
 
 if [ -f "$run/nginx.pid" ] || [ -f "$run/fastcgi.pid" ]; then
     echo "The portal seems to run already (pid files in $run); stop it with 001_time/stop.sh." >&2

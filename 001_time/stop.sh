@@ -2,7 +2,7 @@
 # Stops what 001_time/start.sh started (nginx, fastcgi-mono-server4, the licence service stand-in),
 # by the process ids it wrote in run/portal/, and waits until they are gone.
 site="$(cd "$(dirname "$0")" && pwd)"
-run="$(dirname "$site")/run/portal"
+run="${PORTAL_RUN:-$(dirname "$site")/run/portal}"
 for name in nginx fastcgi licence; do
     if [ -f "$run/$name.pid" ]; then
         pid="$(cat "$run/$name.pid")"

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace time.track.tests
+{
+    /// <summary>
+    /// One browser session on the started portal: logs in, opens pages and posts their forms back
+    /// with the hidden fields and inputs of the page last read, as a browser would.
+    /// </summary>
+    public class PortalSession
+    {
+        private readonly CookieContainer _cookies = new CookieContainer();
+
+        /// <summary>The page last read and its address.</summary>
+        public string Page { get; private set; } = string.Empty;
+        public Uri Address { get; private set; }
+
+        public PortalSession LogIn(string user = "admin", string password = "admin")
+        {
+            Get("Login.aspx");
+            Post(new Dictionary<string, string> { ["TextBoxUsername"] = user, ["TextBoxPassword"] = password, ["ButtonLogin"] = "Login" });
+            return this;
+        }
+
+        public string Get(string path)
+        {
+            return Read(Request(path));
+        }
+
+        /// <summary>
+        /// Posts the form of the page last read: its hidden fields, text inputs, checked boxes and
+        /// selected options, then the given values (a control's name, or __EVENTTARGET/__EVENTARGUMENT
+        /// for a postback event).
+        /// </summary>
+        public string Post(IDictionary<string, string> values)
+        {
+            var fields = FormFields(Page);
+            foreach (var value in values)
+                fields[value.Key] = value.Value;
+
+            string action = Regex.Match(Page, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value;
+            HttpWebRequest request = Request(new Uri(Address, WebUtility.HtmlDecode(action)).ToString());
+            request.Method = "POST";
+            request.ContentType = "application/x-www-form-urlencoded";
+            byte[] body = Encoding.UTF8.GetBytes(string.Join("&", fields.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value))));
+            using (Stream stream = request.GetRequestStream())
+                stream.Write(body, 0, body.Length);
+            return Read(request);
+        }
+
+        /// <summary>Raises a control's postback event, as __doPostBack(target, argument) does.</summary>
+        public string PostBack(string target, string argument = "")
+        {
+            return Post(new Dictionary<string, string> { ["__EVENTTARGET"] = target, ["__EVENTARGUMENT"] = argument });
+        }
+
+        private HttpWebRequest Request(string pathOrUrl)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(pathOrUrl.StartsWith("http") ? pathOrUrl : StartedPortal.Url + pathOrUrl);
+            request.CookieContainer = _cookies;
+            return request;
+        }
+
+        private string Read(HttpWebRequest request)
+        {
+            var response = (HttpWebResponse)request.GetResponse();
+            using (var reader = new StreamReader(response.GetResponseStream()))
+                Page = reader.ReadToEnd();
+            Address = response.ResponseUri;
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            return Page;
+        }
+
+        private static Dictionary<string, string> FormFields(string page)
+        {
+            var fields = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(page, "<input[^>]*>"))
+            {
+                string type = Attribute(input.Value, "type").ToLowerInvariant();
+                string name = Attribute(input.Value, "name");
+                if (name.Length == 0 || type == "submit" || type == "button" || type == "image" || type == "file")
+                    continue;
+                if ((type == "checkbox" || type == "radio") && !input.Value.Contains("checked"))
+                    continue;
+                fields[name] = WebUtility.HtmlDecode(Attribute(input.Value, "value"));
+            }
+            foreach (Match select in Regex.Matches(page, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+            {
+                Match option = Regex.Match(select.Groups[2].Value, "<option[^>]*selected[^>]*value=\"([^\"]*)\"|<option[^>]*value=\"([^\"]*)\"[^>]*selected");
+                if (option.Success)
+                    fields[select.Groups[1].Value] = WebUtility.HtmlDecode(option.Groups[1].Success ? option.Groups[1].Value : option.Groups[2].Value);
+            }
+            foreach (Match area in Regex.Matches(page, "<textarea[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+                fields[area.Groups[1].Value] = WebUtility.HtmlDecode(area.Groups[2].Value);
+            return fields;
+        }
+
+        private static string Attribute(string tag, string name)
+        {
+            return Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"").Groups[1].Value;
+        }
+    }
+}
