@@ -24,6 +24,8 @@ if [ "${1:-}" != "--no-build" ]; then
 fi
 
 export MONO_IOMAP=all
+# Each instance compiles its pages in its own temporary folder.
+export TMPDIR="$run/tmp"
 
 # The licence service stand-in (the URL web.config names: http://127.0.0.1:8095/ws/ActivationService.asmx).
 nohup mono "$root/stubs/LicenceService/bin/Debug/net48/LicenceService.exe" > "$run/licence.log" 2>&1 &

@@ -235,7 +235,7 @@ public partial class AccessZoneDetails : BasePageExtended
             // Remover os que foram desmarcados
             foreach (var existing in existingAzDevices.Where(d => !selectedIds.Contains(d.IdDevices)).ToList())
             {
-                TimeTrackLogic.Logic.Database.DeleteAccessZoneDto(existing.IdAccessZonesDevices);
+                TimeTrackLogic.Logic.Database.DeleteAccessZoneDeviceDto(existing.IdAccessZonesDevices);
             }
 
             // Adicionar os novos

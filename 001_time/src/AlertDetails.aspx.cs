@@ -9,14 +9,13 @@ using DataLayer;
 using DevExpress.Data;
 using DevExpress.Web;
 using DevExpress.Web.Data;
-using DevExpress.Web.Internal;
 using time.track.framework;
 using time.track.logic;
 using time.track.logic.Dtos;
-using time.track.logic.Resources.Database;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using time.track.utils.Enums;
+using Shared = time.track.logic.Shared;
 
 public partial class AlertDetails : BasePageExtended
 {

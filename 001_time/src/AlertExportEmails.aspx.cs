@@ -8,6 +8,7 @@ using time.track.utils;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
 using time.track.utils.ViewModels;
+using Shared = time.track.logic.Shared;
 
 public partial class AlertExportEmails : BasePageExtended
 {

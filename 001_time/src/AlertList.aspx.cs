@@ -9,8 +9,8 @@ using DevExpress.Web.Data;
 using time.track.logic;
 using time.track.utils;
 using time.track.logic.Dtos;
-using time.track.logic.AppCode.BusinessModel;
 using time.track.logic.Resources.Localization;
+using Shared = time.track.logic.Shared;
 
 public partial class AlertList : BasePageExtended
 {

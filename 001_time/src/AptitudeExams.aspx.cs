@@ -10,6 +10,7 @@ using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
+using Shared = time.track.logic.Shared;
 
 public partial class AuxiliaryTables_AptitudeExams : BasePageExtended
 {

@@ -7,7 +7,6 @@ using System;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using time.track.logic.Configs;
 using time.track.logic.Resources.Localization;
 
 /// <summary>

@@ -286,6 +286,8 @@ public partial class BasePageExtended : BasePage
     // absences
     public string idAbsencesTreatment { get => GetSessionValue<string>("idAbsencesTreatment"); set => SetSessionValue("idAbsencesTreatment", value); }
 
+    public bool CreateAbscence { get => GetSessionValue<bool>("CreateAbscence"); set => SetSessionValue("CreateAbscence", value); }
+
     public string idEmployeesAux { get => GetSessionValue<string>("idEmployeesAux"); set => SetSessionValue("idEmployeesAux", value); }
 
     public string
@@ -2447,7 +2449,7 @@ public partial class BasePageExtended : BasePage
         }
     }
 
-    protected void UpdateBreadcrumbText(string textParent, string textChild)
+    protected void UpdateBreadcrumbText(string textParent, string textChild = "")
     {
         // Only pages using the Site master get breadcrumbs; under any other master this does
         // nothing.
@@ -2459,7 +2461,7 @@ public partial class BasePageExtended : BasePage
         }
     }
 
-    public void SetActiveMenuItems(string parentMenuItemId, string childMenuItemId)
+    public void SetActiveMenuItems(string parentMenuItemId, string childMenuItemId = "")
     {
         // Writes the session directly, without the null check of SetSessionValue.
         Session["ActiveParentMenuItemId"] = parentMenuItemId;

@@ -23,7 +23,7 @@ public partial class CanteenMenuReservation : BasePageExtended
     {
         try
         {
-            if (!ValidateUserAccess(canteenModule: TimeTrackLogic?.fLicence?.ModuleCanteen ?? false))
+            if (!ValidateUserAccess(module: TimeTrackLogic?.fLicence?.ModuleCanteen ?? false))
                 return;
 
             //Load

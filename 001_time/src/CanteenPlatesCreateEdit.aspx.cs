@@ -19,7 +19,7 @@ public partial class CanteenPlatesCreateEdit : BasePageExtended
     {
         try
         {
-            if (!ValidateUserAccess(canteenModule: TimeTrackLogic?.fLicence?.ModuleCanteen ?? false))
+            if (!ValidateUserAccess(module: TimeTrackLogic?.fLicence?.ModuleCanteen ?? false))
                 return;
 
             //Get värible id for edit

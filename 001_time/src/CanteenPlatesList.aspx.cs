@@ -17,7 +17,7 @@ public partial class CanteenPlatesList : BasePageExtended
     {
         try
         {
-            if (!ValidateUserAccess(canteenModule: TimeTrackLogic?.fLicence?.ModuleCanteen ?? false))
+            if (!ValidateUserAccess(module: TimeTrackLogic?.fLicence?.ModuleCanteen ?? false))
                 return;
 
             //Load

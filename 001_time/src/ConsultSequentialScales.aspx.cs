@@ -6,9 +6,9 @@ using time.track.utils;
 using System.Drawing;
 using System.Drawing.Printing;
 using DevExpress.Web.ASPxTreeList;
-using time.track.portal.TimeTrackService;
 using time.track.logic.Resources.Localization;
 using time.track.logic;
+using Shared = time.track.logic.Shared;
 
 public partial class ConsultSequentialScales : BasePageExtended
 {

@@ -5,6 +5,7 @@ using System.Web.UI;
 using DevExpress.Web;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
+using Shared = time.track.logic.Shared;
 using time.track.utils;
 
 public partial class AuxiliaryTables_CostCenterList : BasePageExtended

@@ -4,6 +4,7 @@ using DevExpress.Web;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
+using Shared = time.track.logic.Shared;
 using time.track.utils;
 
 public partial class AuxiliaryTables_Countries : BasePageExtended

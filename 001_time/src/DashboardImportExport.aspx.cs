@@ -1,4 +1,5 @@
 using System;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using static time.track.utils.Shared;
 

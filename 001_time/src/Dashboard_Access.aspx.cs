@@ -1,4 +1,3 @@
-using DataLayer.AuxTables;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,7 +6,6 @@ using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track_portal.Common;
-using TimeTrackLogic.DB;
 using Resources = time.track.logic.Resources;
 
 public partial class Common_DashboardAccess : BasePageExtended

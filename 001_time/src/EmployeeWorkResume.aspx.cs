@@ -1,5 +1,5 @@
 using time.track.logic;
-using time.track.logic.Database;
+using Resources = time.track.logic.Resources;
 using time.track.logic.Dtos;
 using System;
 using System.Data;

@@ -1,16 +1,10 @@
 using System;
 using DevExpress.Web;
 using static time.track.utils.Shared;
-using time.track.logic.ESS;
 using System.Collections.Generic;
-using timetracking.portal.PortalManagers;
-using timetracking.portal.Reports;
 
 using System.Data;
-using time.track.utils.Extensions;
 
-using time.track.logic.PortalManagers;
-using time.track.logic.PortalManagers.Report;
 using time.track.utils.ReportViewModel;
 using DevExpress.XtraReports.Web;
 using DevExpress.XtraReports.UI;

@@ -1,4 +1,3 @@
-using timetracking.portal.Reports;
 
 public partial class EmployeesDeviceComms
 {

@@ -9,6 +9,7 @@ using time.track.logic.Dtos;
 using time.track.utils;
 using static time.track.utils.Shared;
 using Enums = time.track.utils.Enums;
+using Resources = time.track.logic.Resources;
 
 public partial class EmployeesTreatment : BasePageExtended
 {

@@ -1,5 +1,4 @@
 using DataLayer;
-using DevExpress.Data.Helpers;
 using DevExpress.Web;
 using System;
 using System.Data;
@@ -8,7 +7,6 @@ using System.Web.UI;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using static time.track.utils.Shared;
-using Session = time.track.utils.Shared.Session;
 
 public partial class ExportMovementsCsv : BasePageExtended
 {

@@ -10,8 +10,6 @@ using time.track.utils.ViewModels;
 using System.Collections.Generic;
 
 using Image = System.Web.UI.WebControls.Image;
-using TimeTrackLogic.Logic;
-using TimeTrack.Portal.Base;
 
 public partial class MaterialRequestList : BasePageExtended
 {

@@ -5,8 +5,6 @@ using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
 using static time.track.utils.Shared;
-using TimeTrackLogic.Logic;
-using TimeTrack.Portal.Base;
 
 public partial class NewDetails : BasePageExtended
 {

@@ -2,6 +2,7 @@ using System;
 using System.Web.UI.WebControls;
 using time.track.logic.Resources.Localization;
 using static time.track.utils.Shared;
+using Shared = time.track.logic.Shared;
 
 public partial class Page404 : BasePageExtended
 {

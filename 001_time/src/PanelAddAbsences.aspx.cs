@@ -15,7 +15,7 @@ using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
-using TimeTrackLogic;
+using Shared = time.track.logic.Shared;
 
 public partial class PanelAddAbsences : BasePageExtended
 {
@@ -162,7 +162,7 @@ public partial class PanelAddAbsences : BasePageExtended
 
                         //verificar se a absence ja foi submetida para o periodo selecionado
                         #region verificar se a ausencia ja foi submetida para o periodo selecionado
-                        if (Logic.Core.IsEmployeeOnAbsenceForDate(idEmpX, dateIn, ref errors, dateIn, dateEnd, isEditable))
+                        if (Logic.Core.IsEmployeeOnAbsenceForDate(idEmpX, dateIn, out errors, dateIn, dateEnd, isEditable))
                         {
                             for (int i = 0; i < errors.Rows.Count; i++)
                                 if (errors.Rows[i]["idAbsences"].ToString() != idAbsencesTreatment)
@@ -195,7 +195,7 @@ public partial class PanelAddAbsences : BasePageExtended
                         Guid idAbsences;
                         if (!Guid.TryParse(idAbsencesTreatment, out idAbsences)) idAbsences = Guid.Empty;
                         List<Guid> docConflicts = null;
-                        ArrayList arrList = Logic.Core.ProcessAbsencesToDB(Guid.Parse(idEmpX), dateIn, dateEnd, Guid.Parse(reason), comment, CreateAbscence, isApproved, idAbsences, returnLowAndEmptyDays, docFileParent, true, true, ref docConflicts);
+                        ArrayList arrList = Logic.Core.ProcessAbsencesToDB(Guid.Parse(idEmpX), dateIn, dateEnd, Guid.Parse(reason), comment, isApproved, CreateAbscence, idAbsences, returnLowAndEmptyDays, docFileParent, true, true, out docConflicts);
 
                         if (arrList.Count == 0)
                             ShowAlertBox(Resx.AbsencesWereNotAddedToTheEmployeeWithTheNumber + " " + numberEmp + "! " + Resx.ThisMayNotHaveSetHoursForTheSDaySInQuestion, "Warning", "");
@@ -276,7 +276,7 @@ public partial class PanelAddAbsences : BasePageExtended
 
 
                         DataTable errors = null;
-                        if (Logic.Core.IsEmployeeOnAbsenceForDate(idEmpX, dateIn, ref errors, dateIn, dateEnd, isEditableApprovedAbsence))
+                        if (Logic.Core.IsEmployeeOnAbsenceForDate(idEmpX, dateIn, out errors, dateIn, dateEnd, isEditableApprovedAbsence))
                         {
                             for (int i = 0; i < errors.Rows.Count; i++)
                                 if (errors.Rows[i]["idAbsences"].ToString() != idAbsencesTreatment)
@@ -326,7 +326,7 @@ public partial class PanelAddAbsences : BasePageExtended
                         Guid idvalid;
                         if (!Guid.TryParse(idAbsencesTreatment, out idvalid)) idvalid = Guid.Empty;
                         List<Guid> docConflicts = null;
-                        ArrayList arrList = Logic.Core.ProcessAbsencesToDB(Guid.Parse(idEmpX), dateIn, dateEnd, Guid.Parse(reason), comment, CreateAbscence, isApproved, idvalid, returnLowAndEmptyDays2, docFileParent, true, true, ref docConflicts);
+                        ArrayList arrList = Logic.Core.ProcessAbsencesToDB(Guid.Parse(idEmpX), dateIn, dateEnd, Guid.Parse(reason), comment, isApproved, CreateAbscence, idvalid, returnLowAndEmptyDays2, docFileParent, true, true, out docConflicts);
 
                         if (arrList.Count == 0)
                             ShowAlertBox(Resx.AbsencesWereNotAddedToTheEmployeeWithTheNumber + " " + numberEmp + "! " + Resx.ThisMayNotHaveSetHoursForTheSDaySInQuestion, "Warning", "");

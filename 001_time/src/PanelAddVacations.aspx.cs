@@ -8,7 +8,6 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using DevExpress.Web;
-using time.track.logic.Autenticacao;
 
 public partial class PanelAddVacations : BasePageExtended
 {
@@ -221,7 +220,7 @@ public partial class PanelAddVacations : BasePageExtended
                         // afternoon booking counts as 0.5 day.
                         if (numbDays == 1)
                         {
-                            Core.GetHalfDayStarEndDate(ref startDta, ref endData, paramValue, currIdEmpl, startDta);
+                            Core.GetHalfDayStarEndDate(out startDta, out endData, paramValue, currIdEmpl, startDta);
                             if (paramValue != AllDayString)
                             {
                                 numbDays = 0.5;
@@ -529,7 +528,7 @@ public partial class PanelAddVacations : BasePageExtended
                             double numbDays = CalculateNumbDaysVacations(currIdEmpl, startDta, endData, paramValue);
                             if (numbDays == 1)
                             {
-                                Core.GetHalfDayStarEndDate(ref startDta, ref endData, paramValue, currIdEmpl, startDta);
+                                Core.GetHalfDayStarEndDate(out startDta, out endData, paramValue, currIdEmpl, startDta);
                                 if (paramValue != AllDayString)
                                 {
                                     numbDays = 0.5;

@@ -5,12 +5,12 @@ using System.Web;
 using System.Web.UI.WebControls;
 using DevExpress.Web;
 using log4net;
-using RestSharp;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
 using time.track.logic;
 
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 
 /// <summary>
 /// Role editor. The query string picks the mode: no key creates a new role, idRoles edits that

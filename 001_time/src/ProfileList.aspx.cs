@@ -4,7 +4,6 @@ using System.Web.UI.WebControls;
 using DevExpress.Web;
 using DevExpress.Web.Data;
 using log4net;
-using RestSharp;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using time.track.logic;

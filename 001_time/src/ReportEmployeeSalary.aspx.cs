@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.utils;
-using time.track.utils.Infrastructure.Db.Repositories.Raw.Modules;
 using time.track.utils.ReportViewModel;
 using Resources = time.track.logic.Resources;
 

@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.UI;
 
-using timetracking.portal.Reports;
 
 using DevExpress.Data;
-using DevExpress.Data.Helpers;
 using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
 using DevExpress.XtraReports.Web;
 
 using time.track.utils.ReportViewModel;
-using time.track.logic.PortalManagers.Report;
-using time.track.logic.PortalManagers;
 using static time.track.utils.Shared;
 using System.Security.Cryptography;
 

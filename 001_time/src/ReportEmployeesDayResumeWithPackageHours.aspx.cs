@@ -1,6 +1,5 @@
 using DevExpress.Web;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.Parameters;
 using System;
 using System.Data;
 using System.Collections;
@@ -124,8 +123,8 @@ public class ReportEmployeesDayResumeWithPackageHours : BasePageExtended
         {
             // The range is saved before any check below, so it sticks even when no employee is
             // selected or the query throws.
-            TimeTrackLogic.Logic.EmployeeDetails.StartDateFilters = ((System.DateTime?)ASPxDateEdit1.Date);
-            TimeTrackLogic.Logic.EmployeeDetails.EndDateFilters = ((System.DateTime?)ASPxDateEdit2.Date);
+            TimeTrackLogic.Logic.EmployeeDetails.StartDateFilters = ASPxDateEdit1.Date;
+            TimeTrackLogic.Logic.EmployeeDetails.EndDateFilters = ASPxDateEdit2.Date;
 
             // The tables are reset before querying. After an early return or an exception,
             // GenerateReport sees no rows, shows its no-data alert and hides any previous report.

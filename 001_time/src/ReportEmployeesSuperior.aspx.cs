@@ -1,6 +1,5 @@
 using time.track.logic;
 using time.track.logic.Dtos;
-using time.track.logic.Database;
 using DevExpress.Web;
 using DevExpress.XtraReports.UI;
 using System;

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using time.track.logic;
 using time.track.logic.Dtos;
-using time.track.logic.Json;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using static time.track.utils.Shared;

@@ -8,16 +8,14 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Drawing;
 using System.Web.UI.HtmlControls;
-using time.track.utils.Extensions;
 using DevExpress.Web;
 using time.track.logic.Resources.Localization;
 using time.track.logic;
 using time.track.utils.ViewModels;
-using time.track.utils.Shared.Resources;
 using static time.track.utils.Shared;
 using time.track.logic.Dtos;
 using Newtonsoft.Json;
-using time.track.portal.Components;
+using static time.track.portal.Components;
 using DevExpress.Data;
 
 public partial class ScaleServicePlanning : BasePageExtended
@@ -114,7 +112,7 @@ public partial class ScaleServicePlanning : BasePageExtended
         {
             // In the cloud the module permission is always required; otherwise it is required only
             // when the licence enables the scales module.
-            if (!ValidateUserAccess(idFeature: null, requiresModulePermission: (TimeTrackLogic?.IsCloud() ?? false) ? true : (TimeTrackLogic?.fLicence?.ModuleScalesServices ?? false)))
+            if (!ValidateUserAccess(requiredOid: null, module: (TimeTrackLogic?.IsCloud() ?? false) ? true : (TimeTrackLogic?.fLicence?.ModuleScalesServices ?? false)))
                 return;
 
             loadLanguageResources();

@@ -1,4 +1,4 @@
-using time.track.portal.Components;
+using static time.track.portal.Components;
 
 public partial class ScaleServicePlanning
 {

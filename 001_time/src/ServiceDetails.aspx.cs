@@ -17,7 +17,7 @@ public partial class ServiceDetails : BasePageExtended
             // On cloud installs this always passes true; otherwise it passes the licence's
             // ModuleService flag, and false if the logic object or the licence is null. The page
             // stops here when access is refused.
-            if (!ValidateUserAccess(needsModuleService: !(TimeTrackLogic?.IsCloud() ?? false) ? (TimeTrackLogic?.fLicence?.ModuleService ?? false) : true)) return;
+            if (!ValidateUserAccess(module: !(TimeTrackLogic?.IsCloud() ?? false) ? (TimeTrackLogic?.fLicence?.ModuleService ?? false) : true)) return;
 
             // Labels are set on every request, including postbacks and callbacks, before the
             // first-load branch.

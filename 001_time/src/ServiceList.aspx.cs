@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
-using time.track.logic.Rules.Modules;
 
 public partial class ServiceList : BasePageExtended
 {

@@ -14,7 +14,6 @@ using time.track.logic.Resources.Localization;
 using time.track.logic.Dtos;
 using static time.track.utils.Shared;
 using Microsoft.Win32;
-using time.track.logic.Services;
 
 public partial class TaskManagementMovementsValidation : BasePageExtended
     {

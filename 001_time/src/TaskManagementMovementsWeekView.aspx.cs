@@ -13,7 +13,6 @@ using time.track.logic;
 using System.Linq;
 using time.track.logic.Resources.Localization;
 using time.track.logic.Dtos;
-using time.track.logic.Services;
 
 public partial class TaskManagementMovementsWeekView : BasePageExtended
     {

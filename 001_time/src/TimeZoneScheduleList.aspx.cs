@@ -4,6 +4,8 @@ using System.Linq;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.utils;
+using Resources = time.track.logic.Resources;
+using Shared = time.track.logic.Shared;
 
 public partial class TimeZoneScheduleList : BasePageExtended
 {

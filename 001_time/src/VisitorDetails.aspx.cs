@@ -15,9 +15,7 @@ using DevExpress.Web;
 using log4net;
 using time.track.logic;
 using time.track.logic.Dtos;
-using time.track.logic.Enuns;
 using time.track.logic.Resources.Localization;
-using time.track.portal.Resources;
 using static time.track.utils.Shared;
 
 #endregion

@@ -8,6 +8,8 @@ using DevExpress.Web;
 using time.track.logic;
 using time.track.utils;
 using time.track.logic.Dtos;
+using Resources = time.track.logic.Resources;
+using Shared = time.track.logic.Shared;
 
 public partial class VisitorList : BasePageExtended
 {
@@ -80,14 +82,14 @@ public partial class VisitorList : BasePageExtended
             PageHeaderLabel.Text = Resources.Localization.Resx.Visitors;
             UpdateBreadcrumbText(Resources.Localization.Resx.Visitors, PageHeaderLabel.Text);
             SetActiveMenuItems("ParentVisitors", "VisitorList");
-            ConfigureGridResources(ASPxGridView1, idFunctionEdit: Oids.idFunctionsPortalAccessVisitorsEdit);
+            ConfigureGridResources(ASPxGridView1, editOid: Oids.idFunctionsPortalAccessVisitorsEdit);
         }
         else if (option == "2")
         {
             PageHeaderLabel.Text = Resources.Localization.Resx.Clients;
             UpdateBreadcrumbText(Resources.Localization.Resx.Sport, PageHeaderLabel.Text);
             SetActiveMenuItems("ParentSport", "ClientList");
-            ConfigureGridResources(ASPxGridView1, idFunctionEdit: Oids.idFunctionsPortalAccessSportClientsUpdate);
+            ConfigureGridResources(ASPxGridView1, editOid: Oids.idFunctionsPortalAccessSportClientsUpdate);
         }
         ASPxButtonNew.Text = Resources.Localization.Resx.New;
         ASPxCheckBoxDisable.Text = Resources.Localization.Resx.ShowInactiveUsers;

@@ -9,6 +9,7 @@ using time.track.logic;
 using time.track.utils;
 using System.Collections.Generic;
 using time.track.logic.Dtos;
+using Resources = time.track.logic.Resources;
 
 
 public partial class VisitorsDeviceSync : BasePageExtended

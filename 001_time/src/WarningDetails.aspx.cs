@@ -1,4 +1,3 @@
-using DevExpress.LookAndFeel;
 using DevExpress.Web;
 using DevExpress.Web.Data;
 using System;

@@ -8,7 +8,6 @@ using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
 using static time.track.utils.Shared;
 using time.track.utils.ViewModels;
-using Session = time.track.utils.Shared.Session;
 
 public partial class AccessMovements : BasePageExtended
 {

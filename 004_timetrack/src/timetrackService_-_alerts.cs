@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using time.track.logic;
 using time.track.logic.Dtos;
-using time.track.utils;
 using DevExpress.XtraReports.UI;
 using System.Net.Mail;
 
@@ -558,14 +557,14 @@ namespace time.track
                                         // order matters only for cost, since each check can query
                                         // the database.
                                         if (Logic.Core.VerifyHolidays(today, idEmployee)) continue;
-                                        if (Logic.Core.IsEmployeeOnVacations(idEmployee, today, ref idVacationRulesMark)) continue;
+                                        if (Logic.Core.IsEmployeeOnVacations(idEmployee, today, out idVacationRulesMark)) continue;
 
                                         // The constructor flags are passed as the same set used by
                                         // the late/missing-fingerprint branch below.
                                         time.track.logic.Schedules schedules = new time.track.logic.Schedules(Logic, idEmployee, today, true, false, true, false);
                                         if (!schedules.SchedulesDto.EmployeeHasSchedule || schedules.SchedulesDto.Isento) continue;
 
-                                        if (Logic.Core.IsEmployeeOnAbsenceForDate(idEmployee, today, ref dtAbsences, schedules.SchedulesDto.StartOfDay, schedules.SchedulesDto.EndOfDay, false))
+                                        if (Logic.Core.IsEmployeeOnAbsenceForDate(idEmployee, today, out dtAbsences, schedules.SchedulesDto.StartOfDay, schedules.SchedulesDto.EndOfDay, false))
                                             continue;
 
 
@@ -795,12 +794,12 @@ namespace time.track
                                         // filter, holiday, vacation, no schedule or exempt,
                                         // absence.
                                         if (Logic.Core.VerifyHolidays(today, idEmployee)) continue;
-                                        if (Logic.Core.IsEmployeeOnVacations(idEmployee, today, ref idVacationRulesMark)) continue;
+                                        if (Logic.Core.IsEmployeeOnVacations(idEmployee, today, out idVacationRulesMark)) continue;
 
                                         time.track.logic.Schedules schedules = new time.track.logic.Schedules(Logic, idEmployee, today, true, false, true, false);
                                         if (!schedules.SchedulesDto.EmployeeHasSchedule || schedules.SchedulesDto.Isento) continue;
 
-                                        if (Logic.Core.IsEmployeeOnAbsenceForDate(idEmployee, today, ref dtAbsences, schedules.SchedulesDto.StartOfDay, schedules.SchedulesDto.EndOfDay, false))
+                                        if (Logic.Core.IsEmployeeOnAbsenceForDate(idEmployee, today, out dtAbsences, schedules.SchedulesDto.StartOfDay, schedules.SchedulesDto.EndOfDay, false))
                                             continue;
 
                                         // Compares only hour and minute. The alert fires on a pass
@@ -854,7 +853,7 @@ namespace time.track
                                         // Holiday and vacation checks run only when a schedule
                                         // exists. Exempt employees are filtered on the next check,
                                         // not here.
-                                        if(schedules != null && schedules.EmployeeHasSchedule && !Logic.Core.VerifyHolidays(today, idEmployee) && !Logic.Core.IsEmployeeOnVacations(idEmployee, today, ref idVacationRulesMark))
+                                        if(schedules != null && schedules.EmployeeHasSchedule && !Logic.Core.VerifyHolidays(today, idEmployee) && !Logic.Core.IsEmployeeOnVacations(idEmployee, today, out idVacationRulesMark))
                                         {
                                             // Não é isento
                                             Shared.Log.Debug((UseCloud ? ClientId : "") + " proccess");

@@ -56,7 +56,7 @@ namespace System.Data.SqlClient
 
         public override void Open()
         {
-            bool isNew = !File.Exists(_file);
+            bool isNew = !File.Exists(_file) || new FileInfo(_file).Length == 0;
             Inner.Open();
             if (isNew)
             {

@@ -114,7 +114,9 @@ namespace System.Data.SqlClient
         public override int GetOrdinal(string name) => _inner.GetOrdinal(name);
         /// <summary>
         /// SQL Server's client reports no key information for a plain query, so a DataTable loaded
-        /// from a join gets no unique constraints; SQLite's key flags are cleared to match.
+        /// from a join gets no unique constraints; SQLite's key flags are cleared to match. SQLite
+        /// also reports a key column of an outer-joined table as not nullable, where SQL Server
+        /// gives the query's column as nullable, so the columns are loaded as nullable.
         /// </summary>
         public override DataTable GetSchemaTable()
         {
@@ -123,6 +125,7 @@ namespace System.Data.SqlClient
             {
                 if (schema.Columns.Contains("IsKey")) row["IsKey"] = false;
                 if (schema.Columns.Contains("IsUnique")) row["IsUnique"] = false;
+                if (schema.Columns.Contains("AllowDBNull")) row["AllowDBNull"] = true;
             }
             return schema;
         }

@@ -69,14 +69,6 @@ namespace time.track.tests
         public static DateTime Hour(int hours, int minutes = 0) => SharedUtils.GetMinimunDate().AddHours(hours).AddMinutes(minutes);
 
         /// <summary>
-        /// The program's "no schedule" row, which days without a schedule fall back to.
-        /// </summary>
-        public void AddNoSchedule()
-        {
-            Logic.Database.AddScheduleDto(new ScheduleDto { IdSchedules = Oids.idSchedules, Name = "No schedule" });
-        }
-
-        /// <summary>
         /// A fixed schedule from entry to exit with expectedHours to work and one break of the given
         /// length starting at breakStart; the break counts as lunch time.
         /// </summary>

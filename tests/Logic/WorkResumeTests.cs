@@ -22,7 +22,6 @@ namespace time.track.tests
         {
             using (var db = new LogicDatabase())
             {
-                db.AddNoSchedule();
                 ScheduleDto schedule = db.AddSchedule(entry: 9, exit: 18, expectedHours: 8, breakStart: 13, breakHours: 1);
                 EmployeeDto employee = db.AddEmployee(10, "Ana");
                 db.AssignSchedule(employee, schedule, Day);

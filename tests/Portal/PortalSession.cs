@@ -60,6 +60,23 @@ namespace time.track.tests
             return Post(new Dictionary<string, string> { ["__EVENTTARGET"] = target, ["__EVENTARGUMENT"] = argument });
         }
 
+        /// <summary>
+        /// Calls a page method ([WebMethod]) the way the page's script does: a JSON body posted to
+        /// page.aspx/Method; returns the JSON answer ({"d": ...}).
+        /// </summary>
+        public string PostJson(string path, string json)
+        {
+            HttpWebRequest request = Request(path);
+            request.Method = "POST";
+            request.ContentType = "application/json; charset=utf-8";
+            byte[] body = Encoding.UTF8.GetBytes(json);
+            using (Stream stream = request.GetRequestStream())
+                stream.Write(body, 0, body.Length);
+            var response = (HttpWebResponse)request.GetResponse();
+            using (var reader = new StreamReader(response.GetResponseStream()))
+                return reader.ReadToEnd();
+        }
+
         private HttpWebRequest Request(string pathOrUrl)
         {
             var request = (HttpWebRequest)WebRequest.Create(pathOrUrl.StartsWith("http") ? pathOrUrl : StartedPortal.Url + pathOrUrl);
@@ -88,7 +105,9 @@ namespace time.track.tests
                     continue;
                 if ((type == "checkbox" || type == "radio") && !input.Value.Contains("checked"))
                     continue;
-                fields[name] = WebUtility.HtmlDecode(Attribute(input.Value, "value"));
+                // A box without a value attribute posts "on", as browsers send it.
+                bool hasValue = Regex.IsMatch(input.Value, "\\svalue=\"");
+                fields[name] = !hasValue && (type == "checkbox" || type == "radio") ? "on" : WebUtility.HtmlDecode(Attribute(input.Value, "value"));
             }
             foreach (Match select in Regex.Matches(page, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
             {

@@ -66,8 +66,8 @@ namespace TimeLogic
             {
                 ClientId = clientId;
 
-                if (!serverPath.EndsWith("\\"))
-                    serverPath = serverPath + "\\";
+                if (!serverPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                    serverPath = serverPath + Path.DirectorySeparatorChar;
 
                 Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
 

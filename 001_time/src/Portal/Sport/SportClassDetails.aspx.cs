@@ -4,6 +4,7 @@ using static time.track.utils.Shared;
 using time.track.logic;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
+using Localization = time.track.logic.Resources.Localization;
 
 namespace Portal.Sport
 {
@@ -59,7 +60,7 @@ namespace Portal.Sport
             }
 
             // Only zones with input are offered.
-            ASPxComboBoxAccessZones.DataSource = TimeTrackLogic.Logic.Database.GetAllAccessZoneDto(onlyWithInput: true);
+            ASPxComboBoxAccessZones.DataSource = TimeTrackLogic.Logic.Database.GetAllAccessZoneDto(onlyEnable: true);
             ASPxComboBoxAccessZones.DataBind();
         }
 

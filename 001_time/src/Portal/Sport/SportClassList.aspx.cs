@@ -3,11 +3,12 @@ using DevExpress.Web.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using time.track.Exports;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
+using Localization = time.track.logic.Resources.Localization;
+using Shared = time.track.logic.Shared;
 using static time.track.utils.Shared;
 using static time.track.logic.Dtos.TreeDto;
 

@@ -1,4 +1,3 @@
-using time.track.Exports;
 
 namespace Portal.Sport
 {

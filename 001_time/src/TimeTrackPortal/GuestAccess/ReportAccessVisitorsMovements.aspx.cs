@@ -4,25 +4,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.UI.WebControls;
-using time.track.logic.Database;
 using time.track.logic;
 using System.Data;
 using DevExpress.Web;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
 using System.Security.Cryptography;
-using reqres = time.track.logic.Dtos.AccessDevicesReqRes;
-using QRCoder;
-using RestSharp;
 using Newtonsoft.Json.Linq;
-using DevExpress.Data.Helpers;
 using DevExpress.XtraReports.Native;
 using time.track.utils.ViewModels;
-using time.track.logic.Repositories;
-using DevExpress.Web.Rendering;
 using static time.track.logic.Dtos.ReportAccessVisitorsMovementsDto;
 using DevExpress.XtraReports.UI;
-using static time.track.logic.TimeTrackLogic;
 using time.track;
 
 namespace TimeTrackPortal.GuestAccess

@@ -1,38 +1,28 @@
 using System;
 using System.Web.UI;
-using ClosedXML;
-using ClosedXML.Excel;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.UI.WebControls;
-using time.track.logic.Database;
 using time.track.logic;
 using System.Data;
 using DevExpress.Web;
 using time.track.logic.Dtos;
 using DevExpress.Utils;
-using RestSharp;
-using DevExpress.Data.Helpers;
 using System.Data.Odbc;
 using time.track.logic.Resources.Localization;
 using time.track.utils.ViewModels;
 using System.Net.Mail;
-using time.track.logic.Repositories;
 using static time.track.logic.Resources.Localization.Resx;
 using System.DirectoryServices.AccountManagement;
 using System.Collections.Concurrent;
-using DevExpress.Web.Rendering;
-using time.track.logic.AsyncJobs;
 using Newtonsoft.Json;
 using DevExpress.Web.Data;
 
-using reqres = time.track.logic.Dtos.AccessDevicesReqRes;
 using System.Security.Policy;
 
 using TableRow = System.Web.UI.WebControls.TableRow;
 using System.Xml.XPath;
-using static time.track.logic.TimeTrackLogic;
 
 namespace TimeTrackPortal.Users
 {
@@ -111,7 +101,7 @@ namespace TimeTrackPortal.Users
 
             // Edit and delete are each tied to their own function id, separate from the access
             // check for the page.
-            ConfigureGridResources(ASPxGridView1, edit: Oids.idFunctionstimetrackPortalConfigurationUsersUpdate, delete: Oids.idFunctionstimetrackPortalConfigurationUsersDelete);
+            ConfigureGridResources(ASPxGridView1, editOid: Oids.idFunctionstimetrackPortalConfigurationUsersUpdate, deleteOid: Oids.idFunctionstimetrackPortalConfigurationUsersDelete);
         }
 
         private void BindGridView()

@@ -4,7 +4,6 @@ using System.Linq;
 using DevExpress.Web;
 using time.track.utils.ViewModels;
 using time.track.logic.Dtos;
-using utils.Models.Export;
 namespace time.track
 {
     public partial class AiScheduleList : BasePageExtended

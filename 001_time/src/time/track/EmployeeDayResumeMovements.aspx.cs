@@ -9,7 +9,7 @@ using static time.track.utils.Shared;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
-using TimeTrackLogic;
+using Shared = time.track.logic.Shared;
 
 namespace time.track {
     public partial class EmployeeDayResumeMovements : BasePageExtended {

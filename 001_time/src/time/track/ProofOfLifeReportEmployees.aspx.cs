@@ -11,7 +11,6 @@ using DataLayer;
 using DevExpress.Web;
 using DevExpress.XtraReports.Web;
 using DevExpress.XtraReports.UI;
-using DevExpress.Data.Filtering;
 using time.track.utils;
 using time.track.logic;
 using Resources = time.track.logic.Resources;

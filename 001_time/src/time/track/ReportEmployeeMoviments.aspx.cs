@@ -11,7 +11,6 @@ using Newtonsoft.Json;
 using time.track.logic.Resources.Localization;
 using time.track.utils.ReportViewModel;
 using time.track.utils;
-using TimeTrackLogic;
 
 namespace time.track {
     public partial class ReportEmployeeMoviments : BasePageExtended {

@@ -9,7 +9,6 @@ using time.track.logic;
 using time.track.utils.ReportViewModel;
 using time.track.utils;
 using DevExpress.Web;
-using TimeTrackLogic;
 
 namespace time.track {
     public partial class ReportEmployeesAbsences : BasePageExtended {

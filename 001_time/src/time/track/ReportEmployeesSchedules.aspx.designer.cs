@@ -55,7 +55,7 @@ namespace time.track {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::time.track.SelectionTree SelectionTree;
+        protected global::SelectionTree SelectionTree;
         
         /// <summary>
         /// ASPxLabel3 control.

@@ -6,9 +6,8 @@ using DevExpress.Web;
 using DevExpress.XtraReports.Web;
 using DevExpress.XtraReports.UI;
 using System.Web;
-using time.track.Classes;
+using Resources = time.track.logic.Resources;
 using time.track.logic;
-using DevExpress.Data.Helpers;
 using time.track.utils.ReportViewModel;
 using DevExpress.Data;
 

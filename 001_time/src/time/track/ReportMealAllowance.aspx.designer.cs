@@ -1,4 +1,3 @@
-using time.track.Classes;
 
 namespace time.track
 {

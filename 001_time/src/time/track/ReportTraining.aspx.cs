@@ -8,7 +8,7 @@ using DevExpress.XtraReports.UI;
 using time.track.utils.ReportViewModel;
 using System.Web;
 using time.track.logic;
-using time.track.Classes;
+using Resources = time.track.logic.Resources;
 
 namespace time.track
 {

@@ -11,8 +11,6 @@ using time.track.utils;
 using static time.track.utils.Shared;
 using time.track.utils.ViewModels;
 using time.track.logic;
-using time.track.logic.Tools;
-using time.track.utils.Dtos.MobileAppApi;
 
 namespace time.track
 {

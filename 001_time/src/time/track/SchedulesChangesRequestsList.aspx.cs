@@ -4,8 +4,6 @@ using System.Data;
 using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.logic.Tools;
-using time.track.utils.Dtos.MobileAppApi;
 using static time.track.utils.Shared;
 
 namespace time.track

@@ -9,11 +9,8 @@ using static time.track.utils.Shared;
 using log4net;
 using time.track.utils;
 using time.track.utils.ViewModels;
-using time.track.utils.CustomEntries;
 using time.track.logic;
-using time.track.utils.Dtos.MobileAppApi;
-using time.track.logic.Tools;
-using static DataLayer.MySqlStatements.MySqlConstantValues;
+using Shared = time.track.logic.Shared;
 
 namespace time.track
 {

@@ -6,8 +6,6 @@ using System.Web;
 using System.Web.UI;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.source;
-using static time.track.logic.Backend;
 
 namespace time.track_portal
 {

@@ -451,6 +451,9 @@ namespace DevExpress.Web
                     return new ASPxTimeEdit { Value = value };
                 case GridViewDataSpinEditColumn _:
                     return new ASPxSpinEdit { Value = value };
+                case GridViewDataColorEditColumn _:
+                    // The colour is edited as its HTML name or #rrggbb and read back as a Color.
+                    return new ASPxTextBox { Text = value is System.Drawing.Color color ? System.Drawing.ColorTranslator.ToHtml(color) : System.Convert.ToString(value, CultureInfo.CurrentCulture) };
                 default:
                     return new ASPxTextBox { Text = System.Convert.ToString(value, CultureInfo.CurrentCulture) };
             }
@@ -591,7 +594,7 @@ namespace DevExpress.Web
             }
             var sample = item ?? rows?.FirstOrDefault();
             foreach (var entry in editors)
-                newValues[entry.Key.FieldName] = ToFieldType(EditorValue(entry.Value), DataItems.GetFieldType(sample, entry.Key.FieldName));
+                newValues[entry.Key.FieldName] = ToFieldType(EditorValue(entry.Value), entry.Key is GridViewDataColorEditColumn ? typeof(System.Drawing.Color) : DataItems.GetFieldType(sample, entry.Key.FieldName));
 
             var validation = new ASPxDataValidationEventArgs(newValues);
             RowValidating?.Invoke(this, validation);

@@ -13,7 +13,6 @@ using time.track.utils;
 using static time.track.utils.Shared;
 using static time.track.utils.Shared.Enums;
 using static time.track.portal.Components;
-using static time.track.reports.BaseFormReport;
 
 
 namespace time.track.portal

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using time.track.logic;
 using time.track.logic.Dtos;
 using static time.track.utils.Shared;
-using static time.track.reports.BaseFormReport;
 using static time.track.utils.Shared.Enums;
 using static time.track.portal.Components;
 using time.track.logic.Resources.Localization;

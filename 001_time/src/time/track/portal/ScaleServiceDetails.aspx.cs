@@ -9,7 +9,6 @@ using static time.track.utils.Shared;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
-using Utils.Shared;
 using static time.track.logic.Dtos.ScaleServiceDiffUtils;
 using System.ComponentModel;
 

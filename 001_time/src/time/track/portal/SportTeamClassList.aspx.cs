@@ -1,6 +1,5 @@
 using DevExpress.Web;
 using DevExpress.Web.Data;
-using DevExpress.Web.Internal;
 using System;
 using System.Collections.Generic;
 using System.Linq;

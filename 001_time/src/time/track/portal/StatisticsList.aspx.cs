@@ -9,11 +9,9 @@ using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
-using time.track.logic.Resources.Spinners;
 using static time.track.utils.Shared;
 using time.track.utils.ViewModels;
 using static time.track.portal.Components;
-using static time.track.reports.BaseFormReport;
 using static time.track.utils.Shared.Enums;
 
 

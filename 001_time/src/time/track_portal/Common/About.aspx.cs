@@ -1,4 +1,3 @@
-using TimeTrackLogic;
 using time.track.logic;
 using System;
 using System.Reflection;

@@ -4,9 +4,8 @@ using System.Data;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using time.track.logic;
-using TimeTrackLogic.Logic;
-using TimeTrackLogic.Logic.Parameters;
-using TimeTrackLogic.Logic.Security;
+using Resources = time.track.logic.Resources;
+using Dtos = time.track.logic.Dtos;
 
 namespace time.track_portal.Employees
 {

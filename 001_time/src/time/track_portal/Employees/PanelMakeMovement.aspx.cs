@@ -10,7 +10,7 @@ using time.track.logic.Dtos;
 using time.track.utils;
 using time.track.utils.Enums;
 using static time.track.utils.Shared;
-using time.track.logic.Resources;
+using Resources = time.track.logic.Resources;
 
 namespace time.track_portal.Employees
 {
@@ -214,10 +214,10 @@ namespace time.track_portal.Employees
             ResultDto<MovementDto> objResult = Core.CheckMovementToAdd(
                 TimeTrackLogic.Logic.EmployeeDetails.Employee.IdEmployees,
                 MovementSource.Portal,
-                idMovimentType: idMovimentType,
-                justificationText: justificationText,
-                idUserCreation: EmployeeDetails.User.IdUsers,
-                idTask: idTask,
+                movimentType: idMovimentType,
+                justification: justificationText,
+                idUser: EmployeeDetails.User.IdUsers,
+                workCode: idTask,
                 latitude: latitude,
                 longitude: longitude);
 

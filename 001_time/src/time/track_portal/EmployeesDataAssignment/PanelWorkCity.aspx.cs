@@ -2,7 +2,7 @@ using time.track.logic;
 using System;
 using DevExpress.Web;
 using DataLayer;
-using TimeTrackLogic.Logic;
+using Resources = time.track.logic.Resources;
 
 namespace time.track_portal.EmployeesDataAssignment
 {

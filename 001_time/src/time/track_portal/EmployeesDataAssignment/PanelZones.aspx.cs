@@ -3,7 +3,7 @@ using System;
 using DevExpress.Web;
 using DataLayer;
 using System.Data;
-using TimeTrackLogic.Logic;
+using Resources = time.track.logic.Resources;
 
 namespace time.track_portal.EmployeesDataAssignment
 {

@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using DevExpress.Web;
 using ExcelDataReader;
-using time.track.logic.Classes;
 using time.track.logic.Resources.Localization;
 using QRCoder;
 
@@ -21,20 +20,20 @@ namespace time.track_portal.ImportExport
         /// </summary>
         public DataTable dtExcelLC
         {
-            get { return GetSessionValue<DataTable>(); }
-            set { SetSessionValue(value); }
+            get { return GetSessionValue<DataTable>("dtExcelLC"); }
+            set { SetSessionValue("dtExcelLC", value); }
         }
         public string IntegrationExcelLCFileName
         {
-            get { return GetSessionValue<string>(); }
-            set { SetSessionValue(value); }
+            get { return GetSessionValue<string>("IntegrationExcelLCFileName"); }
+            set { SetSessionValue("IntegrationExcelLCFileName", value); }
         }
 
         protected void Page_Load(object sender, EventArgs e)
         {
             // Access is allowed on cloud or when the licence has the export module. On denial the
             // page stops before any control is set up.
-            if (!ValidateUserAccess(excelModule: TimeTrackLogic?.IsCloud() == true || TimeTrackLogic?.fLicence?.ModuleExportation == true))
+            if (!ValidateUserAccess(module: TimeTrackLogic?.IsCloud() == true || TimeTrackLogic?.fLicence?.ModuleExportation == true))
                 return;
 
             loadLanguageResources();
@@ -71,7 +70,7 @@ namespace time.track_portal.ImportExport
             // A table with fewer than two rows counts as nothing to import.
             if (dtExcelLC == null || dtExcelLC.Rows.Count <= 1)
             {
-                ShowAlertBox(Resx.NoUsersToImportPlease, heading: "Error");
+                ShowAlertBox(Resx.NoUsersToImportPlease, type: "Error");
                 return;
             }
             try
@@ -127,7 +126,7 @@ namespace time.track_portal.ImportExport
                     // nothing at all is imported.
                     if (TimeTrackLogic.Logic.DbMethods.getEmployeesCount()+ countNewEmployees > TimeTrackLogic.fLicence.UsersLimit)
                     {
-                        ShowAlertBox(string.Format(Resx.YouAreTryingToImportNewEmployeesThatExceedTheLicenseLimitEliminateTheseFileEmployeesOrContactTheSupplier, TimeTrackLogic.Logic.Parameters.TimeTrackPermitions.AppVersionName, TimeTrackLogic.fLicence.UsersLimit), heading: "Warning", afterCloseFoward: "IntegrationExcelLC.aspx");
+                        ShowAlertBox(string.Format(Resx.YouAreTryingToImportNewEmployeesThatExceedTheLicenseLimitEliminateTheseFileEmployeesOrContactTheSupplier, TimeTrackLogic.Logic.Parameters.TimeTrackPermitions.AppVersionName, TimeTrackLogic.fLicence.UsersLimit), type: "Warning", location: "IntegrationExcelLC.aspx");
                         return;
                     }
                     if (TimeTrackLogic.IsCloud())
@@ -139,7 +138,7 @@ namespace time.track_portal.ImportExport
                         if (currentUsersCloud + countNewEmployees >= TimeTrackLogic.fLicence.UsersLimitCloud)
                         {
                             Log.Debug(string.Format("Current users in all database: {0}. Licence limit: {1}", currentUsersCloud, TimeTrackLogic.fLicence.UsersLimitCloud));
-                            ShowAlertBox(Resx.YouAreTryingToImportNewEmployeesThatExceedTheLicenseLimitEliminateTheseFileEmployeesOrContactTheSupplier, heading: "Error", afterCloseFoward: "IntegrationExcelLC.aspx");
+                            ShowAlertBox(Resx.YouAreTryingToImportNewEmployeesThatExceedTheLicenseLimitEliminateTheseFileEmployeesOrContactTheSupplier, type: "Error", location: "IntegrationExcelLC.aspx");
                             return;
                         }
                     }
@@ -802,7 +801,7 @@ namespace time.track_portal.ImportExport
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditPT, auditEN, auditFR, auditES,
                         TimeTrackLogic.Logic.EmployeeDetails.User.IdUsers.ToString(), "Portal");
 
-                    ShowAlertBox(Resx.ProcessImportCompleted, heading: "Success");
+                    ShowAlertBox(Resx.ProcessImportCompleted, type: "Success");
                 }
 
 
@@ -812,7 +811,7 @@ namespace time.track_portal.ImportExport
                 // Any exception stops the remaining rows. Rows already written stay written, since
                 // there is no rollback here.
                 Log.Error("Error import users from excel", ex);
-                ShowAlertBox(Resx.AnErrorOccurredImportProcessMakeSure, heading: "Error");
+                ShowAlertBox(Resx.AnErrorOccurredImportProcessMakeSure, type: "Error");
             }
         }
         protected void UploadControl_FileUploadComplete(object sender, DevExpress.Web.FileUploadCompleteEventArgs e)

@@ -14,6 +14,7 @@ using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using static time.track.utils.Shared;
+using Shared = time.track.logic.Shared;
 
 namespace time.track_portal.ImportExport
 {
@@ -45,7 +46,7 @@ namespace time.track_portal.ImportExport
             // The page needs the exportation feature: either a cloud deployment or a licence with
             // the exportation module. A null logic or licence counts as not active because of the
             // == true comparisons.
-            if (!ValidateUserAccess(exportationFeatureToActivate: TimeTrackLogic?.IsCloud() == true || TimeTrackLogic?.fLicence?.ModuleExportation == true)) return;
+            if (!ValidateUserAccess(module: TimeTrackLogic?.IsCloud() == true || TimeTrackLogic?.fLicence?.ModuleExportation == true)) return;
 
             loadLanguageResources();
 
@@ -103,7 +104,7 @@ namespace time.track_portal.ImportExport
             {
                 var fileInfo = new System.IO.FileInfo(fullPathTocExport);
                 // EPPlus requires the license context before a package is created.
-                ExcelPackage.LicenseContext = LicenseContext.Commercial;
+                // EPPlus 4 has no licence context to set: ExcelPackage.LicenseContext = LicenseContext.Commercial;
                 using (OfficeOpenXml.ExcelPackage ep = new OfficeOpenXml.ExcelPackage(fileInfo))
                 {
                     foreach (OfficeOpenXml.ExcelWorksheet ws in ep.Workbook.Worksheets)
@@ -567,7 +568,7 @@ namespace time.track_portal.ImportExport
                 Utils.EnsureDirectoryExists(saveDestinationFilePath);
                 File.Copy(fullPathTocExport, saveDestinationFilePath);
                 FileInfo fi = new FileInfo(saveDestinationFilePath);
-                ExcelPackage.LicenseContext = LicenseContext.Commercial;
+                // EPPlus 4 has no licence context to set: ExcelPackage.LicenseContext = LicenseContext.Commercial;
                 using (OfficeOpenXml.ExcelPackage ep = new OfficeOpenXml.ExcelPackage(fi))
                 {
                     ExcelWorkbook workbook = ep.Workbook;

@@ -1,10 +1,11 @@
 using DevExpress.Web;
 using System;
 using System.Collections.Generic;
-using TimeTrackLogic;
 using time.track.logic.Dtos;
 using time.track.logic;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
+using Resources = time.track.logic.Resources;
 
 namespace time.track.portal.Configurations
 {

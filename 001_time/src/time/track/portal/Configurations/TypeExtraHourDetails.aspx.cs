@@ -1,4 +1,3 @@
-using DevExpress.Data.Utils;
 using DevExpress.Web;
 using System;
 using System.Collections.Generic;
@@ -7,8 +6,9 @@ using System.Web.UI;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.utils;
-using TimeTrackLogic;
 using time.track.utils.Dtos.Helpers;
+using Shared = time.track.logic.Shared;
+using Resources = time.track.logic.Resources;
 
 namespace time.track.portal.Configurations
 {

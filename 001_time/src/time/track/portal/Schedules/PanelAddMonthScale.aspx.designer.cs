@@ -1,4 +1,3 @@
-using time.track.portal.Code;
 
 namespace time.track.portal.Schedules
 {

@@ -1,0 +1,14 @@
+<%@ Page Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" Inherits="time.track.ReportAccessEvacuation" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
+    <h2><dx:ASPxImage ID="PageHeaderImage" runat="server" Visible="false" /> <dx:ASPxLabel ID="PageHeaderLabel" runat="server" /></h2>
+    <p><dx:ASPxLabel ID="ASPxLabelEmployee" runat="server" /> <uc:SelectionTree ID="SelectionTree" runat="server" Type="DepartmentsEmployeesAll" /></p>
+    <p><dx:ASPxLabel ID="ASPxLabelDevices" runat="server" />
+        <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server">
+            <DropDownWindowTemplate><dx:ASPxListBox ID="listBox" runat="server" ValueField="IdDevices" TextField="Name" /></DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit></p>
+    <p><dx:ASPxCheckBox ID="ASPxCheckBoxIncludeVisitors" runat="server" Text="Include visitors" /></p>
+    <p><dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="ButtonGenerateReport_Click" /></p>
+    <dx:ASPxWebDocumentViewer ID="ASPxWebDocumentViewer1" runat="server" Visible="false" />
+    </ContentTemplate></asp:UpdatePanel>
+</asp:Content>

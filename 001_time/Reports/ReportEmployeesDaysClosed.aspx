@@ -1,0 +1,21 @@
+<%@ Page Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" Inherits="ReportEmployeesDaysClosed" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
+    <h2><dx:ASPxImage ID="PageHeaderImage" runat="server" Visible="false" /> <dx:ASPxLabel ID="PageHeaderLabel" runat="server" /></h2>
+    <p><dx:ASPxLabel ID="ASPxLabelDepartamento" runat="server" /> <uc:SelectionTree ID="SelectionTree" runat="server" Type="DepartmentsEmployeesAll" /></p>
+    <p><dx:ASPxLabel ID="ASPxLabelStartDate" runat="server" Text="Start date:" /> <dx:ASPxDateEdit ID="ASPxDateEditStartDate" runat="server" /></p>
+    <p><dx:ASPxLabel ID="ASPxLabelEndDate" runat="server" Text="End date:" /> <dx:ASPxDateEdit ID="ASPxDateEditEndDate" runat="server" /></p>
+    <p><dx:ASPxCheckBox ID="ASPxCheckBoxOnlyDaysClosed" runat="server" Text="Only validated days" /></p>
+    <p><dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButtonConsult_Click" /></p>
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="Number" />
+            <dx:GridViewDataTextColumn FieldName="Name" />
+            <dx:GridViewDataTextColumn FieldName="RhEmployeeNumber" />
+            <dx:GridViewDataTextColumn FieldName="Department" />
+            <dx:GridViewDataDateColumn FieldName="Date" />
+            <dx:GridViewDataCheckColumn FieldName="Closed" />
+        </Columns>
+    </dx:ASPxGridView>
+    </ContentTemplate></asp:UpdatePanel>
+</asp:Content>

@@ -1,0 +1,7 @@
+<%@ Page Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" Inherits="ReportEmployeesDetail" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <h2><dx:ASPxLabel ID="PageHeaderLabel" runat="server" /></h2>
+    <p><dx:ASPxLabel ID="ASPxLabel1" runat="server" /> <uc:SelectionTree ID="SelectionTree" runat="server" Type="DepartmentsEmployeesAll" /></p>
+    <p><dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="ButtonGenerateReport_Click" /></p>
+    <dx:ASPxWebDocumentViewer ID="ASPxWebDocumentViewer1" runat="server" />
+</asp:Content>

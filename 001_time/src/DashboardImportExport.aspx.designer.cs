@@ -1,0 +1,4 @@
+public partial class DashboardImportExport
+{
+    protected global::DevExpress.Web.ASPxLabel PageHeaderLabel;
+}

@@ -1,0 +1,474 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
+using DataLayer;
+using time.track.logic;
+using time.track.logic.Dtos;
+using time.track.logic.Resources.Localization;
+using time.track.utils.ViewModels;
+using Xunit;
+
+namespace time.track.tests
+{
+    /// <summary>
+    /// The movement, day treatment, hour bank, material request and absence/vacation pages
+    /// (Attendance/…, Employees/…, Schedules/…): each test enters its own employee (a name unique to
+    /// the run) and the rows the page works on, logs in so that the session's employee tree holds
+    /// it, opens the page and runs its action. The hour bank pages are closed by the licence (the
+    /// stand-in refuses every module): the refusal is checked and their job is run through the
+    /// data layer calls the page makes.
+    /// </summary>
+    [Collection("Portal")]
+    public class MovementsAbsencesTests
+    {
+        private const string Main = "ctl00$MainContent$";
+        private const string TreeSelection = Main + "SelectionTree$ddNodes$TreeDeps$sel";
+        private static readonly DateTime Day = new DateTime(2024, 3, 5); // a Tuesday
+        private static int _lastNumber = 9100;
+
+        private readonly StartedPortal _portal;
+
+        public MovementsAbsencesTests(StartedPortal portal)
+        {
+            _portal = portal;
+        }
+
+        private DataLayerDtos Db => _portal.Database;
+
+        [Fact]
+        public void MovementsListShowsTheAccessMovementsOfThePeriod()
+        {
+            EmployeeDto employee = AddEmployee("Mia");
+            MovementDto door = AddMovement(employee, Day.AddHours(8).AddMinutes(47), Oids.idMovimentsTypeEntryWork, "Door " + Unique(), access: true);
+            MovementDto desk = AddMovement(employee, Day.AddHours(9), Oids.idMovimentsTypeEntryWork, "Desk " + Unique());
+
+            var session = new PortalSession().LogIn();
+            session.Get("Attendance/frmmovements.aspx");
+            string page = session.Post(new Dictionary<string, string>
+            {
+                [TreeSelection] = employee.IdEmployees.ToString(),
+                [Main + "ASPxDateEditStartDate"] = "2024-03-01",
+                [Main + "ASPxDateEditEndDate"] = "2024-03-31",
+                [Main + "ASPxButtonConsult"] = "Consult"
+            });
+
+            // The page lists the access movements only.
+            string row = GridRow(page, door.Justification);
+            Assert.Contains(employee.Name, row);
+            Assert.DoesNotContain(desk.Justification, page);
+        }
+
+        [Fact]
+        public void MovementsPanelOpenedFromTheTreatmentChangesAMovementType()
+        {
+            EmployeeDto employee = AddEmployee("Rita");
+            AddMovement(employee, Day.AddHours(9), Oids.idMovimentsTypeEntryWork, "In");
+            MovementDto exit = AddMovement(employee, Day.AddHours(13), Oids.idMovimentsTypeExitWork, "Out");
+
+            var session = new PortalSession().LogIn();
+            Treatment(session, employee, Day, Day);
+            string treatment = session.PostBack(Main + "gridExceptionList$r0c28$ImageButtonMoviments");
+            Assert.Contains("showPanelMoviments();", treatment);
+
+            string panel = session.Get("Attendance/PanelEditMoviments.aspx");
+            Assert.Contains(employee.Name, panel);
+            Assert.Contains("value=\"09:00:00\"", panel);
+            Assert.Contains("value=\"13:00:00\"", panel);
+
+            // The second movement of the day becomes a break exit.
+            string saved = session.Post(new Dictionary<string, string>
+            {
+                [Main + "ASPxComboBoxType2"] = Oids.idMovimentsTypeExitForBreak.ToString(),
+                [Main + "ButtonSave"] = "Save"
+            });
+
+            Assert.Contains(Resx.MovesSavedSuccessfully, saved);
+            MovementDto stored = Db.GetMovementDto(exit.IdMoviments);
+            Assert.Equal(Oids.idMovimentsTypeExitForBreak, stored.MovimentType);
+            Assert.True(stored.IsTimeMoviment);
+        }
+
+        [Fact]
+        public void ClockPanelRecordsTheSignedInEmployeesEntry()
+        {
+            // The company time zone and the administrator's permission to clock from the portal.
+            if (!Db.GenericRepository.QueryCustom<ParameterRowForTest>("SELECT name FROM Parameters WHERE name = 'GmtTime'").Any())
+                Db.GenericRepository.QueryScalar<object>("INSERT INTO Parameters (idParameters, name, value, defaultValue, createdAt) VALUES (@id, 'GmtTime', 'UTC', 'UTC', @now)",
+                    new { id = Guid.NewGuid(), now = DateTime.Now });
+            Db.UpsertEmployeeParameters(Oids.idEmployee, new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>("AllowPortalMovement", "1") });
+            var reason = new MovimentReasonDto { Name = "Client visit " + Unique() };
+            Db.AddMovimentReasonDto(reason);
+
+            var session = new PortalSession().LogIn();
+            string panel = session.Get("Attendance/PanelMakeMovement.aspx");
+            Assert.Contains(reason.Name, panel);
+
+            string justification = reason.Name + " - on site";
+            string answer = session.PostJson("Attendance/PanelMakeMovement.aspx/EntryWork",
+                "{\"latitude\":\"0\",\"longitude\":\"0\",\"checkedValue\":\"false\",\"workCodeIndex\":\"0\",\"justification\":\"" + justification + "\"}");
+
+            Assert.Contains("SuccessAddMoviment", answer);
+            MovementDto stored = Assert.Single(Db.GenericRepository.QueryCustom<MovementDto>(
+                "SELECT * FROM Moviments WHERE justification = @justification", new { justification }));
+            Assert.Equal(Oids.idEmployee, stored.IdEmployee);
+            Assert.Equal(Oids.idMovimentsTypeEntryWork, stored.MovimentType);
+        }
+
+        [Fact]
+        public void TreatmentShowsTheDayAndSavesTheEditedObservationsAndExtraHours()
+        {
+            EmployeeDto employee = AddEmployee("Tiago");
+            AddMovement(employee, Day.AddHours(9), Oids.idMovimentsTypeEntryWork, "In");
+            AddMovement(employee, Day.AddHours(13), Oids.idMovimentsTypeExitWork, "Out");
+
+            var session = new PortalSession().LogIn();
+            string page = Treatment(session, employee, Day, Day);
+
+            // No schedule: the four hours between the two clockings are effective work.
+            string row = GridRow(page, employee.Name);
+            Assert.Contains(">2024-03-05<", row);
+            Assert.Contains(">09:00<", row);
+            Assert.Contains(">13:00<", row);
+            Assert.Contains(">04:00<", row);
+
+            session.PostBack(Main + "gridExceptionList", "edit|0");
+            string observations = "Checked " + Unique();
+            session.Post(new Dictionary<string, string>
+            {
+                [Main + "gridExceptionList$ed20"] = "01:30",
+                [Main + "gridExceptionList$ed27"] = observations,
+                ["__EVENTTARGET"] = Main + "gridExceptionList",
+                ["__EVENTARGUMENT"] = "update"
+            });
+
+            WorkResumeDto stored = Assert.Single(Db.GetWorkResumeListDto(new List<Guid> { employee.IdEmployees }, Day, Day.AddDays(1).AddSeconds(-1)));
+            Assert.Equal(observations, stored.Observations);
+            Assert.True(stored.ExtraHoursManual);
+            Assert.Equal(TimeSpan.FromMinutes(90), stored.ExtraHoursManualValueTimeSpan);
+        }
+
+        [Fact]
+        public void MonthSummaryAddsUpTheEmployeesDays()
+        {
+            EmployeeDto employee = AddEmployee("Sara");
+            AddWorkResume(employee, Day, TimeSpan.FromHours(8), TimeSpan.FromHours(7.5), TimeSpan.Zero);
+            AddWorkResume(employee, Day.AddDays(1), TimeSpan.FromHours(8), TimeSpan.FromHours(9), TimeSpan.FromHours(1));
+
+            var session = new PortalSession().LogIn();
+            string page = session.Get("Attendance/EmployeeWorkResume.aspx");
+            page = session.Post(new Dictionary<string, string>
+            {
+                [TreeSelection] = employee.IdEmployees.ToString(),
+                [Main + "ASPxComboBoxYear"] = "2024",
+                [Main + "ASPxComboBoxMonth"] = OptionValues(page, Main + "ASPxComboBoxMonth")[2], // March
+                [Main + "ASPxButtonConsult"] = "Consult"
+            });
+
+            // Expected 16:00, effective 16:30, extra 1:00 and a balance of 0:30.
+            string row = GridRow(page, employee.Name);
+            Assert.True(Regex.IsMatch(row, ">16:00<.*>16:30<.*>1:00<.*>0:30<", RegexOptions.Singleline), row);
+        }
+
+        [Fact]
+        public void HourBankToJustifyIsClosedByTheLicenceAndJustifyingTakesTheEntryOffTheList()
+        {
+            EmployeeDto employee = AddEmployee("Vasco");
+            HourPackageResumeDto entry = AddHourBankEntry(employee, Day, 90, e => { });
+
+            var session = new PortalSession().LogIn();
+            Assert.Contains(Resx.ModuleNotPurchased, session.Get("Attendance/PackageHoursToJustificationByEmployee.aspx"));
+
+            // Behind the check: the page's list, then its "justify" of one entry.
+            var ids = new List<Guid> { employee.IdEmployees };
+            PackageHoursViewModel item = Assert.Single(ViewModelFactory.CreateMany(Db.GetHourPackageResumeListDtoToJustificationByEmployee(ids)));
+            Assert.Equal(entry.IdHoursPackageResume, item.IdHoursPackageResume);
+            item.HourPackageResume.JustificationByEmployee = true;
+            Assert.True(Db.UpdateHourPackageResumeDto(item.HourPackageResume));
+
+            Assert.Empty(Db.GetHourPackageResumeListDtoToJustificationByEmployee(ids));
+            Assert.Single(Db.GetHourPackageResumeListDtoToApproveByEmployees(ids, false));
+        }
+
+        [Fact]
+        public void HourBankApprovalIsClosedByTheLicenceAndApprovingMovesTheEntryIntoTheBank()
+        {
+            EmployeeDto employee = AddEmployee("Luis");
+            AddHourBankEntry(employee, Day, 45, e => e.JustificationByEmployee = true);
+
+            var session = new PortalSession().LogIn();
+            Assert.Contains(Resx.ModuleNotPurchased, session.Get("Attendance/PackageHoursApprove.aspx"));
+
+            var ids = new List<Guid> { employee.IdEmployees };
+            PackageHoursViewModel item = Assert.Single(ViewModelFactory.CreateMany(Db.GetHourPackageResumeListDtoToApproveByEmployees(ids, false)));
+            item.HourPackageResume.Approved = true;
+            item.HourPackageResume.IdTypeHourPackageReal = Oids.idTypeHoursPackageRealPackageHours;
+            Db.UpdateHourPackageResumeDto(item.HourPackageResume);
+
+            Assert.Empty(Db.GetHourPackageResumeListDtoToApproveByEmployees(ids, false));
+            HourPackageResumeDto banked = Assert.Single(Db.GetHourPackageResumeListDto(ids, Day, Day));
+            Assert.True(banked.Approved);
+            Assert.Equal(45, banked.Total);
+        }
+
+        [Fact]
+        public void HourBankBalanceIsClosedByTheLicenceAndShowsTheMonthsStoredBalance()
+        {
+            EmployeeDto employee = AddEmployee("Ines");
+            DateTime now = DateTime.Now;
+            Db.AddHourPackageDto(new HourPackageDto { IdEmployee = employee.IdEmployees, Date = now, Month = now.Month, Year = now.Year, Balance = -150 });
+
+            var session = new PortalSession().LogIn();
+            Assert.Contains(Resx.ModuleNotPurchased, session.Get("Attendance/PackageHoursAvailable.aspx"));
+
+            // The page takes the stored package of the current month and shows its balance.
+            HourPackageDto month = Db.GetHourPackageListDto(new List<Guid> { employee.IdEmployees })
+                .FirstOrDefault(x => x.IdEmployee == employee.IdEmployees && x.Month == now.Month && x.Year == now.Year);
+            PackageHourAvailableViewModel shown = Assert.Single(ViewModelFactory.CreateMany(new List<HourPackageDto> { month }));
+            Assert.Equal("-02:30", shown.BalanceHoursFormat);
+        }
+
+        [Fact]
+        public void HourBankSummaryIsClosedByTheLicenceAndDisapprovingKeepsTheEntryUnapproved()
+        {
+            EmployeeDto employee = AddEmployee("Joana");
+            AddHourBankEntry(employee, Day, 30, e =>
+            {
+                e.Approved = true;
+                e.IdTypeHourPackageReal = Oids.idTypeHoursPackageRealPackageHours;
+            });
+
+            var session = new PortalSession().LogIn();
+            Assert.Contains(Resx.ModuleNotPurchased, session.Get("Attendance/PackageHoursResume.aspx"));
+
+            var ids = new List<Guid> { employee.IdEmployees };
+            PackageHoursViewModel item = Assert.Single(ViewModelFactory.CreateMany(Db.GetHourPackageResumeListDto(ids, Day.AddDays(-1), Day.AddDays(1))));
+            Assert.True(item.Approved);
+            item.HourPackageResume.Approved = false;
+            Db.UpdateHourPackageResumeDto(item.HourPackageResume);
+
+            Assert.False(Db.GetHourPackageResumeDto(item.IdHoursPackageResume).Approved);
+        }
+
+        [Fact]
+        public void WorkCityPanelListsTheCitiesAndTheSaveSetsTheEmployeesWorkCity()
+        {
+            var city = new CityDto { Name = "Work city " + Unique() };
+            Db.AddCityDto(city);
+
+            var session = new PortalSession().LogIn();
+            Assert.Contains(city.Name, OptionTexts(session.Get("Employees/PanelWorkCity.aspx"), Main + "ASPxComboBoxWorkCity"));
+
+            // The selection the panel saves for comes from the employee assignment page, which
+            // the code base does not hold; the save's DbMethods call is run on the logic's own
+            // database.
+            using (var db = new LogicDatabase())
+            {
+                EmployeeDto employee = db.AddEmployee(9199, "Work city employee");
+                var workCity = new CityDto { Name = city.Name };
+                db.Logic.Database.AddCityDto(workCity);
+                db.Logic.DbMethods.UpdateEmployeeWorkCity(employee.IdEmployees.ToString(), workCity.IdCity.ToString());
+
+                EmployeeWorkCityDto stored = Assert.Single(db.Logic.Database.GetEmployeeWorkCityListDto(new List<Guid> { employee.IdEmployees }));
+                Assert.Equal(workCity.IdCity, stored.IdCity);
+            }
+        }
+
+        [Fact]
+        public void ZonesPanelListsTheZonesAndTheSaveAssignsTheChosenZone()
+        {
+            var zone = new ZoneDto { Name = "Yard " + Unique(), Active = true };
+            Db.AddZoneDto(zone);
+
+            var session = new PortalSession().LogIn();
+            Assert.Contains(zone.Name, OptionTexts(session.Get("Employees/PanelZones.aspx"), Main + "ASPxDropDownEditZones$listBoxZones"));
+
+            // As for the work city: the save's DbMethods calls, on the logic's own database.
+            using (var db = new LogicDatabase())
+            {
+                EmployeeDto employee = db.AddEmployee(9198, "Zone employee");
+                var yard = new ZoneDto { Name = zone.Name, Active = true };
+                db.Logic.Database.AddZoneDto(yard);
+                string id = employee.IdEmployees.ToString();
+                db.Logic.DbMethods.UpdateEmployeeParameter(id, "allowAllZones", "0");
+                if (db.Logic.DbMethods.GetEmployeesZones(id).Select($"idZones = '{yard.IdZones}'").Length == 0)
+                    db.Logic.DbMethods.AddEmployeesZones(id, yard.IdZones.ToString());
+
+                DataRow assigned = Assert.Single(db.Logic.DbMethods.GetEmployeesZones(id).Rows.Cast<DataRow>());
+                Assert.Equal(zone.Name, assigned["name"].ToString());
+                Assert.Equal(0, db.Logic.Database.GetEmployeeDto(employee.IdEmployees).AllowAllZones);
+            }
+        }
+
+        [Fact]
+        public void MaterialRequestsListsTheRequestAndApprovesIt()
+        {
+            EmployeeDto employee = AddEmployee("Hugo");
+            var option = new MaterialRequestOptionDto { Name = "Gloves " + Unique(), Enable = true };
+            Db.AddMaterialRequestOptionDto(option);
+            var request = new MaterialRequestDto { IdEmployees = employee.IdEmployees, IdMaterialRequestOptions = option.Id, Status = 0 };
+            Db.AddMaterialRequestDto(request);
+
+            var session = new PortalSession().LogIn();
+            session.Get("Attendance/MaterialRequestList.aspx");
+            string page = session.Post(new Dictionary<string, string>
+            {
+                [TreeSelection] = employee.IdEmployees.ToString(),
+                [Main + "ASPxDateEdit1"] = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"),
+                [Main + "ASPxDateEdit2"] = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"),
+                [Main + "ASPxButtonConsult"] = "Consult"
+            });
+            string row = GridRow(page, option.Name);
+            Assert.Contains(employee.Name, row);
+            Assert.Contains("alt=\"Pending\"", row);
+
+            string approve = Regex.Match(row, "name=\"([^\"]*ButtonAprovar)\"").Groups[1].Value;
+            page = session.Post(new Dictionary<string, string> { [approve + ".x"] = "1", [approve + ".y"] = "1" });
+
+            Assert.Equal(1, Db.GetMaterialRequestDto(request.IdMaterialRequest).Status);
+            Assert.Contains("alt=\"Approved\"", GridRow(page, option.Name));
+        }
+
+        [Fact]
+        public void AbsencePanelRefusesMoreDaysThanTheReasonAllows()
+        {
+            EmployeeDto employee = AddEmployee("Nuno");
+            var reason = new ReasonDto { Name = "Short leave " + Unique(), Code = "S" + employee.Number, MaxDuration = 1 };
+            Db.AddReasonDto(reason);
+
+            var session = new PortalSession().LogIn();
+            Assert.Contains(reason.Name, OptionTexts(session.Get("Schedules/PanelAddAbsences.aspx"), Main + "ASPxComboBoxMotivo"));
+
+            // Two following days for a reason of one day at most.
+            string page = session.Post(new Dictionary<string, string>
+            {
+                [TreeSelection] = employee.IdEmployees.ToString(),
+                [Main + "ASPxComboBoxMotivo"] = reason.IdReasons.ToString(),
+                [Main + "ASPxCheckBoxDaysFollow"] = "on",
+                [Main + "ASPxDateEdit1"] = "2024-03-05",
+                [Main + "ASPxDateEdit2"] = "2024-03-06",
+                [Main + "ButtonSave"] = "Save"
+            });
+
+            Assert.Contains(Resx.HaveSelectedMoreDaysThanAllowedToBeAbleToUseThisAbsenceReason + " " + employee.Number + "!", page);
+        }
+
+        [Fact]
+        public void VacationPanelRefusesDaysThatAreAlreadyBooked()
+        {
+            EmployeeDto employee = AddEmployee("Olga");
+            DateTime booked = new DateTime(2024, 3, 12);
+            Db.AddVacationDto(new VacationDto { IdEmployees = employee.IdEmployees, Date = booked, DateOfProccess = booked, StartDate = booked, EndDate = booked.AddDays(1).AddMinutes(-1), NumberDays = 1 });
+
+            var session = new PortalSession().LogIn();
+            session.Get("Schedules/PanelAddVacations.aspx");
+            string page = session.Post(new Dictionary<string, string>
+            {
+                [TreeSelection] = employee.IdEmployees.ToString(),
+                [Main + "ASPxDateEdit1"] = "2024-03-12",
+                [Main + "ASPxDateEdit2"] = "2024-03-13",
+                [Main + "ButtonSave"] = "Save"
+            });
+
+            Assert.Contains(Resx.ThereAreAlreadyHolidaysInThisTimePeriodForTheEmployeeNumber + " " + employee.Number + "!", page);
+        }
+
+        // The treatment page's day rows for the employee and dates, recalculated first.
+        private static string Treatment(PortalSession session, EmployeeDto employee, DateTime from, DateTime to)
+        {
+            session.Get("Attendance/EmployeesTreatment.aspx");
+            return session.Post(new Dictionary<string, string>
+            {
+                [TreeSelection] = employee.IdEmployees.ToString(),
+                [Main + "ASPxDateEdit1"] = from.ToString("yyyy-MM-dd"),
+                [Main + "ASPxDateEdit2"] = to.ToString("yyyy-MM-dd"),
+                [Main + "ASPxButtonRecalc"] = "Recalc"
+            });
+        }
+
+        // The grid row (its HTML) holding the text.
+        private static string GridRow(string page, string text)
+        {
+            Match row = Regex.Matches(page, "<tr>(.*?)</tr>", RegexOptions.Singleline).Cast<Match>()
+                .FirstOrDefault(r => r.Groups[1].Value.Contains(WebUtility.HtmlEncode(text)));
+            Assert.True(row != null, "No grid row holds " + text);
+            return row.Groups[1].Value;
+        }
+
+        private static List<string> OptionValues(string page, string name)
+        {
+            return Options(page, name).Select(o => o.Groups[1].Value).ToList();
+        }
+
+        private static List<string> OptionTexts(string page, string name)
+        {
+            return Options(page, name).Select(o => WebUtility.HtmlDecode(o.Groups[2].Value).Trim()).ToList();
+        }
+
+        private static IEnumerable<Match> Options(string page, string name)
+        {
+            string select = Regex.Match(page, "<select[^>]*name=\"" + Regex.Escape(name) + "\"[^>]*>(.*?)</select>", RegexOptions.Singleline).Groups[1].Value;
+            return Regex.Matches(select, "<option[^>]*value=\"([^\"]*)\"[^>]*>(.*?)</option>", RegexOptions.Singleline).Cast<Match>();
+        }
+
+        private static string Unique() => Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        // An employee of the company department, with a city of its own.
+        private EmployeeDto AddEmployee(string name)
+        {
+            int number = System.Threading.Interlocked.Increment(ref _lastNumber);
+            var city = new CityDto { Name = "City " + number };
+            Db.AddCityDto(city);
+            var employee = new EmployeeDto { Number = number, Name = name + " " + Unique(), Enable = true, IdDepartment = Oids.idDepartment, City = city.IdCity };
+            Db.AddEmployeeDto(employee);
+            return employee;
+        }
+
+        private MovementDto AddMovement(EmployeeDto employee, DateTime date, Guid type, string justification, bool access = false)
+        {
+            var movement = new MovementDto
+            {
+                IdEmployee = employee.IdEmployees,
+                Date = date,
+                Day = date.Day,
+                Month = date.Month,
+                Year = date.Year,
+                MovimentType = type,
+                Justification = justification,
+                IsAccessMoviment = access
+            };
+            Db.AddMovementDto(movement);
+            return movement;
+        }
+
+        private void AddWorkResume(EmployeeDto employee, DateTime day, TimeSpan expected, TimeSpan effective, TimeSpan extra)
+        {
+            Db.AddWorkResumeDto(new WorkResumeDto
+            {
+                IdEmployee = employee.IdEmployees,
+                Date = day,
+                Day = day.Day,
+                Month = day.Month,
+                Year = day.Year,
+                MinWorkHoursTimeSpan = expected,
+                EfectiveWorkHoursTimeSpan = effective,
+                ExtraHoursTimeSpan = extra
+            });
+        }
+
+        private HourPackageResumeDto AddHourBankEntry(EmployeeDto employee, DateTime day, float minutes, Action<HourPackageResumeDto> change)
+        {
+            var entry = new HourPackageResumeDto { IdEmployee = employee.IdEmployees, Date = day, Day = day.Day, Month = day.Month, Year = day.Year, Total = minutes };
+            change(entry);
+            Db.AddHourPackageResumeDto(entry);
+            return entry;
+        }
+
+        private class ParameterRowForTest
+        {
+            public string Name { get; set; }
+        }
+    }
+}
