@@ -3956,6 +3956,8 @@ INSERT INTO Roles (IdRoles, Name, Description, OnlyIsData, System, CreatedAt) VA
 INSERT INTO Users (IdUsers, Name, Username, Password, IdEmployees, Active, AutomaticApproval, AdminApproval, ChangePasswordNextLogin, Need2FA, AllReasonsAvailable, AllScalesAvailable, CreatedAt) VALUES ('4a4ba34f-3395-4544-843c-db227dd9c1fb', 'Administrator', 'admin', '21232f297a57a5a743894a0e4a801fc3', 'b891125d-01f6-49ce-a0e7-1e15a67f51ab', 1, 0, 0, 0, 0, 1, 1, '2025-01-01 00:00:00');
 INSERT INTO UsersRoles (IdUsersRoles, IdUsers, IdRoles, CreatedAt) VALUES ('60c5cdc0-9c9e-5084-882e-beded4c33326', '4a4ba34f-3395-4544-843c-db227dd9c1fb', '1517dfe0-faeb-4913-a669-d5a98fa4a209', '2025-01-01 00:00:00');
 INSERT INTO Schedules (IdSchedules, Name, CreatedAt) VALUES ('0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af', 'No schedule', '2025-01-01 00:00:00');
+INSERT INTO Country (IdCountry, Name, CreatedAt) VALUES ('45eebe60-f844-40e1-92d5-c1cc1527b450', 'Default country', '2025-01-01 00:00:00');
+INSERT INTO City (IdCity, Name, CreatedAt) VALUES ('34e64f4f-07a3-4723-a660-27a1eef32f0d', 'Default city', '2025-01-01 00:00:00');
 INSERT INTO Parameters (IdParameters, name, Value, DefaultValue, CreatedAt) VALUES ('3624c74b-1314-58a7-b4cd-2bc029117812', 'CompanyName', 'Company', 'Company', '2025-01-01 00:00:00');
 INSERT INTO Parameters (IdParameters, name, Value, DefaultValue, CreatedAt) VALUES ('80b1b0e9-2356-5438-bc73-fdb0b469e321', 'language', '0', '0', '2025-01-01 00:00:00');
 INSERT INTO Parameters (IdParameters, name, Value, DefaultValue, CreatedAt) VALUES ('df24d81c-2026-5ce2-8745-e18cbf56c055', 'VacationsDays', '22', '22', '2025-01-01 00:00:00');

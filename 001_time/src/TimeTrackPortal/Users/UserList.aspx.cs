@@ -14,7 +14,6 @@ using time.track.logic.Resources.Localization;
 using time.track.utils.ViewModels;
 using System.Net.Mail;
 using static time.track.logic.Resources.Localization.Resx;
-using System.DirectoryServices.AccountManagement;
 using System.Collections.Concurrent;
 using Newtonsoft.Json;
 using DevExpress.Web.Data;

@@ -431,8 +431,9 @@ namespace DevExpress.Web
             {
                 case GridViewDataCheckColumn _:
                     bool isChecked = false;
-                    if (value != null)
-                        bool.TryParse(DataItems.ToKey(value), out isChecked);
+                    // A number field (a 1/0 flag) is ticked when not zero.
+                    if (value != null && !bool.TryParse(DataItems.ToKey(value), out isChecked))
+                        isChecked = decimal.TryParse(DataItems.ToKey(value), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal number) && number != 0;
                     return new ASPxCheckBox { Checked = isChecked };
                 case GridViewDataComboBoxColumn comboColumn:
                     var combo = new ASPxComboBox

@@ -134,12 +134,15 @@ namespace DevExpress.Web
         public ComboBoxProperties PropertiesComboBox { get; } = new ComboBoxProperties();
     }
 
-    public class ComboBoxProperties
+    public class AutoCompleteBoxPropertiesBase
     {
         /// <summary>Given again on every request; not kept.</summary>
         [Browsable(false)]
         public object DataSource { get; set; }
+    }
 
+    public class ComboBoxProperties : AutoCompleteBoxPropertiesBase
+    {
         public string TextField { get; set; } = string.Empty;
 
         public string ValueField { get; set; } = string.Empty;

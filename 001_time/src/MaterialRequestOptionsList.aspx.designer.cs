@@ -1,0 +1,5 @@
+public partial class AuxiliaryTables_MaterialRequestOptionsList
+{
+    protected global::DevExpress.Web.ASPxLabel PageHeaderLabel;
+    protected global::DevExpress.Web.ASPxGridView ASPxGridView1;
+}

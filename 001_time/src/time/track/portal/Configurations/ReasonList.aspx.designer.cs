@@ -1,0 +1,9 @@
+namespace time.track.portal.Configurations
+{
+    public partial class ReasonList
+    {
+        protected global::DevExpress.Web.ASPxLabel PageHeaderLabel;
+        protected global::DevExpress.Web.ASPxButton ButtonNew;
+        protected global::DevExpress.Web.ASPxGridView ASPxGridView1;
+    }
+}
