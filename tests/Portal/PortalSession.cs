@@ -116,7 +116,8 @@ namespace time.track.tests
                     fields[select.Groups[1].Value] = WebUtility.HtmlDecode(option.Groups[1].Success ? option.Groups[1].Value : option.Groups[2].Value);
             }
             foreach (Match area in Regex.Matches(page, "<textarea[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
-                fields[area.Groups[1].Value] = WebUtility.HtmlDecode(area.Groups[2].Value);
+                // A browser drops the line break that opens a text area's content.
+                fields[area.Groups[1].Value] = WebUtility.HtmlDecode(Regex.Replace(area.Groups[2].Value, "^\r?\n", ""));
             return fields;
         }
 

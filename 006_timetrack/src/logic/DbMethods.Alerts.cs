@@ -18,18 +18,6 @@ namespace time.track.logic
                     a.sendToEmployeesSMS, a.sendToSuperiorSMS, a.associateWithNewEmployees, a.onlySendIfEmployeeHasFingerPrint,
                     a.onlySendOnScheduledTime, a.mergeEmailsIntoOne, a.properties";
 
-        /// <summary>
-        /// A list written as quoted ids ("'a', 'b'") or plain ids ("a;b") as separate values, so it
-        /// can go in as a Dapper list parameter (IN @ids).
-        /// </summary>
-        private static string[] SplitQuotedIds(string list)
-        {
-            return (list ?? "").Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries)
-                .Select(x => x.Trim().Trim('\'').Replace("''", "'"))
-                .Where(x => x != "")
-                .ToArray();
-        }
-
         #region Alerts
 
         /// <summary>

@@ -27,18 +27,6 @@ namespace time.track.logic
         private const string OnlyTimeMovements = " AND (m.isTimeMoviment = 1 OR m.isTimeMoviment IS NULL)";
         private const string OnlyApprovedMovements = " AND (m.approved IS NULL OR m.approved = 1) AND m.approvedBySuperior = 1";
 
-        /// <summary>
-        /// Ids given as one id or as a quoted list ("'id1', 'id2'"), as the pages build them.
-        /// </summary>
-        private static List<Guid> IdsFromQuotedList(string ids)
-        {
-            return (ids ?? string.Empty).Split(',')
-                .Select(x => x.Trim().Trim('\'').Trim())
-                .Where(x => x != string.Empty)
-                .Select(Guid.Parse)
-                .ToList();
-        }
-
         #region Movements
 
         /// <summary>
@@ -63,7 +51,7 @@ namespace time.track.logic
                     AND m.idEmployee IN @ids
                     AND m.date BETWEEN @start AND @end
                 ORDER BY m.date ASC",
-                new { ids = IdsFromQuotedList(idEmployees), start, end });
+                new { ids = SplitQuotedIds(idEmployees), start, end });
         }
 
         /// <summary>
@@ -126,7 +114,7 @@ namespace time.track.logic
                     AND m.idEmployee IN @ids
                     AND m.date BETWEEN @start AND @end
                 ORDER BY m.date ASC",
-                new { ids = IdsFromQuotedList(idEmployees), start, end });
+                new { ids = SplitQuotedIds(idEmployees), start, end });
         }
 
         public DataTable GetAllEmployeesMovements(string idEmployees, DateTime start, DateTime end)
@@ -392,7 +380,7 @@ namespace time.track.logic
                     AND sc.idEmployee IN @ids
                     AND sc.date BETWEEN @start AND @end" + (option >= 1 && option <= 3 ? " AND sc.status = @status" : "") + @"
                 ORDER BY e.number, sc.date",
-                new { ids = IdsFromQuotedList(idEmployees), start, end, status = option - 1 });
+                new { ids = SplitQuotedIds(idEmployees), start, end, status = option - 1 });
         }
 
         /// <summary>
@@ -432,7 +420,7 @@ namespace time.track.logic
                     + (option >= 1 && option <= 3 ? " AND scr.status = @status" : "")
                     + (optionSuperior >= 1 && optionSuperior <= 3 ? " AND scr.statusSuperior = @statusSuperior" : "") + @"
                 ORDER BY scr.date",
-                new { ids = IdsFromQuotedList(idEmployees), start, end, status = option - 1, statusSuperior = optionSuperior - 1 });
+                new { ids = SplitQuotedIds(idEmployees), start, end, status = option - 1, statusSuperior = optionSuperior - 1 });
         }
 
         /// <summary>
@@ -505,7 +493,7 @@ namespace time.track.logic
                     AND wr.idEmployee IN @ids
                     AND wr.date BETWEEN @start AND @end
                 ORDER BY e.number, wr.date",
-                new { ids = IdsFromQuotedList(idEmployee).Concat(IdsFromQuotedList(idEmployees)).ToList(), start, end });
+                new { ids = SplitQuotedIds(idEmployee).Concat(SplitQuotedIds(idEmployees)).ToArray(), start, end });
         }
 
         public void changeWorkResumeClosedState(string idWorkResume, bool closed)
@@ -625,7 +613,7 @@ namespace time.track.logic
 
         public void DeleteExtraHoursFromEmployeeOnPeriod(string idEmployees, DateTime start, DateTime end)
         {
-            _logic.Database.DeleteExtraHoursFromEmployeeOnPeriodDto(IdsFromQuotedList(idEmployees), start, end);
+            _logic.Database.DeleteExtraHoursFromEmployeeOnPeriodDto(SplitQuotedIds(idEmployees).Select(Guid.Parse).ToList(), start, end);
         }
 
         #endregion

@@ -49,5 +49,17 @@ namespace time.track.logic
                 return connection.ExecuteScalar<T>(sql, parameters);
             }
         }
+
+        /// <summary>
+        /// A list written as quoted ids ("'a', 'b'") or plain ids ("a;b") as separate values, so it
+        /// can go in as a Dapper list parameter (IN @ids).
+        /// </summary>
+        private static string[] SplitQuotedIds(string list)
+        {
+            return (list ?? "").Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(x => x.Trim().Trim('\'').Replace("''", "'"))
+                .Where(x => x != "")
+                .ToArray();
+        }
     }
 }

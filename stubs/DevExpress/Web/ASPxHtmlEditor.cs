@@ -11,6 +11,8 @@ namespace DevExpress.Web.ASPxHtmlEditor
             TextMode = TextBoxMode.MultiLine;
         }
 
+        protected override void Render(System.Web.UI.HtmlTextWriter writer) => ASPxMemo.RenderUnindented(writer, base.Render);
+
         public string Html
         {
             get => Text;

@@ -76,6 +76,21 @@ namespace DevExpress.Web
             TextMode = TextBoxMode.MultiLine;
         }
 
+        protected override void Render(HtmlTextWriter writer) => RenderUnindented(writer, base.Render);
+
+        /// <summary>
+        /// Mono indents a multi-line box's text after the line break that opens it; a browser keeps
+        /// the indent as part of the text, so it would grow with every post. The text is written
+        /// without it.
+        /// </summary>
+        internal static void RenderUnindented(HtmlTextWriter writer, Action<HtmlTextWriter> render)
+        {
+            int indent = writer.Indent;
+            writer.Indent = 0;
+            render(writer);
+            writer.Indent = indent;
+        }
+
         public string ClientInstanceName
         {
             get => (string)ViewState["ClientInstanceName"] ?? string.Empty;
