@@ -38,18 +38,7 @@ namespace time.track
         /// </summary>
         private void setLogo(bool brandConfig)
         {
-            try
-            {
-                if (brandConfig || (!_logic.Parameters.ParametersDto.CompanyLogo.Equals("logologic.png") && !_logic.Parameters.ParametersDto.CompanyLogo.Equals("report_logo.jpg")))
-                {
-                    Image logo = logic.Utils.SafeImageFromBytes(_logic.DbMethods.getEmployeeProfilePicture(_logic.Parameters.ParametersDto.CompanyLogo, "99999999-9999-9999-9999-999999999999", true));
-                    xrPictureBoxLogo.Image = logo ?? logic.Utils.SafeImageFromBytes(_logic.DbMethods.getEmployeePicture(_logic.Parameters.ParametersDto.CompanyLogo));
-                }
-            }
-            catch (Exception e)
-            {
-                time.track.utils.Shared.Log.Error("setLogo: " + e.Message, e);
-            }
+            xrPictureBoxLogo.Image = logic.Utils.ReportLogo(_logic, brandConfig, xrPictureBoxLogo.Image);
         }
 
         private void setLanguage()
