@@ -33,12 +33,8 @@ namespace time.track.tests
             pass.AddMovement(ana, Yesterday.AddHours(9));
             pass.AddMovement(ana, Yesterday.AddHours(18));
 
-            var entrance = new MovimentTypeDto { Name = "Access granted" };
-            pass.Logic.Database.AddMovimentTypeDto(entrance);
-            var inward = Guid.NewGuid();
-            pass.Sql("INSERT INTO MovimentsDirection (IdMovimentsDirection, NameMovimentsDirection) VALUES (@id, 'In')", new { id = inward.ToString() });
             var door = pass.AddDevice("Main door");
-            pass.AddMovement(ana, Yesterday.AddHours(10), m => { m.IsAccessMoviment = true; m.IsTimeMoviment = false; m.Device = door.IdDevices; m.MovimentType = entrance.IdMovimentsType; m.IdMovimentsDirection = inward; });
+            pass.AddMovement(ana, Yesterday.AddHours(10), m => { m.IsAccessMoviment = true; m.IsTimeMoviment = false; m.Device = door.IdDevices; m.MovimentType = Oids.idMovimentsTypeAccessGranted; m.IdMovimentsDirection = Oids.idMovimentsDirectionEntryExit; });
 
             // The daily summary shows the recalculated day, as the portal's reports do.
             pass.Db.Load();

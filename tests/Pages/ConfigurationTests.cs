@@ -125,8 +125,6 @@ namespace time.track.tests
         [Fact]
         public void AlertDetailsCreatesAnAlertForTheChosenEmployee()
         {
-            if (_portal.Database.GetAlertsTypeDto(Oids.idAlertsTypeMonthFaults) == null)
-                _portal.Database.AddAlertsTypeDto(new AlertsTypeDto { IdAlertsType = Oids.idAlertsTypeMonthFaults, Name = "Month faults" });
             EmployeeDto employee = AddEmployee("Ines");
 
             var session = new PortalSession().LogIn();
@@ -242,8 +240,8 @@ namespace time.track.tests
         {
             Assert.Contains(Resx.ModuleNotPurchased, new PortalSession().LogIn().Get("Configurations/ServiceList.aspx"));
 
-            // Insert: a one-off service runs next on its date at its time.
-            var service = new CloudServiceDto { Name = "Export " + _tag, Date = new DateTime(2024, 6, 3), TimeDateTime = new DateTime(1900, 1, 1, 10, 0, 0), Active = 1, DaysToRepeat = "1;2;3;4;5;6;7;", NumberDaysBack = 1 };
+            // Insert: a one-off service of a seeded type runs next on its date at its time.
+            var service = new CloudServiceDto { IdCloudServiceType = _portal.Database.GetAllCloudServiceTypeDto().First().IdCloudServiceType, Name = "Export " + _tag, Date = new DateTime(2024, 6, 3), TimeDateTime = new DateTime(1900, 1, 1, 10, 0, 0), Active = 1, DaysToRepeat = "1;2;3;4;5;6;7;", NumberDaysBack = 1 };
             service.NextRun = service.GetNextRunDate();
             Assert.True(_portal.Database.AddCloudServiceDto(service));
             Assert.Equal(new DateTime(2024, 6, 3, 10, 0, 0), _portal.Database.GetAllCloudServiceDto().Single(s => s.IdCloudService == service.IdCloudService).NextRun);

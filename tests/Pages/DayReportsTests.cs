@@ -248,7 +248,7 @@ namespace time.track.tests
         public void TreatedMovementsReportListsTheClockingsAsClassified()
         {
             EmployeeDto employee = AddEmployeeWithSchedule("Paulo");
-            AddTerminalAndMovementTypes();
+            AddTerminal();
             AddClockings(employee, Day, (9, 0), (13, 0), (14, 0), (18, 0));
 
             var session = new PortalSession().LogIn();
@@ -457,21 +457,11 @@ namespace time.track.tests
             }
         }
 
-        // The system's terminal and the movement types a work day is classified into, entered
-        // when the database does not hold them yet.
-        private void AddTerminalAndMovementTypes()
+        // The system's terminal, entered when the database does not hold it yet.
+        private void AddTerminal()
         {
             if (Db.GetDeviceDto(Oids.idDevices) == null)
                 Db.AddDeviceDto(new DeviceDto { IdDevices = Oids.idDevices, Name = "Terminal A" });
-            var types = new Dictionary<Guid, string>
-            {
-                [Oids.idMovimentsTypeEntryWork] = "Work entry",
-                [Oids.idMovimentsTypeExitForBreak] = "Break exit",
-                [Oids.idMovimentsTypeEntryAfterBreak] = "Break entry",
-                [Oids.idMovimentsTypeExitWork] = "Work exit"
-            };
-            foreach (var type in types.Where(t => Db.GetMovimentTypeDto(t.Key) == null))
-                Db.AddMovimentTypeDto(new MovimentTypeDto { IdMovimentsType = type.Key, Name = type.Value });
         }
     }
 }

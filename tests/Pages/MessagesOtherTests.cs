@@ -52,8 +52,7 @@ namespace time.track.tests
         [Fact]
         public void NewDetailsAddsANewsItemWithAnHtmlBody()
         {
-            var type = new NewTypeDto { Name = "Internal " + _tag };
-            _portal.Database.AddNewTypeDto(type);
+            NewTypeDto type = _portal.Database.GetAllNewTypeDto().First(t => t.Name == "General");
 
             var session = new PortalSession().LogIn();
             Assert.Contains(type.Name, session.Get("News/NewDetails.aspx"));

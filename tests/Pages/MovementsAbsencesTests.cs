@@ -55,9 +55,10 @@ namespace time.track.tests
                 [Main + "ASPxButtonConsult"] = "Consult"
             });
 
-            // The page lists the access movements only.
+            // The page lists the access movements only, with their type's name.
             string row = GridRow(page, door.Justification);
             Assert.Contains(employee.Name, row);
+            Assert.Contains(">Entry work<", row);
             Assert.DoesNotContain(desk.Justification, page);
         }
 
@@ -94,10 +95,7 @@ namespace time.track.tests
         [Fact]
         public void ClockPanelRecordsTheSignedInEmployeesEntry()
         {
-            // The company time zone and the administrator's permission to clock from the portal.
-            if (!Db.GenericRepository.QueryCustom<ParameterRowForTest>("SELECT name FROM Parameters WHERE name = 'GmtTime'").Any())
-                Db.GenericRepository.QueryScalar<object>("INSERT INTO Parameters (idParameters, name, value, defaultValue, createdAt) VALUES (@id, 'GmtTime', 'UTC', 'UTC', @now)",
-                    new { id = Guid.NewGuid(), now = DateTime.Now });
+            // The administrator's permission to clock from the portal (the company time zone is seeded).
             Db.UpsertEmployeeParameters(Oids.idEmployee, new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>("AllowPortalMovement", "1") });
             var reason = new MovimentReasonDto { Name = "Client visit " + Unique() };
             Db.AddMovimentReasonDto(reason);
@@ -464,11 +462,6 @@ namespace time.track.tests
             change(entry);
             Db.AddHourPackageResumeDto(entry);
             return entry;
-        }
-
-        private class ParameterRowForTest
-        {
-            public string Name { get; set; }
         }
     }
 }

@@ -293,7 +293,8 @@ namespace time.track.tests
 
             Assert.Contains(ModuleRefusal, new PortalSession().LogIn().Get("ServiceScales/ScaleServiceDetails.aspx?idService=" + service.Id_ScalesServices));
 
-            // Save: the new shift and rule rows take the service's id.
+            // Save: the new shift and rule rows take the service's id; the rule is one the seed offers.
+            Assert.Contains(_portal.Database.GetAllScaleRuleDto(), r => r.IdScalesRules == Oids.idScalesRulesNumberWeekHours);
             var shift = new ScaleServiceScheduleDto { Id_ScalesServices = service.Id_ScalesServices, IdSchedules = morning.IdSchedules, Seg = true, Ter = true, NumberOfEmpl = 2 };
             var rule = new ScaleServiceRuleDto { IdScalesServices = service.Id_ScalesServices, IdScalesRules = Oids.idScalesRulesNumberWeekHours, Restriction1 = "40", BackColorAsColor = System.Drawing.Color.Red };
             Assert.True(_portal.Database.AddScaleServiceScheduleDto(shift));
