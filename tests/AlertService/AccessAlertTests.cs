@@ -59,6 +59,23 @@ namespace time.track.tests
         }
 
         [Fact]
+        public void NewAlertsFirstPassReportsTheDeniedEntriesSinceItWasMade()
+        {
+            using (var pass = new AlertPass())
+            {
+                var ana = pass.AddEmployee(1, "Ana");
+                pass.AddMovement(ana, AlertPass.Now.AddMinutes(-10), m => { m.MovimentType = Oids.idMovimentsTypeAccessDenied; m.Device = pass.AddDevice("Gate").IdDevices; });
+                var alert = pass.AddAlert(Oids.idAlertsTypeAccessOnUnauthorizedDoors, "Denied", "[Device]", a => { a.SendToSpecificEmail = "guard@example.org"; a.CreatedAt = AlertPass.Now.AddMinutes(-30); });
+                // As the portal saves it: never processed.
+                pass.Sql("UPDATE Alerts SET lastProcess = NULL WHERE idAlerts = @id", new { id = alert.IdAlerts.ToString() });
+
+                pass.Run();
+
+                Assert.Equal("Gate", Assert.Single(pass.Emails).BodyToSend);
+            }
+        }
+
+        [Fact]
         public void SilentDeviceIsReportedOnceWithinTheResendInterval()
         {
             using (var pass = new AlertPass())

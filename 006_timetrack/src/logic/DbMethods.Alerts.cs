@@ -22,12 +22,14 @@ namespace time.track.logic
 
         /// <summary>
         /// Active alerts not processed after the given moment, one row per alert. idEmployeesAlerts
-        /// repeats idAlerts: queue rows of alerts with no employee are keyed by the alert.
+        /// repeats idAlerts: queue rows of alerts with no employee are keyed by the alert. An alert
+        /// never processed gives its creation as lastProcess, so its first pass covers what
+        /// happened since it was made.
         /// </summary>
         public DataTable getAlertsByLastProcess(DateTime date, bool onlyActive)
         {
             return Select(@"
-                SELECT " + AlertColumnsSql + @", a.lastProcess, a.idAlerts AS idEmployeesAlerts
+                SELECT " + AlertColumnsSql + @", ISNULL(a.lastProcess, a.createdAt) AS lastProcess, a.idAlerts AS idEmployeesAlerts
                 FROM Alerts a
                 WHERE a.deletedAt IS NULL
                     AND (@onlyActive = 0 OR a.active = 1)
