@@ -255,7 +255,7 @@ namespace time.track
 
                         if (Convert.ToBoolean(dr["sendToEmployees"]))
                         {
-                            string email = CryptorEngine.Decrypt(visitor["email"].ToString());
+                            string email = visitor["email"].ToString();
                             if (email.Length >= 6)
                                 emails += (emails == "" || emails.EndsWith(";") ? "" : ";") + email;
                         }

@@ -19,18 +19,18 @@ namespace time.track.tests
             using (var pass = new AlertPass())
             {
                 var host = pass.AddEmployee(1, "Ana", "ana@example.org");
-                var visitor = new VisitorDto { Name = "Vera", Number = 7 };
+                var visitor = new VisitorDto { Name = "Vera", Number = 7, CompanyDecrypt = "Acme" };
                 pass.Logic.Database.AddVisitorDto(visitor);
                 pass.Logic.Database.AddVisitorNotificationDto(new VisitorNotificationDto { IdEmployees = host.IdEmployees, IdVisitors = visitor.IdVisitors, DateNotify = AlertPass.Now.AddMinutes(-5) });
-                pass.AddAlert(Oids.idAlertsTypeVisitorRegister, "Visit of [Visitor.name]", "[Visitor.name] waits for [Visitor.employeeName]", a => a.SendToSpecificSMS = "911111111");
+                pass.AddAlert(Oids.idAlertsTypeVisitorRegister, "Visit of [Visitor.name]", "[Visitor.name] of [Visitor.company] waits for [Visitor.employeeName]", a => a.SendToSpecificSMS = "911111111");
 
                 pass.Run();
                 pass.Run();
 
                 var email = Assert.Single(pass.Emails);
-                Assert.Equal(("ana@example.org", "Visit of Vera", "Vera waits for Ana"), (email.EmailsToSend, email.SubjecToSend, email.BodyToSend));
+                Assert.Equal(("ana@example.org", "Visit of Vera", "Vera of Acme waits for Ana"), (email.EmailsToSend, email.SubjecToSend, email.BodyToSend));
                 var sms = Assert.Single(pass.Sms);
-                Assert.Equal(("911111111", "Vera waits for Ana"), (sms.Phone, sms.Message));
+                Assert.Equal(("911111111", "Vera of Acme waits for Ana"), (sms.Phone, sms.Message));
             }
         }
 
@@ -52,8 +52,8 @@ namespace time.track.tests
 
                 pass.Run();
 
-                // Placeholders of the other kind of person stay as they are.
-                Assert.Equal(new[] { "Ana|[Visitor.name]|Turnstile - Door 2", "[Employee.name]|Vera|" }, pass.Emails.Select(e => e.BodyToSend).OrderBy(b => b, StringComparer.Ordinal));
+                // Placeholders of the other kind of person are left blank.
+                Assert.Equal(new[] { "Ana||Turnstile - Door 2", "|Vera|" }, pass.Emails.Select(e => e.BodyToSend).OrderBy(b => b, StringComparer.Ordinal));
                 Assert.All(pass.Emails, e => Assert.Equal("guard@example.org;desk@example.org", e.EmailsToSend));
             }
         }

@@ -125,12 +125,12 @@ namespace time.track.tests
         {
             using (var pass = new AlertPass())
             {
-                var vera = new VisitorDto { Name = "Vera", Number = 7 };
+                var vera = new VisitorDto { Name = "Vera", Number = 7, CompanyDecrypt = "Acme", EmailDecrypt = "vera@example.org" };
                 var otto = new VisitorDto { Name = "Otto", Number = 8 };
                 pass.Logic.Database.AddVisitorDto(vera);
                 pass.Logic.Database.AddVisitorDto(otto);
                 string today = ((int)DateTime.Today.DayOfWeek + 1).ToString(), tomorrow = ((int)DateTime.Today.AddDays(1).DayOfWeek + 1).ToString();
-                var daily = pass.AddAlert(Oids.idAlertsTypeVisitorRegister, "Visitor [Visitor.name]", "[Visitor.name] is expected", a => { a.Repeat = 1; a.DaysToRepeat = today + ";"; a.SendToSpecificEmail = "desk@example.org"; });
+                var daily = pass.AddAlert(Oids.idAlertsTypeVisitorRegister, "Visitor [Visitor.name]", "[Visitor.name] of [Visitor.company] is expected", a => { a.Repeat = 1; a.DaysToRepeat = today + ";"; a.SendToSpecificEmail = "desk@example.org"; a.SendToEmployees = true; });
                 var other = pass.AddAlert(Oids.idAlertsTypeVisitorRegister, "Visitor [Visitor.name]", "[Visitor.name] is expected", a => { a.Repeat = 1; a.DaysToRepeat = tomorrow + ";"; a.SendToSpecificEmail = "desk@example.org"; });
                 foreach (var (alert, visitor) in new[] { (daily, vera), (other, otto) })
                     pass.Sql("INSERT INTO VisitorsAlerts (IdVisitorsAlerts, idAlerts, idVisitors, lastProcess) VALUES (@id, @alert, @visitor, @at)",
@@ -139,7 +139,7 @@ namespace time.track.tests
                 pass.Run();
 
                 var email = Assert.Single(pass.Emails);
-                Assert.Equal(("desk@example.org", "Visitor Vera", "Vera is expected"), (email.EmailsToSend, email.SubjecToSend, email.BodyToSend));
+                Assert.Equal(("desk@example.org;vera@example.org", "Visitor Vera", "Vera of Acme is expected"), (email.EmailsToSend, email.SubjecToSend, email.BodyToSend));
             }
         }
     }

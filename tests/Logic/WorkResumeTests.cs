@@ -63,5 +63,28 @@ namespace time.track.tests
             Assert.True(day.Late);
             Assert.Equal(TimeSpan.FromMinutes(30), day.LateTimeTimeSpan);
         }
+
+        [Fact]
+        public void RecalculatingTwoEmployeesAtOnceKeepsEachOnesOwnClockings()
+        {
+            using (var db = new LogicDatabase())
+            {
+                ScheduleDto schedule = db.AddSchedule(entry: 9, exit: 18, expectedHours: 8, breakStart: 13, breakHours: 1);
+                EmployeeDto ana = db.AddEmployee(10, "Ana"), rui = db.AddEmployee(11, "Rui");
+                db.AssignSchedule(ana, schedule, Day);
+                db.AssignSchedule(rui, schedule, Day);
+                db.Load();
+                foreach (var (employee, hours, minutes) in new[] { (ana, 8, 55), (ana, 13, 0), (ana, 14, 0), (ana, 19, 30), (rui, 7, 0), (rui, 12, 0) })
+                    Assert.True(db.Logic.Core.AddMovementDto(Day.AddHours(hours).AddMinutes(minutes), employee.IdEmployees, MovementSource.Manually, Oids.idMovimentsTypeEntryWork,
+                        null, "", false, false, "", Oids.idUsers, "0", 1, null, "", 0, 0.00, 0.00, 0, true).Success);
+
+                // The treatment page and the day summaries recalculate the ticked employees together.
+                db.Logic.Core.ReportRecalData(new System.Collections.ArrayList { ana.IdEmployees.ToString(), rui.IdEmployees.ToString() }, Day, Day);
+
+                WorkResumeDto Stored(EmployeeDto employee) => Assert.Single(db.Logic.Database.GetWorkResumeListDto(new List<Guid> { employee.IdEmployees }, Day, Day.AddDays(1).AddSeconds(-1)));
+                Assert.Equal((TimeSpan.FromHours(8), TimeSpan.FromMinutes(95)), (Stored(ana).EfectiveWorkHoursTimeSpan, Stored(ana).ExtraHoursTimeSpan));
+                Assert.Equal(TimeSpan.FromHours(5), Stored(rui).EfectiveWorkHoursTimeSpan);
+            }
+        }
     }
 }

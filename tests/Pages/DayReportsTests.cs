@@ -191,23 +191,30 @@ namespace time.track.tests
             using (var db = new LogicDatabase())
             {
                 ScheduleDto schedule = db.AddSchedule(entry: 9, exit: 18, expectedHours: 8, breakStart: 13, breakHours: 1);
-                EmployeeDto employee = db.AddEmployee(77, "Hour bank " + Unique());
+                EmployeeDto employee = db.AddEmployee(77, "Hour bank " + Unique()), other = db.AddEmployee(78, "Other " + Unique());
                 db.AssignSchedule(employee, schedule, Day);
+                db.AssignSchedule(other, schedule, Day);
                 db.Load();
-                foreach (int hour in new[] { 9, 13, 14, 19 })
-                {
-                    var added = db.Logic.Core.AddMovementDto(Day.AddHours(hour), employee.IdEmployees, MovementSource.Manually, Oids.idMovimentsTypeEntryWork,
-                        null, "", false, false, "", Oids.idUsers, "0", 1, null, "", 0, 0.00, 0.00, 0, true);
-                    Assert.True(added.Success, added.ErrorMessage);
-                }
-                db.Logic.Core.ReportRecalData(new ArrayList { employee.IdEmployees.ToString() }, Day, Day);
+                foreach (var who in new[] { employee, other })
+                    foreach (int hour in new[] { 9, 13, 14, 19 })
+                    {
+                        var added = db.Logic.Core.AddMovementDto(Day.AddHours(hour), who.IdEmployees, MovementSource.Manually, Oids.idMovimentsTypeEntryWork,
+                            null, "", false, false, "", Oids.idUsers, "0", 1, null, "", 0, 0.00, 0.00, 0, true);
+                        Assert.True(added.Success, added.ErrorMessage);
+                    }
+                var both = new ArrayList { employee.IdEmployees.ToString(), other.IdEmployees.ToString() };
+                db.Logic.Core.ReportRecalData(both, Day, Day);
+                // Only the first employee has a balance from February and hour-bank minutes this month.
+                db.Logic.Database.AddHourPackageDto(new HourPackageDto { IdEmployee = employee.IdEmployees, Date = new DateTime(2024, 2, 1), Month = 2, Year = 2024, Balance = 90 });
+                db.Logic.Database.AddHourPackageResumeDto(new HourPackageResumeDto { IdEmployee = employee.IdEmployees, Date = Day, Day = 5, Month = 3, Year = 2024, Total = 60, IdTypeHourPackageReal = Oids.idTypeHoursPackageRealPackageHours });
 
                 DataTable result = new DataTable(), employees = new DataTable(), unused = new DataTable();
                 DataTable a = unused, b = unused, c = unused, d = unused, e = unused, f = unused, g = unused, h = unused, i = unused;
-                Reporting.logicReportGeneral.ConsultData(db.Logic, new ArrayList { employee.IdEmployees.ToString() }, Day, Day.AddDays(1).AddSeconds(-1),
+                Reporting.logicReportGeneral.ConsultData(db.Logic, both, Day, Day.AddDays(1).AddSeconds(-1),
                     false, false, false, false, false, false, ref result, ref a, ref b, ref c, ref d, ref employees, ref e, ref f, ref g, ref h, ref i);
-                DataRow row = Assert.Single(result.Rows.Cast<DataRow>());
-                Assert.Equal("08:00", row["efectiveHours"]);
+                DataRow Row(EmployeeDto who) => Assert.Single(result.Rows.Cast<DataRow>(), r => (string)r["idEmployee"] == who.IdEmployees.ToString());
+                Assert.Equal(("08:00", "01:30", "01:00"), (Row(employee)["efectiveHours"], Row(employee)["packageHoursMonthBefore"], Row(employee)["packageHoursBalanceMonth"]));
+                Assert.Equal(("00:00", "00:00"), (Row(other)["packageHoursMonthBefore"], Row(other)["packageHoursBalanceMonth"]));
 
                 var report = new EmplDayResumeMovsWithPackageHoursXtraReport(db.Logic);
                 report.addData(employees, result, Day, Day, "Company", "", false);

@@ -116,7 +116,7 @@ namespace time.track.logic {
 				List<AiEmployeeAllowedScheduleDto> aiAllowedList = [.. aiEmployeeAllowedSchedule.Where(a => a.StartDate <= endDate.Date)];
 				// The automatic choice works on clones, so removing the days it has already
 				// covered leaves the real movements unchanged.
-				List<MovementDto> aiMovementsSimulated = movements != null ? movements.Select(m => m.Clone()).ToList() : null;
+				List<MovementDto> aiMovementsSimulated = movements != null ? movements.Where(m => m.IdEmployee == idEmployees).Select(m => m.Clone()).ToList() : null;
 
 				foreach (DateTime day in allDates) {
 					// A manual automatic entry always wins for that day, and the automatic rules
@@ -191,7 +191,7 @@ namespace time.track.logic {
 
 				foreach (DateTime day in Enumerable.Range(0, (realEndDate.Value.Date - realStartDate.Value.Date).Days + 1).Select(i => realStartDate.Value.Date.AddDays(i))) {
 					if (schedules.TryGetValue(day, out ScheduleDto aiSchedule)) {
-						List<MovementDto> dayMovements = [.. movements.Where(m => m.Date.Date == day.Date).OrderBy(m => m.Date)];
+						List<MovementDto> dayMovements = [.. movements.Where(m => m.IdEmployee == idEmployees && m.Date.Date == day.Date).OrderBy(m => m.Date)];
 						if (dayMovements.Count > 0) {
 							RecalcMovements(dayMovements, aiSchedule, day, employeeParameters, employeeAbsences, employeeVacations);
 						}

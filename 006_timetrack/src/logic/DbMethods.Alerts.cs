@@ -166,13 +166,22 @@ namespace time.track.logic
 
         #region Visitors
 
+        // Visitor columns kept as encrypted text (the ...Decrypt pairs of VisitorDto).
+        private static readonly string[] EncryptedVisitorColumns =
+        {
+            "company", "observations", "docNumber", "registerDate", "dateBirth", "profession", "address", "fiscalNumber",
+            "maritalStatus", "phone", "cellphone", "email", "protocol", "package", "family", "dateRegistration",
+            "healthObservations", "emergencyName", "emergencyPhone", "weight", "goals", "preferences",
+            "personalTrainerName", "personalTrainerSchedule", "lastPayment", "annuity", "monthlyPayment"
+        };
+
         /// <summary>
         /// Visits whose host employee has not been told yet. companyEmail and personalEmail are the
-        /// host's (stored encrypted); the visitor's fields follow.
+        /// host's (stored encrypted); the visitor's fields follow as plain text.
         /// </summary>
         public DataTable GetVisitorsToNotify()
         {
-            return Select(@"
+            return DecryptColumns(Select(@"
                 SELECT vn.idVisitorsNotification, vn.idEmployees, vn.idVisitors, vn.dateNotify,
                     e.name AS employeeName, e.companyEmail, e.personalEmail,
                     v.name, v.number, v.company, v.email, v.phone, v.cellphone, v.docNumber
@@ -182,7 +191,7 @@ namespace time.track.logic
                 WHERE vn.deletedAt IS NULL AND e.deletedAt IS NULL AND v.deletedAt IS NULL
                     AND vn.notify = 0
                     AND vn.dateNotify <= @now
-                ORDER BY vn.dateNotify", new { now = DateTime.Now });
+                ORDER BY vn.dateNotify", new { now = DateTime.Now }), EncryptedVisitorColumns);
         }
 
         public int UpdateVisitorsNotification(string idVisitorsNotification)
@@ -192,11 +201,11 @@ namespace time.track.logic
         }
 
         /// <summary>
-        /// One visitor, with the personal fields as stored (encrypted).
+        /// One visitor, with the personal fields as plain text.
         /// </summary>
         public DataTable getVisitor(string idVisitors)
         {
-            return Select("SELECT v.* FROM Visitors v WHERE v.deletedAt IS NULL AND v.idVisitors = @idVisitors", new { idVisitors });
+            return DecryptColumns(Select("SELECT v.* FROM Visitors v WHERE v.deletedAt IS NULL AND v.idVisitors = @idVisitors", new { idVisitors }), EncryptedVisitorColumns);
         }
 
         #endregion

@@ -426,7 +426,7 @@ namespace time.track.logic.Reporting {
                         // package.
                         var previousMonth = currentDate.AddMonths(-1);
                         var previous = 0;
-                        var hourPackageForMonthPrevious = employeeHourPackages.FirstOrDefault(n => n.Year == previousMonth.Year && n.Month == previousMonth.Month);
+                        var hourPackageForMonthPrevious = employeeHourPackages.FirstOrDefault(n => n.IdEmployee == idEmployee && n.Year == previousMonth.Year && n.Month == previousMonth.Month);
                         if (hourPackageForMonthPrevious != null) {
                             previous = (int)hourPackageForMonthPrevious.Balance;
                             // In January, May and September, a positive quarter cap limits the
@@ -461,7 +461,7 @@ namespace time.track.logic.Reporting {
                         // This sums every resume dated from one month before the current day up to
                         // the current day. Each contributes its manual total when marked Manual,
                         // otherwise the computed total.
-                        var hourPackageResumeList = employeeHourPackageResume.Where(n => n.Date >= currentDate.Date.AddMonths(-1) && n.Date <= currentDate).ToList();
+                        var hourPackageResumeList = employeeHourPackageResume.Where(n => n.IdEmployee == idEmployee && n.Date >= currentDate.Date.AddMonths(-1) && n.Date <= currentDate).ToList();
                         if (hourPackageResumeList != null && hourPackageResumeList.Count > 0) {
                             var total = 0;
                             foreach (var hourPackageResumeDto in hourPackageResumeList) {
