@@ -79,7 +79,8 @@ public partial class EmployeesTreatment : BasePageExtended
         // when exists is false.
         string[] commandParams = e.CommandArgument.ToString().Split(';');
         dateEmployeeEdit = Convert.ToDateTime(commandParams[0]);
-        idEmployeeEdit = commandParams[1].Trim();
+        idEmployeesAux = commandParams[1].Trim();
+        idAbsencesTreatment = "-1";
         idExceptionTrated = commandParams[2].Trim();
         var valueExists = Convert.ToBoolean(commandParams[3]);
         if (valueExists == false) ScriptManager.RegisterStartupScript(this, GetType(), "showPanel", "showPanel();", true);
@@ -89,7 +90,8 @@ public partial class EmployeesTreatment : BasePageExtended
     {
         string[] commandParams = e.CommandArgument.ToString().Split(';');
         dateEmployeeEdit = Convert.ToDateTime(commandParams[0]);
-        idEmployeeEdit = commandParams[1].Trim();
+        idEmployeesAux = commandParams[1].Trim();
+        idVacationsTreatment = "-1";
         var valueExists = Convert.ToBoolean(commandParams[2]);
         idExceptionTrated = commandParams[3].Trim();
         if (valueExists == false) ScriptManager.RegisterStartupScript(this, GetType(), "showPanelVacations", "showPanelVacations();", true);

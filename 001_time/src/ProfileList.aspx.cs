@@ -81,8 +81,8 @@ public class ProfileList : BasePageExtended
 
     protected void ASPxGridView1_RowDeleting(object sender, DevExpress.Web.Data.ASPxDataDeletingEventArgs e)
     {
-        // Cancelling stops the grid from deleting from its own data source; only the database call
-        // below removes the role.
+        // Cancelling stops the grid from deleting from its own data source; only the code below
+        // removes the role, from the database and from the session's list the grid binds.
         e.Cancel = true;
 
         // Getting the ID from the Guid
@@ -102,6 +102,7 @@ public class ProfileList : BasePageExtended
 
                 if (TimeTrackLogic.Logic.Database.DeleteRoleDto(id))
                 {
+                    AuxiliarTables.Roles.Remove(role);
                     ASPxGridView1.JSProperties["cpAlertIcon"] = "success";
                     ASPxGridView1.JSProperties["cpAlertMessage"] = Resx.SuccessfullyDeleteService;
                     BindGridView();

@@ -369,6 +369,7 @@ public partial class WarningDetails : BasePageExtended
         {
             WarningDocumentDtoList.Add(new WarningDocumentDto()
             {
+                IsNew = true,
                 DocumentBytes = uploadedFile.FileBytes,
                 DocumentName = filePath
             });

@@ -52,7 +52,7 @@ namespace time.track.tests
         }
 
         [Fact]
-        public void ProfileListRenamesAProfile()
+        public void ProfileListRenamesAProfileAndDeletesIt()
         {
             RoleDto role = AddRole("Desk");
 
@@ -65,6 +65,11 @@ namespace time.track.tests
             RoleDto stored = _portal.Database.GetRoleDto(role.IdRoles);
             Assert.Equal("Front desk " + _tag, stored.Name);
             Assert.Equal("Visitors", stored.Description);
+
+            // The deleted profile leaves the list.
+            page = session.PostBack(Grid, "delete|" + RowIndex(page, "Front desk " + _tag, "delete"));
+            Assert.Null(_portal.Database.GetRoleDto(role.IdRoles));
+            Assert.DoesNotContain("Front desk " + _tag, page);
         }
 
         [Fact]

@@ -186,8 +186,14 @@ namespace time.track.tests
                 Assert.Equal(number, person.NumeroDeFuncionario);
                 Assert.Equal(new DateTime(2099, 12, 31), person._COMPANYRELATIONSHIP.Max(r => r.DataDeInativacao));
 
-                // The page's create call for a person with no employee of that HR number.
-                string id = logic.DbMethods.AddOrUpdateEmployee(person.NumeroDeFuncionario, person.NomeDeColaborador, 1, 0, person.DataDeNascimento.Value, "623e6c22-5f51-469d-851e-818b95d5bf33", "", "", DateTime.Now, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "0", "45eebe60-f844-40e1-92d5-c1cc1527b450", new DateTime(2019, 6, 10), "56a231af-85fe-4511-aca6-8a823a0ee22a", "", "", string.Empty, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "45eebe60-f844-40e1-92d5-c1cc1527b450", "", "", "", string.Empty, string.Empty, "0", "defaultWomen.gif", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty, "0", true, "88ef540a-3a00-4187-9cd8-89bd5877e692", "", "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", "Full-Time", person.NomeDeColaborador, 1, string.Empty, person.PERSON_ID, string.Empty, 0, 0, "0", "", 0, 4, 0, string.Empty, 0, "1", 0, "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", false, new DateTime(1900, 01, 01), "", "", false, false, 0, 0, 0, false, false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "", "", "", "", "", new DateTime(1900, 01, 01), new DateTime(1900, 01, 01), new DateTime(2100, 12, 31), new DateTime(2100, 12, 31), false, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, true, "", true, true, "");
+                // The page's consult lists the person in the session table it creates, and its
+                // create reads the row by name, for a person with no employee of that HR number.
+                var list = new DataTable { Columns = { "id", { "number", typeof(int) }, "name", "gender",
+                    { "birthdate", typeof(DateTime) }, { "admissionDate", typeof(DateTime) }, { "lastDate", typeof(DateTime) } } };
+                DataRow listed = list.Rows.Add(person.PERSON_ID, person.NumeroDeFuncionario, person.NomeDeColaborador, person.Genero, person.DataDeNascimento,
+                    person._COMPANYRELATIONSHIP.Max(r => r.DataDeAdimissao), person._COMPANYRELATIONSHIP.Max(r => r.DataDeInativacao));
+                Assert.True(Convert.ToDateTime(listed["lastDate"]) > DateTime.Now);
+                string id = logic.DbMethods.AddOrUpdateEmployee(Convert.ToInt32(listed["number"]), listed["name"].ToString(), 1, 0, Convert.ToDateTime(listed["birthdate"]), "623e6c22-5f51-469d-851e-818b95d5bf33", "", "", DateTime.Now, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "0", "45eebe60-f844-40e1-92d5-c1cc1527b450", Convert.ToDateTime(listed["admissionDate"]), "56a231af-85fe-4511-aca6-8a823a0ee22a", "", "", string.Empty, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "45eebe60-f844-40e1-92d5-c1cc1527b450", "", "", "", string.Empty, string.Empty, "0", "defaultWomen.gif", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty, "0", true, "88ef540a-3a00-4187-9cd8-89bd5877e692", "", "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", "Full-Time", listed["name"].ToString(), 1, string.Empty, listed["id"].ToString(), string.Empty, 0, 0, "0", "", 0, 4, 0, string.Empty, 0, "1", 0, "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", false, new DateTime(1900, 01, 01), "", "", false, false, 0, 0, 0, false, false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "", "", "", "", "", new DateTime(1900, 01, 01), new DateTime(1900, 01, 01), new DateTime(2100, 12, 31), new DateTime(2100, 12, 31), false, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, true, "", true, true, "");
 
                 EmployeeDto employee = _portal.Database.GetEmployeeDto(Guid.Parse(id));
                 Assert.Equal("Rita " + _tag, employee.Name);
@@ -208,12 +214,13 @@ namespace time.track.tests
         {
             var old = new ReasonDto { Code = "R2" + _tag, Name = "Old name" };
             _portal.Database.AddReasonDto(old);
-            string file = ExcelFile(new object[] { "R1" + _tag, "Doctor " + _tag, "Medical visit", "DR" }, new object[] { "R2" + _tag, "Court " + _tag, "Court summons", "CT" });
+            // The page's template: a header row, then one reason a row.
+            string file = ExcelFile(new object[] { "Código", "Nome", "Descrição", "Abreviatura" }, new object[] { "R1" + _tag, "Doctor " + _tag, "Medical visit", "DR" }, new object[] { "R2" + _tag, "Court " + _tag, "Court summons", "CT" });
             Logic logic = PortalLogic();
 
-            // The page's import: every row is a reason, keyed by the code in column 0.
+            // The page's import: every row after the header is a reason, keyed by the code in column 0.
             DataTable sheet = ReadExcel(file);
-            foreach (DataRow row in sheet.Rows)
+            foreach (DataRow row in sheet.Rows.Cast<DataRow>().Skip(1))
             {
                 ReasonDto reason = logic.Database.GetAllReasonDto().FirstOrDefault(x => x.Code == row[0].ToString());
                 if (reason == null)
@@ -228,6 +235,7 @@ namespace time.track.tests
             List<ReasonDto> reasons = _portal.Database.GetAllReasonDto();
             Assert.Equal("DR", reasons.Single(r => r.Code == "R1" + _tag).Abbreviation);
             Assert.Equal("Court " + _tag, reasons.Single(r => r.Code == "R2" + _tag).Name);
+            Assert.DoesNotContain(reasons, r => r.Code == "Código");
         }
 
         [Fact]

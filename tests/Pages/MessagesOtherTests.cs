@@ -99,7 +99,7 @@ namespace time.track.tests
         }
 
         [Fact]
-        public void WarningDetailsSavesANoticeForTheChosenEmployee()
+        public void WarningDetailsSavesANoticeWithItsDocumentForTheChosenEmployee()
         {
             var city = new CityDto { Name = "City " + _tag };
             _portal.Database.AddCityDto(city);
@@ -108,6 +108,9 @@ namespace time.track.tests
 
             var session = new PortalSession().LogIn();
             Assert.Contains(employee.Name, session.Get("Warnings/WarningDetails.aspx"));
+            // A document chosen in the Documents upload is listed, and saved with the notice.
+            byte[] agenda = System.Text.Encoding.UTF8.GetBytes("1. Budget");
+            Assert.Contains("agenda-" + _tag + ".txt", session.PostFile(new Dictionary<string, string>(), Main + "UploadControl", "agenda-" + _tag + ".txt", agenda));
             string page = session.Post(new Dictionary<string, string>
             {
                 [Tree] = employee.IdEmployees.ToString(),
@@ -122,6 +125,7 @@ namespace time.track.tests
             Assert.Equal("Team meeting at 10:00", stored.Description);
             EmployeeWarningDto recipient = Assert.Single(_portal.Database.GetEmployeeWarningListDtoByWarning(stored.IdWarnings));
             Assert.Equal(employee.IdEmployees, recipient.IdEmployees);
+            Assert.Equal(agenda, Assert.Single(_portal.Database.GetWarningDocumentListDtoByWarning(stored.IdWarnings)).DocumentBytes);
             // Opened again, the notice shows its recipient ticked in the tree.
             Assert.Matches("value=\"" + employee.IdEmployees + "\" checked", session.Get("Warnings/WarningDetails.aspx?idWarning=" + stored.IdWarnings));
         }

@@ -8,6 +8,7 @@ using DataLayer;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
+using time.track.logic.utils;
 using time.track.utils.ViewModels;
 using Xunit;
 
@@ -375,6 +376,44 @@ namespace time.track.tests
             Assert.Contains(Resx.ThereAreAlreadyHolidaysInThisTimePeriodForTheEmployeeNumber + " " + employee.Number + "!", page);
         }
 
+        [Fact]
+        public void AbsenceAndVacationPanelsOpenedFromTheTreatmentAddToTheDaysEmployee()
+        {
+            EmployeeDto employee = AddEmployee("Vera");
+            AddSchedule(employee);
+            Db.AddVacationResumeDto(new VacationResumeDto { IdEmployee = employee.IdEmployees, Year = Day.Year, Total = 22 });
+            foreach (DateTime day in new[] { Day, Day.AddDays(1) })
+            {
+                AddMovement(employee, day.AddHours(9), Oids.idMovimentsTypeEntryWork, "In");
+                AddMovement(employee, day.AddHours(18), Oids.idMovimentsTypeExitWork, "Out");
+            }
+            var reason = new ReasonDto { Name = "Errand " + Unique(), Code = "E" + employee.Number };
+            Db.AddReasonDto(reason);
+            var session = new PortalSession().LogIn();
+
+            // The panel opens with the row's employee and day, and its save adds the absence.
+            Treatment(session, employee, Day, Day);
+            Assert.Contains("showPanel();", session.PostBack(Main + "gridExceptionList$r0c28$ImageButtonAbsences"));
+            Assert.Contains("value=\"" + employee.IdEmployees + "\" checked", session.Get("Schedules/PanelAddAbsences.aspx"));
+            string saved = session.Post(new Dictionary<string, string>
+            {
+                [Main + "ASPxComboBoxMotivo"] = reason.IdReasons.ToString(),
+                [Main + "ASPxTimeEditStartHour"] = "09:00",
+                [Main + "ASPxTimeEditEndHour"] = "13:00",
+                [Main + "ButtonSave"] = "Save"
+            });
+            Assert.Contains(Resx.TheAbsenceOfTheEmployeeWithTheNumber + " " + employee.Number, saved);
+            AbsenceDto absence = Assert.Single(Db.GetAbsenceListDto(new List<Guid> { employee.IdEmployees }, Day, Day.AddDays(1).AddSeconds(-1)));
+            Assert.Equal(reason.IdReasons, absence.Reason);
+
+            DateTime free = Day.AddDays(1);
+            Treatment(session, employee, free, free);
+            Assert.Contains("showPanelVacations();", session.PostBack(Main + "gridExceptionList$r0c28$ImageButtonVacations"));
+            Assert.Contains("value=\"" + employee.IdEmployees + "\" checked", session.Get("Schedules/PanelAddVacations.aspx"));
+            session.Post(new Dictionary<string, string> { [Main + "ButtonSave"] = "Save" });
+            Assert.Single(Db.GetVacationListDto(new List<Guid> { employee.IdEmployees }, free, free.AddDays(1).AddSeconds(-1), true));
+        }
+
         // The treatment page's day rows for the employee and dates, recalculated first.
         private static string Treatment(PortalSession session, EmployeeDto employee, DateTime from, DateTime to)
         {
@@ -424,6 +463,22 @@ namespace time.track.tests
             var employee = new EmployeeDto { Number = number, Name = name + " " + Unique(), Enable = true, IdDepartment = Oids.idDepartment, City = city.IdCity };
             Db.AddEmployeeDto(employee);
             return employee;
+        }
+
+        // A 09:00-18:00 schedule on every day of the test month.
+        private void AddSchedule(EmployeeDto employee)
+        {
+            DateTime hour0 = SharedUtils.GetMinimunDate(), monthStart = new DateTime(Day.Year, Day.Month, 1);
+            var schedule = new ScheduleDto { Name = "Day " + employee.Number, EntryHour = hour0.AddHours(9), ExitHour = hour0.AddHours(18), MinWorkHours = hour0.AddHours(8) };
+            Db.AddScheduleDto(schedule);
+            var profile = new ProfileDto { Name = "Profile " + employee.Number, Code = "P" + employee.Number };
+            Db.AddProfileDto(profile);
+            var month = new MonthScheduleDto();
+            for (int d = 1; d <= 31; d++)
+                typeof(MonthScheduleDto).GetProperty("Day" + d).SetValue(month, schedule.IdSchedules);
+            Db.AddMonthScheduleDto(month);
+            Db.AddProfileMonthScheduleDto(new ProfileMonthScheduleDto { IdProfile = profile.IdProfile, Year = Day.Year, Month = Day.Month, IdMonthSchedules = month.IdMonthSchedules });
+            Db.AddEmployeeProfileDto(new EmployeeProfileDto { IdEmployee = employee.IdEmployees, IdProfile = profile.IdProfile, DataInit = monthStart, DataEnd = monthStart.AddMonths(1).AddDays(-1) });
         }
 
         private MovementDto AddMovement(EmployeeDto employee, DateTime date, Guid type, string justification, bool access = false)

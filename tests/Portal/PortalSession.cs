@@ -40,6 +40,12 @@ namespace time.track.tests
         /// </summary>
         public string Post(IDictionary<string, string> values)
         {
+            return PostFile(values, null, null, null);
+        }
+
+        /// <summary>Posts the form as Post does, with a file chosen in the named file input (multipart, as a browser sends it).</summary>
+        public string PostFile(IDictionary<string, string> values, string fileInput, string fileName, byte[] content)
+        {
             var fields = FormFields(Page);
             foreach (var value in values)
                 fields[value.Key] = value.Value;
@@ -49,6 +55,14 @@ namespace time.track.tests
             request.Method = "POST";
             request.ContentType = "application/x-www-form-urlencoded";
             byte[] body = Encoding.UTF8.GetBytes(string.Join("&", fields.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value))));
+            if (fileInput != null)
+            {
+                string boundary = "----portal" + Guid.NewGuid().ToString("N");
+                request.ContentType = "multipart/form-data; boundary=" + boundary;
+                string head = string.Concat(fields.Select(f => "--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"\r\n\r\n" + f.Value + "\r\n"))
+                    + "--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileInput + "\"; filename=\"" + fileName + "\"\r\nContent-Type: application/octet-stream\r\n\r\n";
+                body = Encoding.UTF8.GetBytes(head).Concat(content).Concat(Encoding.UTF8.GetBytes("\r\n--" + boundary + "--\r\n")).ToArray();
+            }
             using (Stream stream = request.GetRequestStream())
                 stream.Write(body, 0, body.Length);
             return Read(request);

@@ -80,9 +80,9 @@ namespace time.track_portal.ImportExport
                 {
                     Shared.Log.Debug("Proccess excel file");
 
-                    // Every row is taken as a reason, row 0 included, keyed by the text in column
-                    // 0. Empty cells come through as empty strings.
-                    for (int i = 0; i < dtExcel.Rows.Count; i++)
+                    // Row 0 is the template's header. Every later row is taken as a reason, keyed
+                    // by the text in column 0. Empty cells come through as empty strings.
+                    for (int i = 1; i < dtExcel.Rows.Count; i++)
                     {
                         string code = dtExcel.Rows[i][0].ToString();
                         string name = dtExcel.Rows[i][1].ToString();

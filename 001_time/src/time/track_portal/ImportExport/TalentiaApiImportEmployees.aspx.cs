@@ -77,7 +77,10 @@ namespace time.track_portal.ImportExport
         {
             // Task.Run moves the async fetch off the request's synchronization context, so Wait
             // can block without deadlocking. The grid is bound only after all rows have been
-            // added.
+            // added. Each consult starts a new list, with the columns the grid and
+            // ButtonCreate_Click read.
+            TalentiaApiImportEmployeesList = new DataTable { Columns = { "id", { "number", typeof(int) }, "name", "gender",
+                { "birthdate", typeof(DateTime) }, { "admissionDate", typeof(DateTime) }, { "lastDate", typeof(DateTime) } } };
             Task.Run(() => GetDataFromUManAsync()).Wait();
             ASPxGridView1.DataSource = TalentiaApiImportEmployeesList;
             ASPxGridView1.DataBind();
@@ -115,8 +118,8 @@ namespace time.track_portal.ImportExport
                             dateAdminDate = rel.DataDeAdimissao;
                     }
                     // Rows.Add is positional, so this order must match the session table's
-                    // columns. ButtonCreate_Click later reads them by name. The table must already
-                    // exist, or Rows.Add throws.
+                    // columns. ButtonCreate_Click later reads them by name. ButtonImport_Click
+                    // creates the table before the fetch.
                     TalentiaApiImportEmployeesList.Rows.Add(emp.PERSON_ID, emp.NumeroDeFuncionario, emp.NomeDeColaborador, emp.Genero, emp.DataDeNascimento, dateAdminDate, dateLastDate);
                 }
             }
