@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts the portal at http://127.0.0.1:8080/Login.aspx (user admin, password admin):
-# builds it and the licence service stand-in (skip with --no-build), then starts the stand-in,
-# fastcgi-mono-server4 serving this folder, and nginx in front of it. The database
+# builds it and the licence service stand-in and installs the pages' client scripts (npm ci)
+# (skip with --no-build), then starts the stand-in, fastcgi-mono-server4 serving this folder,
+# and nginx in front of it. The database
 # (App_Data/timetrack.db) is created from the schema and its seed on first use. Stop: 001_time/stop.sh
 set -euo pipefail
 site="$(cd "$(dirname "$0")" && pwd)"
@@ -21,6 +22,7 @@ chmod 777 "$run/tmp"
 if [ "${1:-}" != "--no-build" ]; then
     dotnet build "$site/time.portal.csproj" -nologo -v q
     dotnet build "$root/stubs/LicenceService/LicenceService.csproj" -nologo -v q
+    (cd "$site" && npm ci --no-audit --no-fund)
 fi
 
 export MONO_IOMAP=all

@@ -32,4 +32,32 @@
         </Columns>
     </dx:ASPxGridView>
     </ContentTemplate></asp:UpdatePanel>
+    <%-- Called by the shift buttons and the day cells the code-behind renders. A day cell sends the chosen
+         shift, the employee and the day to gridEditScale_CustomCallback, which answers in cpResult:
+         "1" saved (the grid comes back redrawn), "0" nothing changed, "-2" the shift does not run that day, "-99" an error. --%>
+    <script type="text/javascript">
+        var shifts = {
+            SetValue: function (value) { document.getElementById('<%= ASPxComboBoxShifts.ClientID %>').value = value; },
+            GetValue: function () { return document.getElementById('<%= ASPxComboBoxShifts.ClientID %>').value; }
+        };
+        function selectScheduleButton(s) {
+            document.querySelectorAll('.scales_buttons').forEach(function (b) { b.style.outline = ''; });
+            s.style.outline = '3px solid black';
+        }
+        function showScaleMessage(icon, title) {
+            Swal.fire({ toast: true, position: 'top-end', showConfirmButton: false, showCloseButton: true, timer: 5000, timerProgressBar: true, icon: icon, title: title });
+        }
+        function showBlockedDayMessage() {
+            showScaleMessage('warning', 'This day is outside the employee\'s period in this service.');
+        }
+        function assignSchedule(idEmployee, date) {
+            __doPostBack('<%= ASPxGridViewScales.UniqueID %>', 'custom|' + JSON.stringify({ idSchedule: shifts.GetValue(), idEmployee: idEmployee, date: date }));
+        }
+        Sys.WebForms.PageRequestManager.getInstance().add_endRequest(function () {
+            var result = window.gridEditScale && gridEditScale.cpResult;
+            if (result === '-2') showScaleMessage('warning', 'The chosen shift does not run on that day.');
+            if (result === '-99') showScaleMessage('error', 'The shift could not be saved.');
+            if (result) delete gridEditScale.cpResult;
+        });
+    </script>
 </asp:Content>

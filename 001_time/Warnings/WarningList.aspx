@@ -17,7 +17,7 @@
             <dx:GridViewDataTextColumn FieldName="Description" Name="Description" ReadOnly="true" />
         </Columns>
     </dx:ASPxGridView>
-    <%-- The edit button answers with the details page's address in cpRedirectUrl. --%>
-    <script type="text/javascript">if (window.ASPxGridViewWarnings && ASPxGridViewWarnings.cpRedirectUrl) window.location = ASPxGridViewWarnings.cpRedirectUrl;</script>
+    <%-- The edit button answers with the details page's address in cpRedirectUrl, which the grid sets after each (partial) load. --%>
+    <script type="text/javascript">Sys.Application.add_load(function () { if (window.ASPxGridViewWarnings && ASPxGridViewWarnings.cpRedirectUrl) window.location = ASPxGridViewWarnings.cpRedirectUrl; });</script>
     </ContentTemplate></asp:UpdatePanel>
 </asp:Content>

@@ -331,6 +331,24 @@ namespace time.track.tests
         }
 
         [Fact]
+        public void CostCenterListDeletesACostCentreAndShowsItsMessage()
+        {
+            var costCenter = new CostCenterDto { Name = "Store " + _tag, Description = "Stock" };
+            _portal.Database.AddCostCenterDto(costCenter);
+
+            var session = new PortalSession().LogIn();
+            string page = session.Get("AuxiliaryTables/CostCenterList.aspx");
+            // Posted through the page's UpdatePanel, as the browser's script sends the delete link.
+            page = session.Post(new Dictionary<string, string> { ["ctl00$ScriptManager1"] = Main + "UpdatePanel1|" + Grid, ["__ASYNCPOST"] = "true", ["__EVENTTARGET"] = Grid, ["__EVENTARGUMENT"] = "delete|" + RowIndex(page, costCenter.Name, "delete") });
+
+            // The partial answer's startup scripts, which the browser runs.
+            string scripts = page.Substring(page.IndexOf("|scriptStartupBlock|", StringComparison.Ordinal));
+            Assert.Contains("Swal.fire({ toast: true", scripts);
+            Assert.Contains("icon: 'success', title: \"" + Resx.CostCentersSuccessfullyChanged + "\"", scripts);
+            Assert.Null(_portal.Database.GetCostCenterDto(costCenter.IdCostCenter));
+        }
+
+        [Fact]
         public void DocumentsTypeListDeletesADocumentType()
         {
             var documentType = new DocumentTypeDto { Name = "Licence " + _tag };

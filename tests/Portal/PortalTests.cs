@@ -1,3 +1,5 @@
+using System.Text.RegularExpressions;
+using time.track.logic.Resources.Localization;
 using Xunit;
 
 namespace time.track.tests
@@ -27,6 +29,28 @@ namespace time.track.tests
             // With the same session the home page still sends the user to the login page.
             session.Get("Common/DashboardStack.aspx");
             Assert.StartsWith(StartedPortal.Url + "Login.aspx?ReturnUrl=", session.Address.ToString());
+        }
+
+        [Fact]
+        public void ARefusedPageLoadsTheScriptThatShowsItsRefusal()
+        {
+            var session = new PortalSession().LogIn();
+            string page = session.Get("Configurations/ServiceList.aspx");
+
+            Assert.Contains("Swal.fire(", page);
+            string script = Regex.Match(page, "<script src=\"/([^\"]*sweetalert2[^\"]*)\"").Groups[1].Value;
+            Assert.NotEmpty(script);
+            Assert.Contains("this.Swal=", session.Get(script));
+        }
+
+        [Fact]
+        public void AMissingPageAnswersWithThePortalsNotFoundPage()
+        {
+            var session = new PortalSession().LogIn();
+            session.Get("Common/NoSuchPage.aspx");
+
+            Assert.StartsWith(StartedPortal.Url + "Page404.aspx", session.Address.ToString());
+            Assert.Contains(Resx.PageNotFound, session.Page);
         }
     }
 }

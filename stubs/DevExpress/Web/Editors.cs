@@ -21,7 +21,7 @@ namespace DevExpress.Web
             set => ViewState["AutoPostBack"] = value;
         }
 
-        /// <summary>Client handlers are kept as given; no client script runs them.</summary>
+        /// <summary>A Click handler runs on the client with the button element as s (with AutoPostBack off).</summary>
         [PersistenceMode(PersistenceMode.InnerProperty)]
         [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
         public ButtonClientSideEvents ClientSideEvents { get; } = new ButtonClientSideEvents();
@@ -32,7 +32,7 @@ namespace DevExpress.Web
             if (!AutoPostBack)
             {
                 UseSubmitBehavior = false;
-                OnClientClick = "return false;";
+                OnClientClick = (string.IsNullOrEmpty(ClientSideEvents.Click) ? "" : "(" + ClientSideEvents.Click + ")(this, {}); ") + "return false;";
             }
         }
     }

@@ -56,7 +56,7 @@ namespace DevExpress.Web
         [Browsable(false)]
         public object DataSource { get; set; }
 
-        /// <summary>Values for the page's script, written out as properties of the ClientInstanceName object.</summary>
+        /// <summary>Values for the page's script, written out as properties of the ClientInstanceName object (see OnPreRender).</summary>
         [Browsable(false)]
         public Dictionary<string, object> JSProperties { get; } = new Dictionary<string, object>();
 
@@ -635,6 +635,20 @@ namespace DevExpress.Web
         {
             base.OnPreRender(e);
             RaisePrepared();
+            // A startup script, so that it also runs after an UpdatePanel's partial postback (scripts
+            // inside the panel's markup do not); cpAlertMessage shows as the pages' other toasts do.
+            var json = new JavaScriptSerializer();
+            string name = json.Serialize(ClientInstanceName), script = string.Empty;
+            if (JSProperties.Count > 0 && ClientInstanceName.Length > 0)
+                script = "window[" + name + "] = Object.assign(window[" + name + "] || {}, " + json.Serialize(JSProperties) + ");";
+            if (JSProperties.TryGetValue("cpAlertMessage", out object message))
+            {
+                string icon = ((JSProperties.TryGetValue("cpAlertIcon", out object given) || JSProperties.TryGetValue("cpAlertType", out given) ? given as string : null) ?? string.Empty).ToLowerInvariant();
+                icon = icon.StartsWith("s") ? "success" : icon.StartsWith("e") ? "error" : icon.StartsWith("w") ? "warning" : "info";
+                script += "Swal.fire({ toast: true, position: 'top-end', showConfirmButton: false, showCloseButton: true, timer: 50000, timerProgressBar: true, icon: '" + icon + "', title: " + json.Serialize(message) + " });";
+            }
+            if (script.Length > 0)
+                ScriptManager.RegisterStartupScript(this, typeof(ASPxGridView), ClientID, script, true);
         }
 
         /// <summary>HtmlDataCellPrepared for each data cell, then HtmlRowPrepared for each row.</summary>
@@ -698,12 +712,6 @@ namespace DevExpress.Web
                 writer.RenderEndTag();
             }
             RenderChildren(writer);
-            if (JSProperties.Count > 0 && ClientInstanceName.Length > 0)
-            {
-                var json = new JavaScriptSerializer();
-                string name = json.Serialize(ClientInstanceName);
-                writer.Write("<script type=\"text/javascript\">window[" + name + "] = Object.assign(window[" + name + "] || {}, " + json.Serialize(JSProperties) + ");</script>");
-            }
         }
 
         bool IPostBackDataHandler.LoadPostData(string postDataKey, NameValueCollection postCollection)
