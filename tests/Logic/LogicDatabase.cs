@@ -33,7 +33,7 @@ namespace time.track.tests
         /// to the web configuration system (under Mono it then reads only the machine's web.config,
         /// not App.config); the client configuration is put back so Logic finds "timetrack".
         /// </summary>
-        private static void UseTheTestConfiguration()
+        internal static void UseTheTestConfiguration()
         {
             if (ConfigurationManager.ConnectionStrings["timetrack"] != null)
                 return;
@@ -45,12 +45,14 @@ namespace time.track.tests
         /// <summary>
         /// The portal's TimeTrack.LoadParameters: the auxiliary tables, the settings and the user's details.
         /// </summary>
-        public void Load()
+        public void Load() => Load(Logic, _folder);
+
+        internal static void Load(Logic logic, string folder)
         {
-            Logic.Parameters.AllAuxTab = Logic.DbMethods.getAllAuxTables(Oids.idUsers.ToString());
-            Logic.LoadParameters(_folder);
-            Logic.LoadDetails(true, new Dictionary<string, bool>());
-            Logic.Parameters.LoadAuxiliarParameters();
+            logic.Parameters.AllAuxTab = logic.DbMethods.getAllAuxTables(Oids.idUsers.ToString());
+            logic.LoadParameters(folder);
+            logic.LoadDetails(true, new Dictionary<string, bool>());
+            logic.Parameters.LoadAuxiliarParameters();
         }
 
         /// <summary>

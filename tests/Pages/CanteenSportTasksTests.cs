@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using time.track.logic;
 using time.track.logic.Dtos;
@@ -58,7 +56,7 @@ namespace time.track.tests
         [Fact]
         public void CanteenMenuCreateEdit_AddsAMenuAndSavesItsEdit()
         {
-            DbMethods db = LoadedLogic().DbMethods;
+            DbMethods db = _portal.LoadedLogic().DbMethods;
             string name = Unique("Lunch");
 
             Assert.Equal(1, db.AddCanteenMenu(name, true, true, WorkDay.AddHours(12), WorkDay.AddHours(14), false, 1, 2, 1));
@@ -75,7 +73,7 @@ namespace time.track.tests
         [Fact]
         public void CanteenMenuList_NamesTheReservationDayAndDeletesAMenu()
         {
-            DbMethods db = LoadedLogic().DbMethods;
+            DbMethods db = _portal.LoadedLogic().DbMethods;
             string name = Unique("Dinner");
             db.AddCanteenMenu(name, false, true, WorkDay.AddHours(19), WorkDay.AddHours(21), true, 6, 0, 0);
 
@@ -92,7 +90,7 @@ namespace time.track.tests
         [Fact]
         public void CanteenMenuBuild_PutsAPlateOnADayOfTheChosenWeek()
         {
-            Logic logic = LoadedLogic();
+            Logic logic = _portal.LoadedLogic();
             DbMethods db = logic.DbMethods;
             string menuName = Unique("Week menu");
             db.AddCanteenMenu(menuName, false, true, WorkDay.AddHours(12), WorkDay.AddHours(14), false, 1, 0, 0);
@@ -118,7 +116,7 @@ namespace time.track.tests
         [Fact]
         public void CanteenMenuReservation_BooksOnePlateOfATypeAndCancelsIt()
         {
-            Logic logic = LoadedLogic();
+            Logic logic = _portal.LoadedLogic();
             DbMethods db = logic.DbMethods;
             string menuName = Unique("Booked menu");
             db.AddCanteenMenu(menuName, true, true, WorkDay.AddHours(12), WorkDay.AddHours(14), false, 1, 0, 0);
@@ -126,7 +124,7 @@ namespace time.track.tests
             CanteenPlateTypeDto mains = AddPlateType("Mains");
             CanteenPlateDto fish = AddPlate(mains, "Grilled fish");
             CanteenPlateDto meat = AddPlate(mains, "Roast beef");
-            EmployeeDto employee = AddEmployee("Canteen eater");
+            EmployeeDto employee = _portal.AddEmployee("Canteen eater");
 
             DateTime monday = DateTime.Today.AddDays(7 - ((int)DateTime.Today.DayOfWeek + 6) % 7);
             var week = new Week(logic, monday, monday.AddDays(6));
@@ -153,7 +151,7 @@ namespace time.track.tests
         [Fact]
         public void CanteenPlatesList_ListsThePlatesOfTheChosenTypesAndDeletesOne()
         {
-            DbMethods db = LoadedLogic().DbMethods;
+            DbMethods db = _portal.LoadedLogic().DbMethods;
             CanteenPlateTypeDto desserts = AddPlateType("Desserts");
             CanteenPlateDto cake = AddPlate(desserts, "Apple cake");
             AddPlate(AddPlateType("Drinks"), "Lemonade");
@@ -169,7 +167,7 @@ namespace time.track.tests
         [Fact]
         public void CanteenPlatesCreateEdit_AddsAPlateUnderATypeAndMovesIt()
         {
-            DbMethods db = LoadedLogic().DbMethods;
+            DbMethods db = _portal.LoadedLogic().DbMethods;
             CanteenPlateTypeDto starters = AddPlateType("Starters");
             CanteenPlateTypeDto salads = AddPlateType("Salads");
 
@@ -185,7 +183,7 @@ namespace time.track.tests
         [Fact]
         public void SportClassDetails_OffersEnabledZonesAndSavesTheClass()
         {
-            var db = LoadedLogic().Database;
+            var db = _portal.LoadedLogic().Database;
             var gym = new AccessZoneDto { Name = Unique("Gym"), Enable = true };
             var closed = new AccessZoneDto { Name = Unique("Closed pool"), Enable = false };
             db.AddAccessZoneDto(gym);
@@ -205,7 +203,7 @@ namespace time.track.tests
         [Fact]
         public void SportClassList_RenamesAndDeletesAClass()
         {
-            var db = LoadedLogic().Database;
+            var db = _portal.LoadedLogic().Database;
             var pilates = new SportClassDto { Name = Unique("Pilates"), Enable = true };
             db.AddSportClassDto(pilates);
 
@@ -221,7 +219,7 @@ namespace time.track.tests
         [Fact]
         public void SportTeamClassDetails_LinksClassesToWeekDays()
         {
-            var db = LoadedLogic().Database;
+            var db = _portal.LoadedLogic().Database;
             var spinning = new SportClassDto { Name = Unique("Spinning"), Enable = true };
             db.AddSportClassDto(spinning);
             var team = new SportTeamClassDto { Name = Unique("Juniors"), Enable = true };
@@ -239,7 +237,7 @@ namespace time.track.tests
         [Fact]
         public void SportTeamClassList_DisablesAndDeletesATeamClass()
         {
-            var db = LoadedLogic().Database;
+            var db = _portal.LoadedLogic().Database;
             var team = new SportTeamClassDto { Name = Unique("Seniors"), Enable = true };
             db.AddSportTeamClassDto(team);
 
@@ -255,7 +253,7 @@ namespace time.track.tests
         [Fact]
         public void MachinesList_EnablesAMachine()
         {
-            DbMethods db = LoadedLogic().DbMethods;
+            DbMethods db = _portal.LoadedLogic().DbMethods;
             var press = new MachineDto { Name = Unique("Press") };
             _portal.Database.AddMachineDto(press);
 
@@ -269,7 +267,7 @@ namespace time.track.tests
         [Fact]
         public void TaskManagementMovementsValidation_ShowsTheDayAndApprovesItForExport()
         {
-            EmployeeDto employee = AddEmployee("Task validator");
+            EmployeeDto employee = _portal.AddEmployee("Task validator");
             Guid idWorkResume = AddTaskDay(employee, "V" + employee.Number, "Welding");
 
             var session = new PortalSession().LogIn();
@@ -288,7 +286,7 @@ namespace time.track.tests
             string approve = Regex.Match(page, "name=\"([^\"]*ButtonAprovar)\"").Groups[1].Value;
             session.Post(new Dictionary<string, string> { [approve + ".x"] = "1", [approve + ".y"] = "1" });
 
-            DataRow day = LoadedLogic().DbMethods.GetWorkResume(WorkDay, WorkDay.AddDays(1).AddSeconds(-1), "'" + employee.IdEmployees + "'")
+            DataRow day = _portal.LoadedLogic().DbMethods.GetWorkResume(WorkDay, WorkDay.AddDays(1).AddSeconds(-1), "'" + employee.IdEmployees + "'")
                 .Rows.Cast<DataRow>().Single(r => r["idWorkResume"].ToString() == idWorkResume.ToString());
             Assert.True(Convert.ToBoolean(day["validatedForExport"]));
         }
@@ -296,7 +294,7 @@ namespace time.track.tests
         [Fact]
         public void TaskManagementMovementsWeekView_ShowsTheWeekOfTheChosenDay()
         {
-            EmployeeDto employee = AddEmployee("Week worker");
+            EmployeeDto employee = _portal.AddEmployee("Week worker");
             AddTaskDay(employee, "W" + employee.Number, "Painting");
 
             var session = new PortalSession().LogIn();
@@ -316,10 +314,10 @@ namespace time.track.tests
         [Fact]
         public void ReportTaskManagement_TotalsTheApprovedHoursOfTheTask()
         {
-            EmployeeDto employee = AddEmployee("Task reporter");
+            EmployeeDto employee = _portal.AddEmployee("Task reporter");
             string code = "R" + employee.Number;
             AddTaskDay(employee, code, "Packing");
-            Logic logic = LoadedLogic();
+            Logic logic = _portal.LoadedLogic();
             TaskManagementDto task = logic.Database.GetTaskManagementListByCodes(new List<string> { code }).Single();
 
             var report = logic.ReportsManager.TaskManagement.GetTaskManagementReport(new List<Guid> { task.IdTaskManagement }, WorkDay, WorkDay, false);
@@ -337,10 +335,10 @@ namespace time.track.tests
         [Fact]
         public void ReportHoursByEmployees_ListsTheApprovedTaskPairsOfTheWorkDay()
         {
-            EmployeeDto employee = AddEmployee("Hours reporter");
+            EmployeeDto employee = _portal.AddEmployee("Hours reporter");
             AddTaskDay(employee, "H" + employee.Number, "Sorting");
 
-            var report = LoadedLogic().ReportsManager.TaskManagement.GetEmployeeTaskManagementReport(new List<Guid> { employee.IdEmployees }, WorkDay, WorkDay);
+            var report = _portal.LoadedLogic().ReportsManager.TaskManagement.GetEmployeeTaskManagementReport(new List<Guid> { employee.IdEmployees }, WorkDay, WorkDay);
 
             var row = report.Rows.Single();
             // The pending 17:00 stop is left out, so the second pair stays open and adds nothing.
@@ -351,10 +349,10 @@ namespace time.track.tests
         [Fact]
         public void ReportHoursByEmployeesWhitoutSchedule_PairsTaskStartsAndStopsByCalendarDay()
         {
-            EmployeeDto employee = AddEmployee("Unscheduled reporter");
+            EmployeeDto employee = _portal.AddEmployee("Unscheduled reporter");
             AddTaskDay(employee, "U" + employee.Number, "Cleaning", addWorkResume: false);
 
-            var report = LoadedLogic().ReportsManager.TaskManagement.GetEmployeeTaskManagementWithoutScheduleReport(new List<Guid> { employee.IdEmployees }, WorkDay, WorkDay);
+            var report = _portal.LoadedLogic().ReportsManager.TaskManagement.GetEmployeeTaskManagementWithoutScheduleReport(new List<Guid> { employee.IdEmployees }, WorkDay, WorkDay);
 
             var row = report.Rows.Single();
             Assert.Equal(("Cleaning", "08:00", "12:00", "13:00", ""), (row.ExtraInfo, row.MovEntry1, row.MovExit1, row.MovEntry2, row.MovExit2));
@@ -378,19 +376,6 @@ namespace time.track.tests
             var plate = new CanteenPlateDto { IdCanteenPlatesType = type.Id, Name = name };
             _portal.Database.AddCanteenPlateDto(plate);
             return plate;
-        }
-
-        /// <summary>
-        /// An enabled employee of the company department with a city, as the employee lists (and
-        /// the selection tree) need.
-        /// </summary>
-        private EmployeeDto AddEmployee(string name)
-        {
-            var city = new CityDto { Name = Unique("City") };
-            _portal.Database.AddCityDto(city);
-            var employee = new EmployeeDto { Number = new Random().Next(10000, 99999), Name = name, Enable = true, IdDepartment = Oids.idDepartment, City = city.IdCity };
-            _portal.Database.AddEmployeeDto(employee);
-            return employee;
         }
 
         /// <summary>
@@ -430,28 +415,6 @@ namespace time.track.tests
             };
             _portal.Database.AddWorkResumeDto(workResume);
             return workResume.IdWorkResume;
-        }
-
-        /// <summary>
-        /// The logic on the portal's database, loaded as the portal loads it for the administrator.
-        /// </summary>
-        private Logic LoadedLogic()
-        {
-            // A web service client run by another test switches the process to the web
-            // configuration system; the client one (App.config) is put back, as LogicDatabase does.
-            if (ConfigurationManager.ConnectionStrings["timetrack"] == null)
-            {
-                Type client = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
-                typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic)
-                    .Invoke(null, new[] { Activator.CreateInstance(client, true) });
-            }
-            string folder = Path.GetTempPath();
-            var logic = new Logic("tests", folder, Path.Combine(_portal.Root, "001_time", "App_Data", "timetrack.db"), false, folder, "", "1.0", false);
-            logic.Parameters.AllAuxTab = logic.DbMethods.getAllAuxTables(Oids.idUsers.ToString());
-            logic.LoadParameters(folder);
-            logic.LoadDetails(true, new Dictionary<string, bool>());
-            logic.Parameters.LoadAuxiliarParameters();
-            return logic;
         }
     }
 }

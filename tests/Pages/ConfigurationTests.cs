@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
 using time.track.logic.utils;
 using Xunit;
+using static time.track.tests.PortalSession;
 
 namespace time.track.tests
 {
@@ -393,12 +393,6 @@ namespace time.track.tests
         }
 
         /// <summary>The visible index the grid gives the row holding the text, read from its command link.</summary>
-        private static int RowIndex(string page, string text, string command)
-        {
-            Match row = Regex.Matches(page, "<tr>.*?</tr>", RegexOptions.Singleline).Cast<Match>().First(r => r.Value.Contains(text));
-            return int.Parse(Regex.Match(row.Value, command + "\\|(\\d+)").Groups[1].Value);
-        }
-
         private RoleDto AddRole(string name)
         {
             var role = new RoleDto { Name = name + " " + _tag };
@@ -406,14 +400,7 @@ namespace time.track.tests
             return role;
         }
 
-        private EmployeeDto AddEmployee(string name)
-        {
-            var city = new CityDto { Name = "City " + _tag };
-            _portal.Database.AddCityDto(city);
-            var employee = new EmployeeDto { Name = name + " " + _tag, Number = new Random().Next(10000, 99999), IdDepartment = Oids.idDepartment, City = city.IdCity, Enable = true };
-            _portal.Database.AddEmployeeDto(employee);
-            return employee;
-        }
+        private EmployeeDto AddEmployee(string name) => _portal.AddEmployee(name + " " + _tag);
 
         private UserDto AddUser(EmployeeDto employee, RoleDto role, string password)
         {

@@ -147,7 +147,7 @@ namespace time.track.tests
             var sales = new DepartmentDto { Name = "Sales " + _tag };
             _portal.Database.AddDepartmentDto(logistics);
             _portal.Database.AddDepartmentDto(sales);
-            EmployeeDto employee = AddEmployee("Joao", idDepartment: sales.IdDepartment);
+            EmployeeDto employee = AddEmployee("Joao", e => e.IdDepartment = sales.IdDepartment);
             _portal.Database.AddEmployeeDataChangedDto(new EmployeeDataChangedDto { IdEmployees = employee.IdEmployees, IdUsers = Oids.idUsers, Name = "idDepartment", OldValue = logistics.IdDepartment.ToString(), Value = sales.IdDepartment.ToString(), Approved = true });
 
             // The page lists the approved changes as it opens.
@@ -318,7 +318,7 @@ namespace time.track.tests
             var department = new DepartmentDto { Name = "Holidays " + _tag };
             _portal.Database.AddDepartmentDto(department);
             _portal.Database.AddUserDepartmentDto(new UserDepartmentDto { IdUsers = Oids.idUsers, IdDepartment = department.IdDepartment });
-            EmployeeDto employee = AddEmployee("Sara", idDepartment: department.IdDepartment);
+            EmployeeDto employee = AddEmployee("Sara", e => e.IdDepartment = department.IdDepartment);
             _portal.Database.AddVacationDto(new VacationDto { IdEmployees = employee.IdEmployees, Date = DateTime.Today, StartDate = DateTime.Today, EndDate = DateTime.Today.AddHours(23), NumberDays = 1 });
 
             var session = new PortalSession().LogIn();
@@ -366,22 +366,7 @@ namespace time.track.tests
 
         private static int CountOf(string text, string page) => (page.Length - page.Replace(text, "").Length) / text.Length;
 
-        private EmployeeDto AddEmployee(string name, Action<EmployeeDto> set = null, Guid? idDepartment = null)
-        {
-            var city = new CityDto { Name = "City " + _tag };
-            _portal.Database.AddCityDto(city);
-            var employee = new EmployeeDto
-            {
-                Name = name + " " + _tag,
-                Number = new Random().Next(10000, 99999),
-                IdDepartment = idDepartment ?? Oids.idDepartment,
-                City = city.IdCity,
-                Enable = true
-            };
-            set?.Invoke(employee);
-            _portal.Database.AddEmployeeDto(employee);
-            return employee;
-        }
+        private EmployeeDto AddEmployee(string name, Action<EmployeeDto> set = null) => _portal.AddEmployee(name + " " + _tag, set);
 
         private void AddTraining(EmployeeDto employee, DateTime date, int minutes)
         {

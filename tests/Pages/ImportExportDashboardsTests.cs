@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -8,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using ExcelDataReader;
 using Newtonsoft.Json;
@@ -71,7 +69,7 @@ namespace time.track.tests
             AddMovement(employee, Day.AddHours(8), Oids.idMovimentsTypeEntryWork);
             AddMovement(employee, Day.AddDays(2).AddHours(8), Oids.idMovimentsTypeEntryWork);
 
-            DataTable rows = PortalLogic().DbMethods.GetEmployeesMovimentsFromInterval("'" + employee.IdEmployees + "'", Day, Day.AddDays(1).AddSeconds(-1));
+            DataTable rows = _portal.PortalLogic().DbMethods.GetEmployeesMovimentsFromInterval("'" + employee.IdEmployees + "'", Day, Day.AddDays(1).AddSeconds(-1));
 
             DataRow row = Assert.Single(rows.Rows.Cast<DataRow>());
             Assert.Equal(employee.Number.ToString(), row["number"].ToString());
@@ -82,7 +80,7 @@ namespace time.track.tests
         public void SapIdsFileGivesThePersonnelNumberAndTheCard()
         {
             EmployeeDto employee = AddEmployee("Vera", "7" + _tag.GetHashCode().ToString().Substring(1, 5));
-            Logic logic = PortalLogic();
+            Logic logic = _portal.PortalLogic();
             logic.DbMethods.addRfidCards(employee.IdEmployees.ToString(), "C" + _tag, true, "");
             var sap = new SAP(logic);
 
@@ -97,7 +95,7 @@ namespace time.track.tests
             AddMovement(employee, Day.AddHours(12), Oids.idMovimentsTypeExitForBreak);
             AddMovement(employee, Day.AddHours(13), Oids.idMovimentsTypeEntryAfterBreak);
             AddMovement(employee, Day.AddHours(17).AddMinutes(30), Oids.idMovimentsTypeExitWork);
-            var sap = new SAP(PortalLogic());
+            var sap = new SAP(_portal.PortalLogic());
 
             string[] lines = SapFile(sap.generateFileMoviments, sap.getMoviments(employee.IdEmployees.ToString(), Day, Day.AddDays(1).AddSeconds(-1)));
 
@@ -112,7 +110,7 @@ namespace time.track.tests
             EmployeeDto employee = AddEmployee("Noa");
             AddWorkResume(employee, Day, w => { w.M1 = Day.AddHours(8); w.M2 = Day.AddHours(12); w.M3 = Day.AddHours(13); w.M4 = Day.AddHours(17).AddMinutes(15); w.EfectiveWorkHoursTimeSpan = new TimeSpan(8, 15, 0); });
             AddWorkResume(employee, Day.AddDays(1), w => { });
-            var sap = new SAP(PortalLogic());
+            var sap = new SAP(_portal.PortalLogic());
 
             string[] lines = SapFile(sap.generateFilePresences, sap.getPresences(employee.IdEmployees.ToString(), Day, Day.AddDays(2).AddSeconds(-1)));
 
@@ -125,7 +123,7 @@ namespace time.track.tests
             EmployeeDto employee = AddEmployee("Teo");
             AddWorkResume(employee, Day, w => w.NightWorkTimeSpan = new TimeSpan(2, 30, 0));
             AddWorkResume(employee, Day.AddDays(1), w => w.EfectiveWorkHoursTimeSpan = new TimeSpan(8, 0, 0));
-            var sap = new SAP(PortalLogic());
+            var sap = new SAP(_portal.PortalLogic());
 
             string[] lines = SapFile(sap.generateFileNightWork, sap.getNightWork(employee.IdEmployees.ToString(), Day, Day.AddDays(2)));
 
@@ -137,7 +135,7 @@ namespace time.track.tests
         {
             string file = Path.Combine(Path.GetTempPath(), "units-" + _tag + ".txt");
             File.WriteAllLines(file, new[] { "S" + _tag + ";Sales " + _tag + ";", "", "N" + _tag + ";North " + _tag + ";S" + _tag });
-            var sap = new SAP(PortalLogic());
+            var sap = new SAP(_portal.PortalLogic());
 
             DataTable units = sap.importFileDepartments(file);
             Assert.Equal(2, units.Rows.Count);
@@ -174,7 +172,7 @@ namespace time.track.tests
             HttpListener api = TalentiaApiStandIn.Program.Serve("http://127.0.0.1:" + port + "/", store);
             try
             {
-                Logic logic = PortalLogic();
+                Logic logic = _portal.PortalLogic();
                 var talentiaApi = new TalentiaApi(logic, "http://127.0.0.1:" + port, "portal", "secret") { Token = "" };
                 string json = talentiaApi.GetEmployees().Result;
                 TalentiaApi.Root data = JsonConvert.DeserializeObject<TalentiaApi.Root>(json);
@@ -216,7 +214,7 @@ namespace time.track.tests
             _portal.Database.AddReasonDto(old);
             // The page's template: a header row, then one reason a row.
             string file = ExcelFile(new object[] { "Código", "Nome", "Descrição", "Abreviatura" }, new object[] { "R1" + _tag, "Doctor " + _tag, "Medical visit", "DR" }, new object[] { "R2" + _tag, "Court " + _tag, "Court summons", "CT" });
-            Logic logic = PortalLogic();
+            Logic logic = _portal.PortalLogic();
 
             // The page's import: every row after the header is a reason, keyed by the code in column 0.
             DataTable sheet = ReadExcel(file);
@@ -243,7 +241,7 @@ namespace time.track.tests
         {
             EmployeeDto employee = AddEmployee("Eva");
             string file = ExcelFile(new object[] { "Código da tarefa", "Nº Funcionário", "Data - Hora", "Entrada/Saída" }, new object[] { "0", employee.Number.ToString(), "2024-05-06 08:05:00", "0" }, new object[] { "0", employee.Number.ToString(), "2024-05-06 17:10:00", "1" });
-            Logic logic = LoadedLogic();
+            Logic logic = _portal.LoadedLogic();
 
             // The page's import of a row with a clock task code (0 to 10): entry state 0 is an entry, 1 an exit.
             foreach (DataRow row in ReadExcel(file).Rows.Cast<DataRow>().Skip(1))
@@ -273,7 +271,7 @@ namespace time.track.tests
             row[1] = number; row[2] = "Luis " + _tag; row[5] = department.Name; row[6] = "2023-09-01"; row[25] = "K" + _tag; row[26] = "QR-" + _tag;
             var header = Enumerable.Range(0, 27).Select(i => (object)("Column " + i)).ToArray();
             string file = ExcelFile(header, row);
-            Logic logic = PortalLogic();
+            Logic logic = _portal.PortalLogic();
 
             // The page's insert of a new number (row 0 is the header, whose number does not parse).
             DataRow dr = ReadExcel(file).Rows[1];
@@ -313,7 +311,7 @@ namespace time.track.tests
                 items.Cells[3, 1].Value = "W" + _tag + " - Wage"; items.Cells[3, 2].Value = "v";
                 package.Save();
             }
-            Logic logic = PortalLogic();
+            Logic logic = _portal.PortalLogic();
 
             // The page's import of the template's codes: "h" and "d" items, "code - name".
             using (var package = new ExcelPackage(new FileInfo(file)))
@@ -524,33 +522,6 @@ namespace time.track.tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             return port;
-        }
-
-        /// <summary>The logic on the portal's database, for the calls a closed page makes.</summary>
-        private Logic PortalLogic()
-        {
-            // A web service client run by another test switches the process to the web
-            // configuration system; the client one (App.config) is put back, as LogicDatabase does.
-            if (ConfigurationManager.ConnectionStrings["timetrack"] == null)
-            {
-                Type client = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
-                typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic)
-                    .Invoke(null, new[] { Activator.CreateInstance(client, true) });
-            }
-            string folder = Path.GetTempPath();
-            return new Logic("tests", folder, Path.Combine(_portal.Root, "001_time", "App_Data", "timetrack.db"), false, folder, "", "1.0", false);
-        }
-
-        /// <summary>The same, with the administrator's settings and details loaded as at login.</summary>
-        private Logic LoadedLogic()
-        {
-            Logic logic = PortalLogic();
-            string folder = Path.GetTempPath();
-            logic.Parameters.AllAuxTab = logic.DbMethods.getAllAuxTables(Oids.idUsers.ToString());
-            logic.LoadParameters(folder);
-            logic.LoadDetails(true, new Dictionary<string, bool>());
-            logic.Parameters.LoadAuxiliarParameters();
-            return logic;
         }
     }
 }

@@ -7,6 +7,7 @@ using DataLayer.Repositories;
 using time.track.logic;
 using time.track.logic.Dtos;
 using Xunit;
+using static time.track.tests.PortalSession;
 
 namespace time.track.tests
 {
@@ -180,12 +181,6 @@ namespace time.track.tests
         private static int Label(string page, string id)
         {
             return int.Parse(Regex.Match(page, "id=\"" + id + "\"[^>]*>(-?\\d+)<").Groups[1].Value);
-        }
-
-        private static int RowIndex(string page, string text, string command)
-        {
-            Match row = Regex.Matches(page, "<tr>.*?</tr>", RegexOptions.Singleline).Cast<Match>().First(r => r.Value.Contains(text));
-            return int.Parse(Regex.Match(row.Value, command + "\\|(\\d+)").Groups[1].Value);
         }
     }
 }

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Globalization;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using time.track.logic;
 using time.track.logic.Dtos;
@@ -239,7 +236,7 @@ namespace time.track.tests
             Assert.Contains(ModuleRefusal, new PortalSession().LogIn().Get("SequentialScales/ConsultSequentialScales.aspx"));
 
             // What the grid binds and what its delete button calls.
-            DbMethods dbMethods = PortalLogic().DbMethods;
+            DbMethods dbMethods = _portal.PortalLogic().DbMethods;
             Assert.Contains("Rotation " + _tag, dbMethods.GetAllScheduleSequence().Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
             Assert.Equal(0, dbMethods.DelScheduleSequence(sequence.IdScheduleSequence.ToString()));
             Assert.DoesNotContain("Rotation " + _tag, dbMethods.GetAllScheduleSequence().Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
@@ -398,29 +395,6 @@ namespace time.track.tests
             _portal.Database.AddEmployeeProfileDto(new EmployeeProfileDto { IdEmployee = employee.IdEmployees, IdProfile = profile.IdProfile, DataInit = monthStart, DataEnd = monthStart.AddMonths(1).AddDays(-1) });
         }
 
-        /// <summary>An employee of the company the administrator's tree shows (it lists those with a city).</summary>
-        private EmployeeDto AddEmployee(string name)
-        {
-            var city = new CityDto { Name = "City " + _tag };
-            _portal.Database.AddCityDto(city);
-            var employee = new EmployeeDto { Name = name + " " + _tag, Number = new Random().Next(10000, 99999), IdDepartment = Oids.idDepartment, City = city.IdCity, Enable = true };
-            _portal.Database.AddEmployeeDto(employee);
-            return employee;
-        }
-
-        /// <summary>The logic on the portal's database, for the DbMethods calls a closed page makes.</summary>
-        private Logic PortalLogic()
-        {
-            // A web service client run by another test switches the process to the web
-            // configuration system; the client one (App.config) is put back, as LogicDatabase does.
-            if (ConfigurationManager.ConnectionStrings["timetrack"] == null)
-            {
-                Type client = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
-                typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic)
-                    .Invoke(null, new[] { Activator.CreateInstance(client, true) });
-            }
-            string folder = Path.GetTempPath();
-            return new Logic("tests", folder, Path.Combine(_portal.Root, "001_time", "App_Data", "timetrack.db"), false, folder, "", "1.0", false);
-        }
+        private EmployeeDto AddEmployee(string name) => _portal.AddEmployee(name + " " + _tag);
     }
 }

@@ -74,6 +74,13 @@ namespace time.track.tests
             return Post(new Dictionary<string, string> { ["__EVENTTARGET"] = target, ["__EVENTARGUMENT"] = argument });
         }
 
+        /// <summary>The row index a grid row's command link (edit, delete…) posts, in the row that shows the text.</summary>
+        public static int RowIndex(string page, string text, string command)
+        {
+            Match row = Regex.Matches(page, "<tr>.*?</tr>", RegexOptions.Singleline).Cast<Match>().First(r => r.Value.Contains(text));
+            return int.Parse(Regex.Match(row.Value, command + "\\|(\\d+)").Groups[1].Value);
+        }
+
         /// <summary>
         /// Calls a page method ([WebMethod]) the way the page's script does: a JSON body posted to
         /// page.aspx/Method; returns the JSON answer ({"d": ...}).

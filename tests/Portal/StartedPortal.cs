@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using DataLayer;
+using time.track.logic;
+using time.track.logic.Dtos;
 using Xunit;
 
 namespace time.track.tests
@@ -32,6 +34,33 @@ namespace time.track.tests
         public string Root { get; }
 
         public DataLayerDtos Database { get; }
+
+        /// <summary>The logic on the portal's database, for the calls a page closed by the licence makes.</summary>
+        public Logic PortalLogic()
+        {
+            LogicDatabase.UseTheTestConfiguration();
+            string folder = Path.GetTempPath();
+            return new Logic("tests", folder, Path.Combine(Root, "001_time", "App_Data", "timetrack.db"), false, folder, "", "1.0", false);
+        }
+
+        /// <summary>The same, with the administrator's settings and details loaded as at login.</summary>
+        public Logic LoadedLogic()
+        {
+            Logic logic = PortalLogic();
+            LogicDatabase.Load(logic, Path.GetTempPath());
+            return logic;
+        }
+
+        /// <summary>An employee of the company the administrator's tree shows (it lists those with a city).</summary>
+        public EmployeeDto AddEmployee(string name, Action<EmployeeDto> set = null)
+        {
+            var city = new CityDto { Name = "City of " + name };
+            Database.AddCityDto(city);
+            var employee = new EmployeeDto { Name = name, Number = new Random().Next(10000, 99999), IdDepartment = Oids.idDepartment, City = city.IdCity, Enable = true };
+            set?.Invoke(employee);
+            Database.AddEmployeeDto(employee);
+            return employee;
+        }
 
         public void Dispose()
         {
