@@ -111,6 +111,17 @@ namespace time.track.tests
             DepartmentDto child = _portal.Database.GetAllDepartmentDto().Single(d => d.Name == "Welding " + _tag);
             Assert.Equal(parent.IdDepartment, child.IdFather);
             Assert.Equal("W1", child.Code);
+
+            // The list shows it and links to its details, which save back to the list.
+            page = session.Post(new Dictionary<string, string> { [Main + "ButtonBack"] = "Return" });
+            Assert.EndsWith("Configurations/DepartmentList.aspx", session.Address.AbsolutePath);
+            Assert.Contains("DepartmentDetails.aspx?idDepartment=" + child.IdDepartment, page);
+            page = session.Get("Configurations/DepartmentDetails.aspx?idDepartment=" + child.IdDepartment);
+            Assert.Contains("value=\"Welding " + _tag + "\"", page);
+            page = session.Post(new Dictionary<string, string> { [Main + "ASPxTextBoxDescription"] = "Steel " + _tag, [Main + "ButtonSave"] = "Save" });
+            Assert.Contains("window.location = 'DepartmentList.aspx'", page);
+            page = session.Get(new Uri(session.Address, "DepartmentList.aspx").ToString());
+            Assert.Contains("Steel " + _tag, page);
         }
 
         [Fact]

@@ -1,0 +1,6 @@
+public partial class DepartmentList
+{
+    protected global::DevExpress.Web.ASPxLabel PageHeaderLabel;
+    protected global::DevExpress.Web.ASPxButton ButtonNew;
+    protected global::DevExpress.Web.ASPxGridView ASPxGridView1;
+}
