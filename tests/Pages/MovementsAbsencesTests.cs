@@ -169,6 +169,22 @@ namespace time.track.tests
             // Expected 16:00, effective 16:30, extra 1:00 and a balance of 0:30.
             string row = GridRow(page, employee.Name);
             Assert.True(Regex.IsMatch(row, ">16:00<.*>16:30<.*>1:00<.*>0:30<", RegexOptions.Singleline), row);
+
+            // The row's details list the employee's movements of that month only.
+            AddMovement(employee, Day.AddHours(9), Oids.idMovimentsTypeEntryWork, "March in " + Unique());
+            AddMovement(employee, new DateTime(2024, 3, 31, 17, 0, 0), Oids.idMovimentsTypeExitWork, "March out " + Unique());
+            MovementDto april = AddMovement(employee, new DateTime(2024, 4, 1, 9, 0, 0), Oids.idMovimentsTypeEntryWork, "April in " + Unique());
+            string details = session.PostBack(Main + "ASPxGridView1$r0c6$ImageButtonDetails");
+            Assert.EndsWith("/Attendance/EmployeeMovements.aspx", session.Address.AbsolutePath);
+            Assert.Contains("March in ", details);
+            Assert.Contains("March out ", details);
+            Assert.DoesNotContain(april.Justification, details);
+
+            // Back restores the month and year on the summary.
+            string summary = session.Post(new Dictionary<string, string> { [Main + "ButtonBack"] = "Return" });
+            Assert.EndsWith("/Attendance/EmployeeWorkResume.aspx", session.Address.AbsolutePath);
+            Assert.Contains("value=\"" + OptionValues(summary, Main + "ASPxComboBoxMonth")[2] + "\" selected", summary);
+            Assert.Contains("value=\"2024\" selected", summary);
         }
 
         [Fact]

@@ -148,6 +148,16 @@ namespace time.track.tests
             Assert.Equal(_tag, profile.Code);
             Assert.True(profile.Enabled);
             Assert.Contains(Oids.idDepartment, _portal.Database.GetProfileDepartmentListDtoByProfile(profile.IdProfile).Select(d => d.IdDepartment));
+
+            // The list of plans opens the plan again, and saving it answers with the way back to the list.
+            string list = session.Get("Schedules/PanelEditMonthPlane.aspx");
+            Match edit = Regex.Match(list, "__doPostBack\\(&#39;([^&]*)&#39;[^>]*>Plan " + _tag + "<");
+            Assert.True(edit.Success, list);
+            string details = session.PostBack(edit.Groups[1].Value);
+            Assert.Contains("value=\"Plan " + _tag + "\"", details);
+            string saved = session.Post(new Dictionary<string, string> { [Main + "ASPxTextBox2"] = "Day shifts", [Main + "ButtonSave"] = "Save" });
+            Assert.Contains("PanelEditMonthPlane.aspx", saved);
+            Assert.Equal("Day shifts", _portal.Database.GetAllProfileDto().Single(p => p.Name == "Plan " + _tag).Description);
         }
 
         [Fact]

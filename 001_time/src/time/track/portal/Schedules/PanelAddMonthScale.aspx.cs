@@ -84,6 +84,9 @@ namespace time.track.portal.Schedules
             Profile = TimeTrackLogic.Logic.EmployeeDetails.ProfileEnabledList.Find(x => x.IdProfile == idProfile);
             if (Profile != null)
             {
+                // A plan added in this session is cached with IsNew still set. Found here, it is
+                // stored, so its save is an update.
+                Profile.IsNew = false;
                 ASPxTextBox1.Text = Profile.Name;
                 ASPxTextBox2.Text = Profile.Description;
                 ASPxTextBox3.Text = Profile.Code;
