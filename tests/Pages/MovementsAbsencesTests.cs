@@ -272,23 +272,24 @@ namespace time.track.tests
         {
             var city = new CityDto { Name = "Work city " + Unique() };
             Db.AddCityDto(city);
+            EmployeeDto first = AddEmployee("Rui"), second = AddEmployee("Eva");
 
+            // The assignment page keeps the two ticked employees for the panel and opens it.
             var session = new PortalSession().LogIn();
+            session.Get("Employees/EmployeesDataAssignment.aspx");
+            Assert.Contains("showPanelWorkCity();", session.Post(new Dictionary<string, string> { [Main + "ButtonWorkCity"] = "City of work" },
+                TreeSelection, first.IdEmployees.ToString(), second.IdEmployees.ToString()));
+
             Assert.Contains(city.Name, OptionTexts(session.Get("Employees/PanelWorkCity.aspx"), Main + "ASPxComboBoxWorkCity"));
-
-            // The selection the panel saves for comes from the employee assignment page, which
-            // the code base does not hold; the save's DbMethods call is run on the logic's own
-            // database.
-            using (var db = new LogicDatabase())
+            Assert.Contains(Resx.ChangedWithASuccess, session.Post(new Dictionary<string, string>
             {
-                EmployeeDto employee = db.AddEmployee(9199, "Work city employee");
-                var workCity = new CityDto { Name = city.Name };
-                db.Logic.Database.AddCityDto(workCity);
-                db.Logic.DbMethods.UpdateEmployeeWorkCity(employee.IdEmployees.ToString(), workCity.IdCity.ToString());
+                [Main + "ASPxComboBoxWorkCity"] = city.IdCity.ToString(),
+                [Main + "ButtonSave"] = "Confirm"
+            }));
 
-                EmployeeWorkCityDto stored = Assert.Single(db.Logic.Database.GetEmployeeWorkCityListDto(new List<Guid> { employee.IdEmployees }));
-                Assert.Equal(workCity.IdCity, stored.IdCity);
-            }
+            List<EmployeeWorkCityDto> stored = Db.GetEmployeeWorkCityListDto(new List<Guid> { first.IdEmployees, second.IdEmployees });
+            Assert.Equal(new[] { first.IdEmployees, second.IdEmployees }.OrderBy(id => id), stored.Select(row => row.IdEmployees).OrderBy(id => id));
+            Assert.All(stored, row => Assert.Equal(city.IdCity, row.IdCity));
         }
 
         [Fact]
@@ -296,24 +297,28 @@ namespace time.track.tests
         {
             var zone = new ZoneDto { Name = "Yard " + Unique(), Active = true };
             Db.AddZoneDto(zone);
+            EmployeeDto first = AddEmployee("Hugo"), second = AddEmployee("Lia");
 
             var session = new PortalSession().LogIn();
+            session.Get("Employees/EmployeesDataAssignment.aspx");
+            // With no employee ticked, the page warns and opens no panel.
+            string warned = session.Post(new Dictionary<string, string> { [Main + "ButtonZones"] = "Zones" });
+            Assert.Contains(Resx.YouMustSelectAtLeastOneEmployee, warned);
+            Assert.DoesNotContain("showPanelZones();", warned);
+            Assert.Contains("showPanelZones();", session.Post(new Dictionary<string, string> { [Main + "ButtonZones"] = "Zones" },
+                TreeSelection, first.IdEmployees.ToString(), second.IdEmployees.ToString()));
+
             Assert.Contains(zone.Name, OptionTexts(session.Get("Employees/PanelZones.aspx"), Main + "ASPxDropDownEditZones$listBoxZones"));
-
-            // As for the work city: the save's DbMethods calls, on the logic's own database.
-            using (var db = new LogicDatabase())
+            Assert.Contains(Resx.ZonesSuccess, session.Post(new Dictionary<string, string>
             {
-                EmployeeDto employee = db.AddEmployee(9198, "Zone employee");
-                var yard = new ZoneDto { Name = zone.Name, Active = true };
-                db.Logic.Database.AddZoneDto(yard);
-                string id = employee.IdEmployees.ToString();
-                db.Logic.DbMethods.UpdateEmployeeParameter(id, "allowAllZones", "0");
-                if (db.Logic.DbMethods.GetEmployeesZones(id).Select($"idZones = '{yard.IdZones}'").Length == 0)
-                    db.Logic.DbMethods.AddEmployeesZones(id, yard.IdZones.ToString());
+                [Main + "ASPxDropDownEditZones$listBoxZones"] = zone.IdZones.ToString(),
+                [Main + "ButtonSave"] = "Confirm"
+            }));
 
-                DataRow assigned = Assert.Single(db.Logic.DbMethods.GetEmployeesZones(id).Rows.Cast<DataRow>());
-                Assert.Equal(zone.Name, assigned["name"].ToString());
-                Assert.Equal(0, db.Logic.Database.GetEmployeeDto(employee.IdEmployees).AllowAllZones);
+            foreach (EmployeeDto employee in new[] { first, second })
+            {
+                Assert.Equal(zone.IdZones, Assert.Single(Db.GetAllEmployeeZoneDto(), row => row.IdEmployees == employee.IdEmployees).IdZones);
+                Assert.Equal(0, Db.GetEmployeeDto(employee.IdEmployees).AllowAllZones);
             }
         }
 

@@ -43,12 +43,19 @@ namespace time.track.tests
             return PostFile(values, null, null, null);
         }
 
-        /// <summary>Posts the form as Post does, with a file chosen in the named file input (multipart, as a browser sends it).</summary>
-        public string PostFile(IDictionary<string, string> values, string fileInput, string fileName, byte[] content)
+        /// <summary>Posts the form as Post does, with the boxes of one name ticked together (e.g. two employees of the tree).</summary>
+        public string Post(IDictionary<string, string> values, string boxes, params string[] ticked)
         {
-            var fields = FormFields(Page);
+            return PostFile(values, null, null, null, boxes, ticked);
+        }
+
+        /// <summary>Posts the form as Post does, with a file chosen in the named file input (multipart, as a browser sends it).</summary>
+        public string PostFile(IDictionary<string, string> values, string fileInput, string fileName, byte[] content, string boxes = null, params string[] ticked)
+        {
+            var form = FormFields(Page);
             foreach (var value in values)
-                fields[value.Key] = value.Value;
+                form[value.Key] = value.Value;
+            var fields = form.Where(f => f.Key != boxes).Concat(ticked.Select(value => new KeyValuePair<string, string>(boxes, value))).ToList();
 
             string action = Regex.Match(Page, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value;
             HttpWebRequest request = Request(new Uri(Address, WebUtility.HtmlDecode(action)).ToString());
