@@ -123,8 +123,8 @@ public partial class AccessZoneList : BasePageExtended
 
     protected void ButtonNew_Click(object sender, EventArgs e)
     {
-        // No option is passed, so the details page opens in the access control section.
-        Response.Redirect("~/AccessControl/AccessZoneDetails.aspx");
+        // The option is passed so the details page opens in the same section.
+        Response.Redirect("~/AccessControl/AccessZoneDetails.aspx?option=" + option);
     }
 
     protected void ASPxGridView1_RowUpdating(object sender, ASPxDataUpdatingEventArgs e)
