@@ -116,6 +116,23 @@ public partial class DepartmentDetails : BasePageExtended
         // In edit mode this is the instance held in DepartmentList, so the assignments below
         // change that cached entry directly.
         DepartmentDto departmentDto = isToCreateData ? new DepartmentDto() : TimeTrackLogic.Logic.EmployeeDetails.DepartmentList.Where(x => x.IdDepartment == Guid.Parse(Request.QueryString["idDepartment"].ToString())).FirstOrDefault();
+        if (departmentDto == null)
+        {
+            ShowAlertBox(Resources.Localization.Resx.TheIdIsNotValid, "Warning", "DepartmentList.aspx"); return;
+        }
+        var oldName = departmentDto.Name;
+        var oldDescription = departmentDto.Description;
+        var oldCode = departmentDto.Code;
+        var oldCss = departmentDto.Css;
+        var oldIdFather = departmentDto.IdFather;
+        Action restoreCachedValues = () =>
+        {
+            departmentDto.Name = oldName;
+            departmentDto.Description = oldDescription;
+            departmentDto.Code = oldCode;
+            departmentDto.Css = oldCss;
+            departmentDto.IdFather = oldIdFather;
+        };
         TreeDto dep = SelectionTree.GetFocusedNode();
 
         departmentDto.Name = ASPxTextBoxName.Text;
@@ -128,6 +145,7 @@ public partial class DepartmentDetails : BasePageExtended
         // A department set as its own parent is rejected before anything is written.
         if (departmentDto.IdDepartment == departmentDto.IdFather)
         {
+            restoreCachedValues();
             ShowAlertBox($"Não é possível um departamento ser pai de ele próprio!", "Warning", ""); return;
         }
 
@@ -173,6 +191,7 @@ public partial class DepartmentDetails : BasePageExtended
             }
             else
             {
+                restoreCachedValues();
                 ShowAlertBox(Resources.Localization.Resx.ErrorChangingDepartment, "Error", "");
             }
         }
