@@ -178,11 +178,13 @@ public partial class EmployeeWorkResume : BasePageExtended
 
             DataTable listemployeeDrop = Logic.DbMethods.GetWorkResume(mo, to, idEmployee, "", false, false, false, false, false, false);
 
-            // With no rows this returns a table without columns. It shows no alert and leaves
-            // dtWorkResume as it was.
+            // With no rows this returns the empty summary table. It shows an alert and replaces
+            // dtWorkResume with it.
             if (listemployeeDrop == null || listemployeeDrop.Rows.Count == 0)
             {
-                return new DataTable();
+                dtWorkResume = wresume;
+                ShowAlertBox(Resources.Localization.Resx.DontExistDataForSelectedEmployeesAndInterval, "Info");
+                return wresume;
             }
 
             // Only the hour, minute and second of each value are added, and the date part is
