@@ -170,8 +170,10 @@ public partial class EmployeesTreatment : BasePageExtended
                 ShowAlertBox(Resources.Localization.Resx.PortalInDemoModeTheDataPresentedMayNotComplyWithTheFiltersApplied, "Info", "");
             ListEmployees = null;
         }
-        catch
+        catch (Exception ex)
         {
+            Log.Error(new StackTrace(ex, true).GetFrame(0).GetFileLineNumber() + " RefreshData: " + ex.Message, ex);
+            ShowAlertBox(Resources.Localization.Resx.ErrorProcessingInformation, "Error", "");
         }
     }
 
@@ -276,6 +278,7 @@ public partial class EmployeesTreatment : BasePageExtended
                 if (e.OldValues["closed"].ToString() != e.NewValues["closed"].ToString())
                 {
                     TimeTrackLogic.Logic.DbMethods.changeWorkResumeClosedState(id, Convert.ToBoolean(e.NewValues["closed"]));
+                    closed = Convert.ToBoolean(e.NewValues["closed"]);
                     if (Convert.ToBoolean(e.NewValues["closed"]) == true)
                     {
                         RefreshData(false);
@@ -298,10 +301,10 @@ public partial class EmployeesTreatment : BasePageExtended
                 }
 
 
-                // A day closed to employees still accepts edits from supervisors. Only the
-                // signed-in user's own record is refused.
-                if (closedToEmployees)
-                    if (employeeStr == TimeTrackLogic.Logic.EmployeeDetails.Employee.IdEmployees.ToString())
+                // A closed day refuses every edit. A day closed to employees still accepts edits
+                // from supervisors; only the signed-in user's own record is refused.
+                if (closed || closedToEmployees)
+                    if (closed || employeeStr == TimeTrackLogic.Logic.EmployeeDetails.Employee.IdEmployees.ToString())
                     {
                         gridExceptionList.JSProperties["cpAlertIcon"] = "w";
                         gridExceptionList.JSProperties["cpAlertMessage"] = Resources.Localization.Resx.ValidatedDayItIsNotPossibleToMakeChanges;
