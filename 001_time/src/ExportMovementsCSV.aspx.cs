@@ -147,9 +147,9 @@ public partial class ExportMovementsCsv : BasePageExtended
     {
         try
         {
-            // The name has minute precision, and File.CreateText overwrites an existing file. Two
-            // exports in the same minute therefore share one file.
-            var dateText = DateTime.Now.ToString("yyyy-MM-dd_HHmm") + ".csv";
+            // The name has minute precision plus a unique suffix, so each export gets its own
+            // file.
+            var dateText = DateTime.Now.ToString("yyyy-MM-dd_HHmm") + "_" + Guid.NewGuid().ToString("N") + ".csv";
             Shared.Log.Debug("FileName: " + dateText);
             var confPath = Path.Combine(TimeTrackLogic.DownloadsPath, dateText);
 
