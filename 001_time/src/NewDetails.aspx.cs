@@ -109,6 +109,11 @@ public partial class NewDetails : BasePageExtended
         // Mode is decided again from the query string, so it must agree with the rights check done
         // on load.
         bool newD = Request.QueryString["idNews"] == null;
+        if ((!TimeTrackLogic.Logic.FunctionExists(Oids.idFunctionstimetrackPortalNewsCreate) && newD) || (!TimeTrackLogic.Logic.FunctionExists(Oids.idFunctionstimetrackPortalNewsUpdate) && !newD))
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", TimeTrackLogic.Logic.EmployeeDetails.HomeUrl);
+            return;
+        }
         Guid idNews = SharedUtils.GetGuid(Request.QueryString["idNews"]);
 
         NewDto newDto = (newD) ? new NewDto() : TimeTrackLogic.Logic.Database.GetNewDto(idNews);
