@@ -150,6 +150,8 @@ public partial class PanelAddAbsences : BasePageExtended
                         string idEmpX = dataTableEmp.Rows[index]["idEmp"].ToString();
                         string numberEmp = dataTableEmp.Rows[index]["numberEmp"].ToString();
 
+                        dateIn = ASPxDateEdit1.Date.Date.Add(ASPxTimeEditStartHour.DateTime.TimeOfDay);
+                        dateEnd = ASPxDateEdit2.Date.Date.Add(ASPxTimeEditEndHour.DateTime.TimeOfDay);
                         if (dateIn.Date == dateEnd.Date && dateIn.Hour == 0 && dateIn.Minute == 0 && dateEnd.Hour == 23 && dateEnd.Minute == 59)
                         {
                             ScheduleDto scheduleEmployee = Core.GetScheduleFromDate(idEmpX, dateIn);
@@ -264,6 +266,8 @@ public partial class PanelAddAbsences : BasePageExtended
                         string numberEmp = dataTableEmp.Rows[index]["numberEmp"].ToString();
 
                         #region verificar se a ausencia ja foi submetida para o periodo selecionado
+                        dateIn = ASPxDateEdit1.Date.Date.Add(ASPxTimeEditStartHour.DateTime.TimeOfDay);
+                        dateEnd = ASPxDateEdit2.Date.Date.Add(ASPxTimeEditEndHour.DateTime.TimeOfDay);
                         if (dateIn.Date == dateEnd.Date && dateIn.Hour == 0 && dateIn.Minute == 0 && dateEnd.Hour == 23 && dateEnd.Minute == 59)
                         {
                             ScheduleDto scheduleEmployee = Core.GetScheduleFromDate(idEmpX, dateIn);
