@@ -141,10 +141,10 @@ public partial class PanelAddVacations : BasePageExtended
     {
         if (idVacationsTreatment == "-1")
         {
-            // Used when nothing is selected in the combo, which is disabled for periods longer
-            // than one day.
+            // Used when nothing is selected in the combo or the combo is disabled, as it is for
+            // periods longer than one day.
             string paramValue = AllDayString;
-            if (ASPxComboBoxType.Value != null)
+            if (ASPxComboBoxType.Value != null && ASPxComboBoxType.Enabled)
             {
                 paramValue = ASPxComboBoxType.Value.ToString();
             }
@@ -456,7 +456,7 @@ public partial class PanelAddVacations : BasePageExtended
         else // edit
         {
             string paramValue = AllDayString;
-            if (ASPxComboBoxType.Value != null)
+            if (ASPxComboBoxType.Value != null && ASPxComboBoxType.Enabled)
             {
                 paramValue = ASPxComboBoxType.Value.ToString();
             }
@@ -660,8 +660,9 @@ public partial class PanelAddVacations : BasePageExtended
 
                                 if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
                                 {
-                                    // Only the start day is recalculated after an edit.
-                                    TimeTrackLogic.Logic.Core.RecalcData(null, currIdEmpl, startDta, startDta);
+                                    // Both the new and the previous period are recalculated after an edit.
+                                    TimeTrackLogic.Logic.Core.RecalcData(null, currIdEmpl, startDta, endData);
+                                    TimeTrackLogic.Logic.Core.RecalcData(null, currIdEmpl, Convert.ToDateTime(startDateVacations), Convert.ToDateTime(endDateVacations));
                                 }
                                 if (result >= 0)
                                 {
@@ -777,9 +778,15 @@ public partial class PanelAddVacations : BasePageExtended
             for (; startDate < endDate; startDate = startDate.AddDays(1))
             {
                 DataTable dtVac = TimeTrackLogic.Logic.DbMethods.getEmployeeVacationsByPeriod(idEmp, startDate, endDate);
-                if (dtVac != null && dtVac.Rows.Count > 0)
+                if (dtVac != null)
                 {
-                    return true;
+                    foreach (DataRow rowVac in dtVac.Rows)
+                    {
+                        if (!string.Equals(rowVac["idVacations"].ToString(), idVacationsTreatment, StringComparison.OrdinalIgnoreCase))
+                        {
+                            return true;
+                        }
+                    }
                 }
             }
         }
