@@ -96,6 +96,7 @@ public partial class ReportEmployeesDaysClosed : BasePageExtended
         // binding null or nothing.
         if (ReportEmployeesDaysClosedList == null || ReportEmployeesDaysClosedList.Count == 0)
         {
+            BindGridView();
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport, "Info");
             return;
         }
