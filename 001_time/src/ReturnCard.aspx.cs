@@ -157,7 +157,8 @@ public partial class ReturnCard : BasePageExtended
 
             // Repeats the lookup for the same card number so the session list and grid show the
             // new state.
-            GetData();
+            ReturnCardList = TimeTrackLogic.Logic.Database.GetVisitorUnreturnedCard(ASPxTextBoxCardNumber.Text);
+            BindGridView();
         }
     
     }
