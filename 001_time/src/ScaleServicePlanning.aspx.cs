@@ -243,11 +243,11 @@ public partial class ScaleServicePlanning : BasePageExtended
 
             if (hasValidEntries)
             {
-                // One row per employee. The group's first record in list order is copied, and its
-                // StartDate/EndDate then bound the hours range in LoadGrid. The copy is a new
-                // object, so the filtered list shares no instances with
+                // One row per employee. The group's first record in list order that overlaps the
+                // period is copied, and its StartDate/EndDate then bound the hours range in
+                // LoadGrid. The copy is a new object, so the filtered list shares no instances with
                 // EmployeeScaleServiceListOriginal.
-                var employeeEntries = employeeGroup.First();
+                var employeeEntries = employeeGroup.First(entry => entry.StartDate.Date <= endDate && entry.EndDate.Date >= startDate);
 
                 // Adiciona apenas um registro por colaborador
                 validRecords.Add(new EmployeeScaleServiceDto
@@ -588,7 +588,7 @@ public partial class ScaleServicePlanning : BasePageExtended
                         }
                     }
 
-                    var hours = Convert.ToInt32(numberWorkHours / 60);
+                    var hours = (int)(numberWorkHours / 60);
                     var minutes = Convert.ToInt32(numberWorkHours % 60);
                     var numberHours = string.Format("{0:00}", hours) + ":" + string.Format("{0:00}", minutes);
                     line.MonthHours = new TimeSpan(hours, minutes, 0);
@@ -1244,7 +1244,7 @@ public partial class ScaleServicePlanning : BasePageExtended
                     if (scaleServiceRule != null)
                     {
                         var ruleHour = scaleServiceRule.Restriction1.GetDouble(0);
-                        if (data.MonthHours.TotalMinutes > ruleHour)
+                        if (data.MonthHours.TotalHours > ruleHour)
                         {
                             e.Cell.BackColor = ColorTranslator.FromHtml(scaleServiceRule.BackColor);
                             e.Cell.ForeColor = ColorTranslator.FromHtml(scaleServiceRule.TextColor);
