@@ -146,7 +146,7 @@ public partial class Schedules_SchedulesChangesBetweenEmployees : BasePageExtend
         }
 
         // Only the first returned row is shown. If neither lookup returns rows, the text boxes
-        // keep their previous contents.
+        // are cleared.
         var idx = 0;
         if (schedules != null && schedules.Rows.Count > 0)
         {
@@ -160,6 +160,16 @@ public partial class Schedules_SchedulesChangesBetweenEmployees : BasePageExtend
                 ASPxTextBoxEmployee2IdSchedule.Text = schedules.Rows[idx]["idSchedules"].ToString();
                 ASPxTextBoxEmployee2Schedule.Text = schedules.Rows[idx]["name"].ToString();
             }
+        }
+        else if (option == 1)
+        {
+            ASPxTextBoxEmployee1IdSchedule.Text = string.Empty;
+            ASPxTextBoxEmployee1Schedule.Text = string.Empty;
+        }
+        else
+        {
+            ASPxTextBoxEmployee2IdSchedule.Text = string.Empty;
+            ASPxTextBoxEmployee2Schedule.Text = string.Empty;
         }
     }
 
@@ -190,6 +200,12 @@ public partial class Schedules_SchedulesChangesBetweenEmployees : BasePageExtend
         DateTime date = ASPxDateEdit.Date;
         string idSchedule1 = ASPxTextBoxEmployee1IdSchedule.Text;
         string idSchedule2 = ASPxTextBoxEmployee2IdSchedule.Text;
+
+        if (string.IsNullOrEmpty(idSchedule1) || string.IsNullOrEmpty(idSchedule2))
+        {
+            ShowAlertBox(Resx.ErrorMakeTheChange, "Error");
+            return;
+        }
 
         // Requests from own-data users are stored with 0 and others with 1; the same value goes
         // into both approval arguments.
