@@ -162,7 +162,7 @@ public class SelectionTree : System.Web.UI.UserControl
         ";
 
         // Registra o script no cliente com base no estado do postback
-        if (!IsPostBack)
+        if (!IsPostBack || !(System.Web.UI.ScriptManager.GetCurrent(Page)?.IsInAsyncPostBack ?? false))
         {
             System.Web.UI.ScriptManager.RegisterStartupScript(this, this.GetType(), $"TreeUpdateScript_{this.ID}", script, true);
         }
