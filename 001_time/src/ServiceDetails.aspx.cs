@@ -209,6 +209,12 @@ public partial class ServiceDetails : BasePageExtended
         }
 
         var isCreation = Request.QueryString["idService"] == null;
+        if (!TimeTrackLogic.Logic.FunctionExists(Oids.idFunctionstimetrackPortalConfigurationsServiceCreate) && isCreation ||
+            !TimeTrackLogic.Logic.FunctionExists(Oids.idFunctionstimetrackPortalConfigurationsServiceUpdate) && !isCreation)
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", TimeTrackLogic.Logic.EmployeeDetails.HomeUrl);
+            return;
+        }
         Guid idService = SharedUtils.GetGuid(Request.QueryString["idService"]);
 
         // An edit reloads the stored record, so any fields this form does not show keep their
