@@ -203,7 +203,7 @@ public partial class TaskManagementMovementsWeekView : BasePageExtended
             string tempTasks = string.Empty, tempEmployees = string.Empty;
 
 
-            var movements = dtMovements.Select($"idEmployees = '{employeeId}' AND date > '{date:yyyy-MM-dd HH:mm:ss}' AND date < '{date.AddDays(1).AddSeconds(-1):yyyy-MM-dd HH:mm:ss}'");
+            var movements = dtMovements.Select($"idEmployees = '{employeeId}' AND date >= '{date:yyyy-MM-dd HH:mm:ss}' AND date < '{date.AddDays(1):yyyy-MM-dd HH:mm:ss}'");
 
             // Each movement adds its time, followed by " (P); " if not approved or "; " if
             // approved, and its recording user's label followed by "; ".
