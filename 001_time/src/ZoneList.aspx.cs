@@ -99,9 +99,9 @@ public partial class ZoneList :  BasePageExtended
 
         if (Guid.TryParse(e.Keys["IdZones"].ToString(), out zoneId))
         {
-            TimeTrackLogic.Logic.Database.DeleteZoneGeofenceByZone(zoneId);
             if (TimeTrackLogic.Logic.Database.DeleteZoneDto(zoneId))
             {
+                TimeTrackLogic.Logic.Database.DeleteZoneGeofenceByZone(zoneId);
                 (ASPxGridView1.JSProperties)["cpAlertIcon"] = "s";
                 (ASPxGridView1.JSProperties)["cpAlertMessage"] = time.track.logic.Resources.Localization.Resx.ZonesDeleteSuccess;
                 LoadData();
