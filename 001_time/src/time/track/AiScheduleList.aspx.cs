@@ -115,6 +115,7 @@ namespace time.track
             if (o != null)
             {
                 TimeTrackLogic.Logic.Database.DeleteAiScheduleDto(id);
+                AiScheduleListViewModel.Remove(o);
             }
 
             e.Cancel = true;
@@ -174,6 +175,7 @@ namespace time.track
                     if (s != null)
                     {
                         TimeTrackLogic.Logic.Database.DeleteAiScheduleDto(idToDelete);
+                        AiScheduleListViewModel.Remove(s);
                     }
                 }
                 ShowAlertBox(string.Format(logic.Resources.Localization.Resx.DeletedSuccessfullyPersonalized, logic.Resources.Localization.Resx.Schedule), "Success");
