@@ -130,7 +130,7 @@ namespace time.track.portal.Configurations
             {
                 try
                 {
-                    ReasonDto itemDto = Logic.EmployeeDetails.ReasonList[e.VisibleIndex];
+                    ReasonDto itemDto = ((ASPxGridView)sender).GetRow(e.VisibleIndex) as ReasonDto;
 
                     if (itemDto != null)
                     {
