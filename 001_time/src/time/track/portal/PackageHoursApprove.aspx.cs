@@ -92,9 +92,9 @@ namespace time.track.portal
 
 		/// <summary>
 		/// Approves or discards one entry from the session list. An id not in the last query result
-		/// does nothing. A user without automatic approval cannot change their own entries, and the
-		/// call returns with no message. A day locked for everyone blocks any change. A day locked
-		/// to employees blocks only the user's own entries.
+		/// does nothing. A data-only user cannot change any entry, nor a user without automatic
+		/// approval their own; the call returns with no message. A day locked for everyone blocks
+		/// any change. A day locked to employees blocks only the user's own entries.
 		/// </summary>
 		private void ProcessHoursPackageResume(Guid idHoursPackageResume, bool delete)
 		{
@@ -102,7 +102,7 @@ namespace time.track.portal
 
 			if (packageHour != null)
 			{
-				if (!TimeTrackLogic.Logic.EmployeeDetails.User.AutomaticApproval && TimeTrackLogic.Logic.EmployeeDetails.Employee.IdEmployees.Equals(packageHour.IdEmployee))
+				if (TimeTrackLogic.Logic.EmployeeDetails.Role.OnlyIsDataBool || (!TimeTrackLogic.Logic.EmployeeDetails.User.AutomaticApproval && TimeTrackLogic.Logic.EmployeeDetails.Employee.IdEmployees.Equals(packageHour.IdEmployee)))
                 {
                     return;
                 }
@@ -163,7 +163,7 @@ namespace time.track.portal
         {
             try
 			{
-                List<object> SelectedValues = ASPxGridView1.GetSelectedFieldValues("idHoursPackageResume");
+                List<object> SelectedValues = ASPxGridView1.GetSelectedFieldValues("IdHoursPackageResume");
 				if (SelectedValues.Count == 0)
 				{
 					ShowAlertBox(Resx.YouMustSelectAtLeastOneEmployee, "Warning", "");	
