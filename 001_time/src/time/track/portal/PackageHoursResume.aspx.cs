@@ -182,9 +182,9 @@ namespace time.track.portal
 
         /// <summary>
         /// Sets the approved flag on one entry from the session list. An unknown id does nothing. A
-        /// user without automatic approval cannot change their own entries, and the call returns
-        /// with no message. A day locked for everyone, or locked to employees when the entry is the
-        /// user's own, shows a warning and leaves the entry unchanged.
+        /// data-only user cannot change any entry, nor a user without automatic approval their own;
+        /// the call returns with no message. A day locked for everyone, or locked to employees when
+        /// the entry is the user's own, shows a warning and leaves the entry unchanged.
         /// </summary>
         private void ProcessHoursPackageResume(Guid idHoursPackageResume, bool approved)
         {
@@ -192,7 +192,7 @@ namespace time.track.portal
 
             if (packageHour != null)
             {
-                if (!TimeTrackLogic.Logic.EmployeeDetails.User.AutomaticApproval && TimeTrackLogic.Logic.EmployeeDetails.Employee.IdEmployees.Equals(packageHour.IdEmployee))
+                if (TimeTrackLogic.Logic.EmployeeDetails.Role.OnlyIsDataBool || (!TimeTrackLogic.Logic.EmployeeDetails.User.AutomaticApproval && TimeTrackLogic.Logic.EmployeeDetails.Employee.IdEmployees.Equals(packageHour.IdEmployee)))
                 {
                     return;
                 }
