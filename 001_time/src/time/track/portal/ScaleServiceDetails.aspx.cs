@@ -23,14 +23,14 @@ namespace time.track.portal
         /// </summary>
         public BindingList<ScaleServiceRuleDto> ScaleServiceRuleDtoList
         {
-            get { return GetSessionValue<BindingList<ScaleServiceRuleDto>>("ScaleServiceRuleDtoList"); }
-            set { SetSessionValue("ScaleServiceRuleDtoList", value); }
+            get { return GetSessionValue<BindingList<ScaleServiceRuleDto>>("ScaleServiceRuleDtoList" + Request.QueryString["idService"]); }
+            set { SetSessionValue("ScaleServiceRuleDtoList" + Request.QueryString["idService"], value); }
         }
 
         public BindingList<ScaleServiceScheduleDto> ScaleServiceScheduleDtoList
         {
-            get { return GetSessionValue<BindingList<ScaleServiceScheduleDto>>("ScaleServiceScheduleDtoList"); }
-            set { SetSessionValue("ScaleServiceScheduleDtoList", value); }
+            get { return GetSessionValue<BindingList<ScaleServiceScheduleDto>>("ScaleServiceScheduleDtoList" + Request.QueryString["idService"]); }
+            set { SetSessionValue("ScaleServiceScheduleDtoList" + Request.QueryString["idService"], value); }
         }
 
         protected void Page_Load(object sender, EventArgs e)
@@ -48,8 +48,8 @@ namespace time.track.portal
             {
                 AddViewPageAudit("Services");
 
-                // This function check runs only on the first request, not on callbacks or
-                // postbacks.
+                // This function check runs only on the first request; ButtonSave_Click repeats it
+                // before anything is saved.
                 if (!TimeTrackLogic.Logic.FunctionExists(Oids.idFunctionstimetrackPortalServiceScales))
                 {
                     ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", TimeTrackLogic.Logic.EmployeeDetails.HomeUrl);
@@ -190,6 +190,12 @@ namespace time.track.portal
 
         protected void ButtonSave_Click(object sender, EventArgs e)
         {
+            if (!TimeTrackLogic.Logic.FunctionExists(Oids.idFunctionstimetrackPortalServiceScales))
+            {
+                ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", TimeTrackLogic.Logic.EmployeeDetails.HomeUrl);
+                return;
+            }
+
             // Only an exactly empty name is refused. Any other text, including spaces, goes on to
             // be saved.
             if (string.Compare(ASPxTextBoxName.Text, string.Empty) == 0)
