@@ -140,6 +140,12 @@ namespace time.track.portal.Schedules
                 return;
             }
 
+            if (Profile == null)
+            {
+                ShowAlertBox(Resx.ErrorChangingMonthlyPlan, "Error", "");
+                return;
+            }
+
             Profile.Name = ASPxTextBox1.Text;
             Profile.Description = ASPxTextBox2.Text;
             Profile.Code = ASPxTextBox3.Text;
@@ -156,6 +162,11 @@ namespace time.track.portal.Schedules
                     // in AuxiliarTables.Profiles.
                     TimeTrackLogic.Logic.EmployeeDetails.ProfileList.Add(Profile);
                     TimeTrackLogic.Logic.AuxiliarTables.Profiles.Add(Profile);
+                    Profile = new ProfileDto()
+                    {
+                        IsNew = true
+                    };
+                    ProfileDepartmentList = new List<ProfileDepartmentDto>();
                     ASPxTextBox1.Text = "";
                     ASPxTextBox2.Text = "";
                     ASPxTextBox3.Text = "";
