@@ -1552,7 +1552,9 @@ namespace time.track_portal.Employees
 
                     Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", PT, EN, FR, ES, EmployeeDetails.User.IdUsers.ToString(), "Portal");
 
-                    if (idNewMoviment != dtMoviments.Rows[i]["movimentType"].ToString())
+                    if (idNewMoviment != dtMoviments.Rows[i]["movimentType"].ToString() &&
+                        dtMoviments.Rows[i]["movimentType"].ToString() != "1915450a-6903-4e24-9bfc-ef107adb1c11" &&
+                        dtMoviments.Rows[i]["movimentType"].ToString() != "36fed3ea-aede-4fa4-b826-b2e647d372b4")
                     {
                         Logic.DbMethods.updateMovimentType(idMoviment, idNewMoviment, isTimeMoviment, isAccessMoviment, ignoreToBreakTime, idZones);
                     }
