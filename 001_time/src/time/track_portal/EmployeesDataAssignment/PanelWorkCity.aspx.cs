@@ -39,6 +39,11 @@ namespace time.track_portal.EmployeesDataAssignment
 
         protected void ButtonSave_Click(object sender, EventArgs e)
         {
+            if (this.ASPxComboBoxWorkCity.Value == null)
+            {
+                ShowAlertBox(Resources.Localization.Resx.RequiredFields + ": " + Resources.Localization.Resx.CityOfWork, "Warning");
+                return;
+            }
             string value = this.ASPxComboBoxWorkCity.Value.ToString();
 
             // Every selected id gets the same city; an empty selection updates nothing but still
