@@ -218,7 +218,7 @@ namespace time.track_portal.ImportExport
                                     // as the external number. A GUID is used as given. Any other
                                     // text is looked up by trimmed name, and a "-1" result leaves
                                     // the default in place.
-                                    if (dr[5].ToString() != "")
+                                    if (dtExcelLC.Columns.Count > 5 && dr[5].ToString() != "")
                                     {
                                         if (Guid.TryParse(dr[5].ToString(), out Guid guid))
                                         {
