@@ -61,8 +61,9 @@ namespace time.track_portal.ImportExport
 
 
                 // These column names must match the keys written while consulting and read by
-                // BuildExcelFile. All values are strings.
+                // BuildExcelFile. All values are strings except the auto-numbered grid key "id".
                 dtTOConline = new DataTable();
+                dtTOConline.Columns.Add("id", typeof(int)).AutoIncrement = true;
                 dtTOConline.Columns.Add("number", typeof(string));
                 dtTOConline.Columns.Add("code", typeof(string));
                 dtTOConline.Columns.Add("value", typeof(string));
