@@ -163,7 +163,8 @@ namespace time.track_portal.ImportExport
                 if (!basePath.EndsWith(@"\"))
                     basePath += @"\";
 
-                string path = basePath + @"Downloads\";
+                string folder = Guid.NewGuid().ToString("N");
+                string path = basePath + @"Downloads\" + folder + @"\";
                 try
                 {
                     System.IO.Directory.CreateDirectory(path);
@@ -181,7 +182,7 @@ namespace time.track_portal.ImportExport
                 {
                     // The download link is a web path with forward slashes, while the file was
                     // written through a disk path with backslashes.
-                    string downloadPath = TimeTrackLogic.PortalUrl + "Downloads/" + fInfo.Name;
+                    string downloadPath = TimeTrackLogic.PortalUrl + "Downloads/" + folder + "/" + fInfo.Name;
                     ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + downloadPath + "','_blank');", true);
                 }
 
