@@ -132,8 +132,8 @@ namespace time.track_portal.ImportExport
             ButtonImport.Enabled = true;
             try
             {
-                // If parsing throws, the error is only logged and dtExcel13 keeps the table from
-                // any earlier upload.
+                // If parsing throws, the error is logged and shown, and any table from an earlier
+                // upload is cleared.
                 this.dtExcel13 = sap.importFileDepartments(savePath);
 
                 ASPxGridView1.DataSource = dtExcel13;
@@ -142,6 +142,10 @@ namespace time.track_portal.ImportExport
             catch (Exception ex) 
             {
                 Log.Error("Error import employees from SAP: " + ex.Message, ex);
+                this.dtExcel13 = null;
+                ASPxGridView1.Visible = false;
+                ButtonImport.Enabled = false;
+                this.ShowAlertBox(Resx.ErrorImportingFile, "Error");
             }
         }
     }
