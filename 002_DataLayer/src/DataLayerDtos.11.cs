@@ -70,7 +70,7 @@ namespace DataLayer
                 FROM Exceptions
                 {where}";
 
-            return GenericRepository.UpdateDeleteCustom(sqlQuery, "idExtraHours", "ExtraHours", sqlQueryAudit, null, false);
+            return GenericRepository.UpdateDeleteCustom(sqlQuery, "idExceptions", "Exceptions", sqlQueryAudit, null, false);
         }
 
         /// <summary>
@@ -272,7 +272,7 @@ namespace DataLayer
                 SELECT b.*
                 {where}";
 
-            return GenericRepository.UpdateDeleteCustom(sqlQuery, "idFunctionsRoles", "FunctionsRoles", sqlQueryAudit);
+            return GenericRepository.UpdateDeleteCustom(sqlQuery, "idBreaks", "Breaks", sqlQueryAudit);
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace DataLayer
                 SELECT b.*
                 {where}";
 
-            return GenericRepository.UpdateDeleteCustom(sqlQuery, "idFunctionsRoles", "FunctionsRoles", sqlQueryAudit);
+            return GenericRepository.UpdateDeleteCustom(sqlQuery, "idSchedulesDepartments", "SchedulesDepartments", sqlQueryAudit);
         }
 
         /// <summary>
@@ -321,7 +321,7 @@ namespace DataLayer
                 SELECT b.*
                 {where}";
 
-            return GenericRepository.UpdateDeleteCustom(sqlQuery, "idFunctionsRoles", "FunctionsRoles", sqlQueryAudit);
+            return GenericRepository.UpdateDeleteCustom(sqlQuery, "idSchedulesDepartments", "SchedulesDepartments", sqlQueryAudit);
         }
 
         /// <summary>
