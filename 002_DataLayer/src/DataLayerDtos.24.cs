@@ -196,6 +196,9 @@ namespace DataLayer
 
         public List<TaskManagementDto> GetTaskManagementList(List<Guid> idTaskManagementList)
         {
+            if (idTaskManagementList == null || !idTaskManagementList.Any())
+                return new List<TaskManagementDto>();
+
             var querySQL = $@"
             SET DATEFORMAT ymd;
             SELECT *
@@ -207,6 +210,9 @@ namespace DataLayer
 
         public List<TaskManagementDto> GetTaskManagementChildrenList(List<Guid> idTaskManagementList)
         {
+            if (idTaskManagementList == null || !idTaskManagementList.Any())
+                return new List<TaskManagementDto>();
+
             var querySQL = $@"
                 SET DATEFORMAT ymd;
                 SELECT *
@@ -279,6 +285,9 @@ namespace DataLayer
         /// </summary>
         public List<WarningDocumentEmployeeReportViewModel> GetWarningsDocumentsEmployeesByWarnings(List<Guid> idWarningsList, List<Guid> idEmployeesList, DateTime startDate, DateTime endDate)
         {
+            if (idWarningsList == null || !idWarningsList.Any())
+                return new List<WarningDocumentEmployeeReportViewModel>();
+
             var idWarningsSql = SharedUtils.ListGuidToStringSql(idWarningsList);
             // When no employees are given, the employee condition is left out and all matching
             // employees are returned.
