@@ -539,6 +539,7 @@ namespace DataLayer
         }
         public List<EmployeeChangeHistory> GetEmployeeChangeHistoryDto(List<Guid> idEmployeesList, DateTime startDate, DateTime endDate)
         {
+            if (idEmployeesList == null || !idEmployeesList.Any()) return new List<EmployeeChangeHistory>();
             // UNION merges department moves and superior assignments into one timeline. Both
             // SELECTs must keep the same column count and order. For department rows relatedNumber
             // is ''. A superior row's endDate is its deletedAt, so it is NULL while the link is
@@ -609,6 +610,8 @@ namespace DataLayer
         public List<MaterialRequestDto> GetMaterialRequestListDtoByEmployees(List<Guid> idEmployeesList, DateTime startDate, DateTime endDate, int option)
 
         {
+            if (idEmployeesList == null || !idEmployeesList.Any()) return new List<MaterialRequestDto>();
+
             string sqlOption = "";
 
             // Options 1 to 3 select status 0 to 2. Any other value returns requests of every
