@@ -166,7 +166,7 @@ namespace DataLayer
 
         public int GetMaxVisitorNumber()
         {
-            string initialQuery = "SELECT MAX(number) FROM Employees WHERE deletedAt IS NULL";
+            string initialQuery = "SELECT MAX(number) FROM Visitors WHERE deletedAt IS NULL";
             return GenericRepository.QueryScalar<int?>(initialQuery, null) ?? 0;
         }
 
