@@ -90,6 +90,7 @@ namespace DataLayer
                           FROM MovimentsVisitors mv2
                           WHERE mv2.idVisitors = mv.idVisitors
                             AND mv2.deletedAt IS NULL
+                            AND mv2.ignored = 0
                             AND mv2.device IN (" + SharedUtils.ListGuidToStringSql(idDeviceList) + @")
                             AND mv2.date BETWEEN '" + SharedUtils.DateTimeToString(startDate) + @"' AND '" + SharedUtils.DateTimeToString(endDate) + @"'
                       )";
