@@ -238,6 +238,7 @@ namespace DataLayer
                     SELECT TOP 1 *
                     FROM ChatMessages m
                     WHERE m.idChatConversations = c.Id
+                      AND m.DeletedAt IS NULL
                     ORDER BY m.sendDate DESC
                 ) m
                 LEFT JOIN Employees e1 ON e1.idEmployees = m.idEmployeeWhoSent
@@ -328,6 +329,7 @@ namespace DataLayer
             SELECT TOP 1 m.Content
             FROM ChatMessages m
             WHERE m.idChatConversations = c.Id
+              AND m.DeletedAt IS NULL
             ORDER BY m.sendDate DESC
         ) m
         OUTER APPLY (
