@@ -169,8 +169,8 @@ namespace DataLayer.Repositories
                         // Leia cada conjunto de resultados na ordem esperada
                         foreach (var type in resultTypes)
                         {
-                            var method = typeof(Dapper.SqlMapper.GridReader).GetMethod("Read")?.MakeGenericMethod(type);
-                            if (method?.Invoke(multi, null) is IEnumerable<object> data)
+                            var method = typeof(Dapper.SqlMapper.GridReader).GetMethods().FirstOrDefault(m => m.Name == "Read" && m.IsGenericMethodDefinition && m.GetGenericArguments().Length == 1 && m.GetParameters().Length == 1)?.MakeGenericMethod(type);
+                            if (method?.Invoke(multi, new object[] { true }) is IEnumerable<object> data)
                             {
                                 result[type] = data; // Adiciona ao dicionário
                             }
@@ -220,7 +220,7 @@ namespace DataLayer.Repositories
                     using (var multi = conn.QueryMultiple(sql, commandTimeout: DefaultSelectCommandTimeoutSeconds))
                     {
                         // 1. Mapeia a entidade principal
-                        var mainEntities = conn.Query<TResult>(sql, mainTypes, objects => mainMap(objects), splitOn: splitOn, commandTimeout: DefaultSelectCommandTimeoutSeconds);
+                        var mainEntities = multi.Read<TResult>(mainTypes, objects => mainMap(objects), splitOn: splitOn);
 
                         // 2. Executa queries adicionais de coleções se fornecidas
                         var extraData = new Dictionary<Type, IEnumerable<object>>();
@@ -232,8 +232,8 @@ namespace DataLayer.Repositories
                                 var type = query.Key;
                                 var extraSql = query.Value;
 
-                                var method = typeof(Dapper.SqlMapper.GridReader).GetMethod("Read", Type.EmptyTypes)?.MakeGenericMethod(type);
-                                if (method?.Invoke(multi, null) is IEnumerable<object> data)
+                                var data = conn.Query(type, extraSql, commandTimeout: DefaultSelectCommandTimeoutSeconds);
+                                if (data != null)
                                 {
                                     extraData[type] = data;
                                 }
@@ -450,7 +450,7 @@ namespace DataLayer.Repositories
 
                     var success = conn.Execute(sql, param: parameters) >= 0;
 
-                    if (success) CheckSendToCloud(sql, null);
+                    if (success) CheckSendToCloud(sql, parameters);
 
                     // Registrar auditoria em lote
                     if (success && oldValues.Count > 0 && App != "Service")
@@ -514,7 +514,7 @@ namespace DataLayer.Repositories
                     VALUES 
                     (@Id, @IdEmployees, @App, @IpAddress, @TableName, @RecordId, @Action, @ActionDate, @OldValues, @NewValues, @OperationType, @OperationResult, @PageName, @Browser, @Device, @SearchCriteria, @SearchResults)";
                 var success = connection.Execute(strAudit, auditLogs) > 0;
-                if (success) CheckSendToCloud(strAudit, auditLogs);
+                if (success) foreach (var auditLog in auditLogs) CheckSendToCloud(strAudit, auditLog);
             }
             catch (Exception ex)
             {
@@ -531,7 +531,7 @@ namespace DataLayer.Repositories
                     System.Threading.Thread.Sleep(100);
 
                     // Verifica se é um INSERT, UPDATE ou DELETE
-                    if (strSql.ToUpper().Contains("INSERT") || strSql.Contains("UPDATE") || strSql.Contains("DELETE"))
+                    if (strSql.ToUpper().Contains("INSERT") || strSql.ToUpper().Contains("UPDATE") || strSql.ToUpper().Contains("DELETE"))
                     {
                         string query = ReplaceParametersWithValues(strSql, parameters);
 
