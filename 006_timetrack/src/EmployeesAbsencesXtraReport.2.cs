@@ -21,7 +21,7 @@ namespace time.track
             isPortal = true;
             try
             {
-                if (brandConfig || (!_logic.Parameters.ParametersDto.CompanyLogo.Equals("logologic.png") || !_logic.Parameters.ParametersDto.CompanyLogo.Equals("report_logo.jpg")))
+                if (brandConfig || (!_logic.Parameters.ParametersDto.CompanyLogo.Equals("logologic.png") && !_logic.Parameters.ParametersDto.CompanyLogo.Equals("report_logo.jpg")))
                 {
                     byte[] vOutputData = _logic.DbMethods.getEmployeeProfilePicture(_logic.Parameters.ParametersDto.CompanyLogo, "99999999-9999-9999-9999-999999999999", true);
                     Image newImg = logic.Utils.SafeImageFromBytes(vOutputData);
@@ -130,7 +130,7 @@ namespace time.track
                     return;
 
                 // Days[i] maps to cell xrTableCellDayValue(i + 1), capped at 31 cells. Days with a
-                // blank value leave the cell as it is.
+                // blank value have the cell cleared and take their column's colour back.
                 for (int i = 0; i < row.Days.Count && i < 31; i++)
                 {
                     var dayModel = row.Days[i];
@@ -140,6 +140,12 @@ namespace time.track
                         cell.Text = dayModel.Value;
                         cell.BackColor = ColorTranslator.FromHtml(dayModel.BackgroundColor);
                         cell.ForeColor = ColorTranslator.FromHtml(dayModel.ForegroundColor);
+                    }
+                    else if (cell != null)
+                    {
+                        cell.Text = "";
+                        cell.BackColor = xrTableRow6.Cells[i + 2].BackColor;
+                        cell.ForeColor = Color.Empty;
                     }
                 }
             }
