@@ -143,7 +143,7 @@ namespace Reporting
                                             // earlier entry time is dropped from the total.
                                             if (SharedUtils.IsEntryMovement(moveTypeId, false))
                                             {
-                                                auxDateEntry = new DateTime();
+                                                auxDateEntry = date;
                                                 mov.Add("");
                                                 mov.Add(date.ToString("HH:mm"));
                                                 last = 1;
