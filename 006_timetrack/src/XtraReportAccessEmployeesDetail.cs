@@ -187,7 +187,7 @@ namespace time.track
             {
                 // The company logo lookup runs inside its own try block, so a failure is logged
                 // and the header keeps the report_logo resource set in InitializeComponent.
-                if (brandConfig || !_logic.Parameters.ParametersDto.CompanyLogo.Equals("logologic.png") || !_logic.Parameters.ParametersDto.CompanyLogo.Equals("report_logo.jpg"))
+                if (brandConfig || (!_logic.Parameters.ParametersDto.CompanyLogo.Equals("logologic.png") && !_logic.Parameters.ParametersDto.CompanyLogo.Equals("report_logo.jpg")))
                 {
                     // Tries the profile-picture source first with the fixed identifier, then falls
                     // back to the employee-picture source under the same file name.
