@@ -184,8 +184,8 @@ namespace time.track
         /// </summary>
         private void ApplyTotalsToCells(VacationByGroupTotalsRowViewModel totals, int numberDays)
         {
-            // Only days inside the month get text. Cells past the end keep whatever text they
-            // already hold.
+            // Only days inside the month get values. Cells past the end are blanked in the
+            // second loop.
             for (int d = 1; d <= numberDays; d++)
             {
                 var approvedCell = FindControl("xrTableCellTotalApproved" + d, true) as XRTableCell;
@@ -202,9 +202,15 @@ namespace time.track
                 var approvedCell = FindControl("xrTableCellTotalApproved" + d, true) as XRTableCell;
                 var notApprovedCell = FindControl("xrTableCellTotalNotApproved" + d, true) as XRTableCell;
                 if (approvedCell != null)
+                {
+                    approvedCell.Text = "";
                     approvedCell.BackColor = Color.FromArgb(227, 227, 227);
+                }
                 if (notApprovedCell != null)
+                {
+                    notApprovedCell.Text = "";
                     notApprovedCell.BackColor = Color.FromArgb(227, 227, 227);
+                }
             }
         }
 
