@@ -73,21 +73,21 @@ namespace time.track.logic
                 // When the week starts in the previous month, leading days with no schedule are
                 // dropped, and each dropped weekday takes one day's share off the total. The loop
                 // stops at the first day that has a schedule.
-                if(startDateOfSearch.Month < date.Month)
+                if(startDateOfSearch.Month != date.Month)
                 {
                     foreach (KeyValuePair<DateTime, ScheduleDto> entry in schedules)
                     {
+                        if (entry.Key < startDateOfSearch)
+                            continue;
                         if(entry.Key < date)
                         {
                             if (entry.Value.EmployeeHasSchedule)
                                 break;
                             else
                             {
-                                // This tests the day of the current window start, not of the
-                                // entry, so it only matches the entry when the dictionary keys run
-                                // day by day from the window start.
-                                if(startDateOfSearch.DayOfWeek == DayOfWeek.Monday || startDateOfSearch.DayOfWeek == DayOfWeek.Tuesday || startDateOfSearch.DayOfWeek == DayOfWeek.Wednesday
-                                    || startDateOfSearch.DayOfWeek == DayOfWeek.Thursday || startDateOfSearch.DayOfWeek == DayOfWeek.Friday)
+                                // This tests the weekday of the entry being dropped.
+                                if(entry.Key.DayOfWeek == DayOfWeek.Monday || entry.Key.DayOfWeek == DayOfWeek.Tuesday || entry.Key.DayOfWeek == DayOfWeek.Wednesday
+                                    || entry.Key.DayOfWeek == DayOfWeek.Thursday || entry.Key.DayOfWeek == DayOfWeek.Friday)
                                 {
                                     totalHoursOfWeek = totalHoursOfWeek.Subtract(hoursOfday);
                                 }
@@ -137,8 +137,8 @@ namespace time.track.logic
                         }
                     }
 
-                    // A vacation day lowers the total by a full day's share, even on a weekend.
-                    if(IsEmployeeOnVacations(employeesWorkResumeInformation.Employee.IdEmployees.ToString(), days, out int idReason))
+                    // A vacation day on a weekday lowers the total by a full day's share.
+                    if(days.DayOfWeek != DayOfWeek.Sunday && days.DayOfWeek != DayOfWeek.Saturday && IsEmployeeOnVacations(employeesWorkResumeInformation.Employee.IdEmployees.ToString(), days, out int idReason))
                     {
                         totalHoursOfWeek = totalHoursOfWeek.Subtract(hoursOfday);
                     }
@@ -427,8 +427,8 @@ namespace time.track.logic
         /// <summary>
         /// Time from the end of the absence to the entry, with break time left out: before the
         /// break it is the full gap. Inside the break it runs only up to the break start. After the
-        /// break it is the time past the break end plus the gap from the absence end to the break
-        /// start.
+        /// break it is the time past the later of the break end and the absence end, plus the gap
+        /// from the absence end to the break start.
         /// </summary>
         public TimeSpan GetLateAfterAbsence(BreakDto brk, DateTime movDate, DateTime absenceStop)
         {
@@ -443,7 +443,7 @@ namespace time.track.logic
             else if (movDate >= brk.ExitHourDate)
             {
                 TimeSpan lateTime = TimeSpan.Zero;
-                lateTime = lateTime.Add(movDate.Subtract(brk.ExitHourDate));
+                lateTime = lateTime.Add(movDate.Subtract(absenceStop > brk.ExitHourDate ? absenceStop : brk.ExitHourDate));
                 if (brk.EntryHourDate >= absenceStop)
                 {
                     lateTime = lateTime.Add(brk.EntryHourDate.Subtract(absenceStop));
@@ -556,16 +556,16 @@ namespace time.track.logic
                 {
                     foreach (BreakDto breakDto in schedule.BreaksList) //Verificar o intervalo caso seja saída antecipada
                     {
-                        // For an early exit that starts before the break ends, the whole break
-                        // duration is taken off. Because of this, the branch after it only runs
-                        // when the break's entry is after its exit.
-                        if (startAbsenceDate < breakDto.ExitHourDate)
+                        // For an early exit that starts before the break, the whole break
+                        // duration is taken off. One that starts inside the break takes off the
+                        // rest of the break, up to its duration.
+                        if (startAbsenceDate < breakDto.EntryHourDate)
                         {
                             timeSpan = timeSpan.Subtract(breakDto.TsDuration);
                         }
-                        else if (startAbsenceDate < breakDto.EntryHourDate)
+                        else if (startAbsenceDate < breakDto.ExitHourDate)
                         {
-                            TimeSpan diff = breakDto.EntryHourDate - startAbsenceDate;
+                            TimeSpan diff = breakDto.ExitHourDate - startAbsenceDate;
                             if(diff > breakDto.TsDuration)
                                 timeSpan = timeSpan.Subtract(breakDto.TsDuration);
                             else
