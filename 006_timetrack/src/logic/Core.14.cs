@@ -93,9 +93,9 @@ namespace time.track.logic
                                     //it's missing more worked hours (after the last employee absence)...
                                     fimPeriod = schedule.ExitHourDate;
                                     // The remainder ends at the scheduled exit and its start is
-                                    // measured with ts. Exit 18:00 and ts 1:30 give 16:30–18:00,
+                                    // measured with tk. Exit 18:00 and tk 1:30 give 16:30–18:00,
                                     // which the block at the end then rebuilds on date.
-                                    initPeriod = fimPeriod.AddMinutes(-ts.TotalMinutes);
+                                    initPeriod = fimPeriod.AddMinutes(-tk.TotalMinutes);
                                 }
                                 else
                                     return;
