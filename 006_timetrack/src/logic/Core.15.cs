@@ -58,7 +58,7 @@ namespace time.track.logic
                 // relies on the list being in time order.
                 var firstEntryDateTime = todayTimeMovementsList[0].Date;
                 var lastLeaveDateTime = todayTimeMovementsList[todayTimeMovementsList.Count - 1].Date;
-                if (firstEntryDateTime < date.Date && firstEntryDateTime < schedule.StartEntryHourDate && !schedule.EmployeeHasSchedule)
+                if (firstEntryDateTime < date.Date && firstEntryDateTime < schedule.StartEntryHourDate && !GetScheduleFromDate(idEmployees, date.AddDays(-1)).EmployeeHasSchedule)
                 {
                     for (int i = 0; i < todayTimeMovementsList.Count; i++)
                     {
@@ -100,7 +100,7 @@ namespace time.track.logic
                 if (lastLeaveDateTime > date.Date.AddDays(1).AddSeconds(-1) && lastLeaveDateTime > schedule.StopExitHourDate)
                 {
                     var nextDate = date.AddDays(1);
-                    if (!schedule.EmployeeHasSchedule)
+                    if (!GetScheduleFromDate(idEmployees, nextDate).EmployeeHasSchedule)
                     {
                         //from the end to the start
                         for (int i = todayTimeMovementsList.Count - 1; i >=  0; i--)
@@ -179,7 +179,7 @@ namespace time.track.logic
 
                 if (dayBeforeIsHoliday && firstEntryDateTimeFixed < date.Date && firstEntryDateTimeFixed < schedule.StartEntryHourDate)
                 {
-                    if (!schedule.EmployeeHasSchedule)
+                    if (!GetScheduleFromDate(idEmployees, date.AddDays(-1)).EmployeeHasSchedule)
                     {
                         for (int i = 0; i < todayTimeMovementsList.Count; i++)
                         {
@@ -324,12 +324,12 @@ namespace time.track.logic
                     decimal numberHoursAfterLimitTotalInPeriod = 0;
                     // The limit period starts on the configured day of this month, or of the
                     // previous month when that day is still ahead. For example, with day 21 and
-                    // date 10 March, the period starts 21 February. The DateTime constructor
-                    // throws if the configured day does not exist in this month.
-                    DateTime initPeriod = new DateTime(date.Year, date.Month, _logic.Parameters.ParametersDto.FirstDayOfProcessingExtraHoursUntilAndAfterLimit);
+                    // date 10 March, the period starts 21 February. A configured day beyond the
+                    // end of a month is taken as that month's last day.
+                    DateTime initPeriod = GetLimitPeriodStart(date);
                     if (initPeriod > date)
                     {
-                        initPeriod = initPeriod.AddMonths(-1);
+                        initPeriod = GetLimitPeriodStart(date.AddMonths(-1));
                     }
 
                     // The query ends one second before today's midnight, so today's own records
@@ -375,10 +375,10 @@ namespace time.track.logic
                 if (numberHours > 0)
                 {
                     double extraHoursTotalInPeriod = 0;
-                    DateTime initPeriod = new DateTime(date.Year, date.Month, _logic.Parameters.ParametersDto.FirstDayOfProcessingExtraHoursUntilAndAfterLimit);
+                    DateTime initPeriod = GetLimitPeriodStart(date);
                     if (initPeriod > date)
                     {
-                        initPeriod = initPeriod.AddMonths(-1);
+                        initPeriod = GetLimitPeriodStart(date.AddMonths(-1));
                     }
 
                     // Unlike the until-limit query, this range ends at date itself, and the total
@@ -402,6 +402,8 @@ namespace time.track.logic
                     }
                 }
             }
+
+            decimal extraHoursNightBeforeSplit = extraHoursNight;
 
             //separate night from day in shifts of manual insertion
             if (extraHoursNight > 0)
@@ -447,7 +449,7 @@ namespace time.track.logic
 
                         if (extraHoursNight > 0 && typeExtraHoursFirstExtraHourNight != null && extraHoursDay < 1)
                         {
-                            var calcTotalAsNight = 1 - extraHoursDay;
+                            var calcTotalAsNight = Math.Min(1 - extraHoursDay, extraHoursNight);
                             AddExtraHoursDto(idEmployees, date, date, calcTotalAsNight, typeExtraHoursFirstExtraHourNight.IdTypeExtraHours, typeExtraHoursFirstExtraHourNight.IdTypeExtraHoursByCountry);
                             extraHoursNight -= calcTotalAsNight;
                         }
@@ -464,10 +466,9 @@ namespace time.track.logic
                 }
             }
 
-            // The remaining total is rebuilt from the day part and whatever night part the split
-            // above left unstored. Night hours already stored are subtracted from extraHoursNight,
-            // so they are not counted again by the hour rules below.
-            extraHoursToValue = extraHoursDay + extraHoursNight;
+            // The night hours stored by the split above are taken off the remaining total, so
+            // they are not counted again by the hour rules below.
+            extraHoursToValue -= extraHoursNightBeforeSplit - extraHoursNight;
 
             //third extrahour
             if (extraHoursToValue > 2 && typeExtraHoursThirdExtraHour != null)
@@ -564,6 +565,12 @@ namespace time.track.logic
             // up all the hours.
             time.track.utils.Shared.Log.Debug((this._logic.UseCloud ? _logic.ClientId + " " : "") + "There are " + extraHoursToValue + " extraHours that not be contabelized for employee " + idEmployees + " on day " + Utils.DateTimeToString(date) + "!");
 
+        }
+
+        private DateTime GetLimitPeriodStart(DateTime month)
+        {
+            int day = Math.Min(_logic.Parameters.ParametersDto.FirstDayOfProcessingExtraHoursUntilAndAfterLimit, DateTime.DaysInMonth(month.Year, month.Month));
+            return new DateTime(month.Year, month.Month, day);
         }
     }
 }
