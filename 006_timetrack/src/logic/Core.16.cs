@@ -72,12 +72,12 @@ namespace time.track.logic
                     double employeeDateExtraHourUntilLimitValue = 0;
                     // The processing period starts on the configured day of this month. If that
                     // day is still ahead of date, the period started in the previous month: with
-                    // day 21 and a date of 10 March, it starts on 21 February. The day must exist
-                    // in every month, or the DateTime constructor throws.
-                    DateTime firstDateToProcessExtraHonrUntilAndAfterLimit = new DateTime(date.Year, date.Month, _logic.Parameters.ParametersDto.FirstDayOfProcessingExtraHoursUntilAndAfterLimit);
+                    // day 21 and a date of 10 March, it starts on 21 February. A day beyond the
+                    // end of a month is taken as that month's last day.
+                    DateTime firstDateToProcessExtraHonrUntilAndAfterLimit = GetLimitPeriodStart(date);
                     if (firstDateToProcessExtraHonrUntilAndAfterLimit > date)
                     {
-                        firstDateToProcessExtraHonrUntilAndAfterLimit = firstDateToProcessExtraHonrUntilAndAfterLimit.AddMonths(-1);
+                        firstDateToProcessExtraHonrUntilAndAfterLimit = GetLimitPeriodStart(date.AddMonths(-1));
                     }
 
                     // Sums hours already booked in the period up to one second before date's
@@ -129,10 +129,10 @@ namespace time.track.logic
                 {
                     double employeeDateEmployeeExtraHourAfterLimitValue = 0;
 
-                    DateTime firstDateToProcessExtraHonrUntilAndAfterLimit = new DateTime(date.Year, date.Month, _logic.Parameters.ParametersDto.FirstDayOfProcessingExtraHoursUntilAndAfterLimit);
+                    DateTime firstDateToProcessExtraHonrUntilAndAfterLimit = GetLimitPeriodStart(date);
                     if (firstDateToProcessExtraHonrUntilAndAfterLimit > date)
                     {
-                        firstDateToProcessExtraHonrUntilAndAfterLimit = firstDateToProcessExtraHonrUntilAndAfterLimit.AddMonths(-1);
+                        firstDateToProcessExtraHonrUntilAndAfterLimit = GetLimitPeriodStart(date.AddMonths(-1));
                     }
 
                     DataTable userExtraHours = _logic.DbMethods.GetEmployeeDatePeriodExtraHours(employeesWorkResumeInformation.Employee.IdEmployees.ToString(), firstDateToProcessExtraHonrUntilAndAfterLimit, date, "");
@@ -336,7 +336,7 @@ namespace time.track.logic
                 return absenceStopAux.Subtract(absenceStartAux);
             }
 
-            if (absenceStopAux > endScheduleAux && absenceStartAux > startScheduleAux)
+            if (absenceStopAux > endScheduleAux && absenceStartAux > startScheduleAux && absenceStartAux < endScheduleAux)
             {
                 return endScheduleAux.Subtract(absenceStartAux);
             }
