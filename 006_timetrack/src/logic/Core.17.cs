@@ -204,7 +204,7 @@ namespace time.track.logic
                 }
 
                 var holiday = GetHolidayFromWorkResume(
-                    workRow != null && workRow.Length > 0 ? workRow[0] : null, startDate.Date, idEmployees.ToString());
+                    workRow != null && workRow.Length > 0 ? workRow[0] : null, day.Date, idEmployees.ToString());
 
                 var schedule = schedulesDictionary[day.Date];
 
@@ -545,7 +545,7 @@ namespace time.track.logic
                     // 00:00 to 23:59:59 gives about 11:59:59. Noon is used when the date has no
                     // entry.
                     var time = schedulesDictionary.ContainsKey(day.Date)
-                        ? schedulesDictionary[day].StartOfDay + TimeSpan.FromTicks((schedulesDictionary[day].EndOfDay - schedulesDictionary[day].StartOfDay).Ticks / 2)
+                        ? schedulesDictionary[day.Date].StartOfDay + TimeSpan.FromTicks((schedulesDictionary[day.Date].EndOfDay - schedulesDictionary[day.Date].StartOfDay).Ticks / 2)
                         : new DateTime(day.Year, day.Month, day.Day, 12, 0, 0);
 
                     if (insert)
