@@ -587,8 +587,8 @@ namespace time.track.logic
         /// <summary>
         /// Checks an absence request against the reason's duration limits, the vacation balance and
         /// the quota, and books quota usage when it fits. Returns an empty string when it passes,
-        /// or a message ending with the employee number. An exception is logged and also returns
-        /// the empty string.
+        /// or a message ending with the employee number. An exception is logged and returns the
+        /// no-balance message.
         /// </summary>
         public string CheckReasonsContingent(string idEmployee, string emplNumber, string idReasons, DateTime startDate, DateTime endDate, bool diasSeguidos, bool insert, bool reasonChanged = false, string idAbsences = "")
         {
@@ -841,6 +841,7 @@ namespace time.track.logic
             catch (Exception ex)
             {
                 Shared.Log.Error(_logic.UseCloud ? _logic.ClientId + " " : "", ex);
+                return Resx.TheEmployeeHasNoBalanceToUseThisAbsence + " " + emplNumber + "!";
             }
             return "";
         }
