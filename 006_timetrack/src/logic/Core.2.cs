@@ -301,7 +301,7 @@ namespace time.track.logic
                     //Significa que o movimento que esta a ser inserido é de tarefa, para se fechar tarefas anteriores em aberto
 
                     //Fechar apenas as tarefas anteriores a este movimento
-                    var tasks = _logic.Database.GetTaskManagementEmployeeOrMachineMovementListDtoToClose(new List<Guid> { movement.IdEmployee }, schedule.StartOfDay, schedule.EndOfDay);
+                    var tasks = _logic.Database.GetTaskManagementEmployeeOrMachineMovementListDtoToClose(new List<Guid> { movement.IdEmployee }, schedule.StartOfDay, movement.Date.AddSeconds(-1));
                     if (tasks != null)
                     {
                         foreach (var task in tasks)
