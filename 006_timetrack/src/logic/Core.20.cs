@@ -413,15 +413,15 @@ namespace time.track.logic
                     return System.Drawing.Color.FromArgb(231, 78, 52);
                 }
             }
-            else if (currentText.StartsWith("H- "))
+            else if (currentText.StartsWith("h-"))
             {
                 return System.Drawing.Color.FromArgb(234, 132, 62);
             }
-            else if (currentText.StartsWith("F- "))
+            else if (currentText.StartsWith("f-"))
             {
                 return System.Drawing.Color.FromArgb(234, 216, 79);
             }
-            else if (currentText.StartsWith("A- "))
+            else if (currentText.StartsWith("a-"))
             {
                 return System.Drawing.Color.FromArgb(124, 146, 202);
             }
