@@ -310,9 +310,15 @@ namespace time.track.logic
                         SatrtHour = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, SatrtHour.Hour, SatrtHour.Minute, SatrtHour.Second);
                         EndHour = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, EndHour.Hour, EndHour.Minute, EndHour.Second);
                         // A window that ends before it starts crosses midnight. Example: 22:00 to
-                        // 06:00 becomes today 22:00 to tomorrow 06:00.
+                        // 06:00 becomes today 22:00 to tomorrow 06:00, or yesterday 22:00 to today
+                        // 06:00 when the current time is not past today's 06:00.
                         if (EndHour < SatrtHour)
-                            EndHour = EndHour.AddDays(1);
+                        {
+                            if (DateTime.Now <= EndHour)
+                                SatrtHour = SatrtHour.AddDays(-1);
+                            else
+                                EndHour = EndHour.AddDays(1);
+                        }
                         if (DateTime.Now >= SatrtHour && DateTime.Now <= EndHour)
                         {
                             return idZones;
