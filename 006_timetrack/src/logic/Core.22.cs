@@ -175,7 +175,7 @@ namespace time.track.logic
         /// overlapping vacation, -2 for overlapping absences when idTypeVac is "0", -3 for a
         /// department limit breach, -4 when no day counts, -5 or -7 when the balance is too low, -6
         /// for absences in a half-day window, -8 for a failed update, 2 when some days fell inside
-        /// a blocking contract, and 1 otherwise. An exception is logged and also yields 1.
+        /// a blocking contract, and 1 otherwise. An exception is logged and yields -8.
         /// </summary>
         public int SaveNewVacations(string idVacation, string idEmployee, string empNumber, DateTime startDate,
             DateTime endDate, string comm, bool insert, string idTypeVac)
@@ -508,6 +508,7 @@ namespace time.track.logic
             catch (Exception ex)
             {
                 Log.Error("EmployeesTreatmentVacations (updateAbsence) -", ex);
+                return -8;
             }
 
             return 1;
