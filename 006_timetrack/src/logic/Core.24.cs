@@ -2121,13 +2121,13 @@ namespace time.track.logic
                             {
                                 // After an exit, the outcome of an entry in the exit window
                                 // depends on where that exit lay. If it was also inside the exit
-                                // window, fixed hours make the entry the start of extra hours;
-                                // without fixed hours nothing is written and false is returned. An
+                                // window, without fixed hours the entry starts extra hours;
+                                // with fixed hours nothing is written and false is returned. An
                                 // earlier exit outside the window, such as a breakOUT at noon,
                                 // leads to an extra-hours entry under either setting.
                                 if (schedule.StartExitHourDate <= lastMovementDate && lastMovementDate <= schedule.StopExitHourDate)
                                 {
-                                    if (_logic.Parameters.ParametersDto.ScheduleEntryAndExitHourFixed)
+                                    if (_logic.Parameters.ParametersDto.ScheduleEntryAndExitHourFixed == false)
                                     {
                                         if (update)
                                         {
@@ -3675,14 +3675,14 @@ namespace time.track.logic
                                         {
                                             Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                             AddMovement(
-                                                schedule.EntryHourDate,
+                                                schedule.ExitHourDate,
                                                 idEmployees,
                                                 nameEmployee,
                                                 schedule.IdSchedules.ToString(),
                                                 "15fdeb65-f005-4af2-bce3-b65007b2044a",
                                                 idDevice,
                                                 string.Empty,
-                                                "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.EntryHourDate.ToString(),
+                                                "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.ExitHourDate.ToString(),
                                                 workCode,
                                                 tnaEvent,
                                                 reasonDto,
@@ -3745,14 +3745,14 @@ namespace time.track.logic
                                         {
                                             Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                             AddMovement(
-                                                schedule.EntryHourDate,
+                                                schedule.ExitHourDate,
                                                 idEmployees,
                                                 nameEmployee,
                                                 schedule.IdSchedules.ToString(),
                                                 "15fdeb65-f005-4af2-bce3-b65007b2044a",
                                                 idDevice,
                                                 string.Empty,
-                                                "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.EntryHourDate.ToString(),
+                                                "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.ExitHourDate.ToString(),
                                                 workCode,
                                                 tnaEvent,
                                                 reasonDto,
@@ -4007,14 +4007,14 @@ namespace time.track.logic
                                     {
                                         Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         AddMovement(
-                                            schedule.EntryHourDate,
+                                            schedule.ExitHourDate,
                                             idEmployees,
                                             nameEmployee,
                                             schedule.IdSchedules.ToString(),
                                             "15fdeb65-f005-4af2-bce3-b65007b2044a",
                                             idDevice,
                                             string.Empty,
-                                            "Employee -" + nameEmployee + " schedule OUT on date: " + schedule.EntryHourDate.ToString(),
+                                            "Employee -" + nameEmployee + " schedule OUT on date: " + schedule.ExitHourDate.ToString(),
                                             workCode,
                                             tnaEvent,
                                             reasonDto,
@@ -4331,10 +4331,10 @@ namespace time.track.logic
             // scheduleOUT. Neither the typology setting nor the fixed-hours setting is read here.
             if (lastMovement.Rows.Count == 0)
             {
-                // With no earlier movement, attState 0 is always extraHoursIN efbee471 and
-                // attState 1 always extraHoursOUT 537680e4. schedule.IdSchedules is still passed
+                // With no earlier movement, attState 0 or 2 is always extraHoursIN efbee471 and
+                // attState 1 or 3 always extraHoursOUT 537680e4. schedule.IdSchedules is still passed
                 // to AddMovement, so a schedule object must exist here too.
-                if (attState == 0)
+                if (attState == 0 || attState == 2)
                 {
                     if (update)
                     {
@@ -4368,7 +4368,7 @@ namespace time.track.logic
                     }
                     return true;
                 }
-                else if (attState == 1)
+                else if (attState == 1 || attState == 3)
                 {
                     if (update)
                     {
@@ -4644,7 +4644,7 @@ namespace time.track.logic
                 return false;
             }
 
-            // Reached only when lastMovement has no rows and attState is neither 0 nor 1, since
+            // Reached only when lastMovement has no rows and attState is outside 0–3, since
             // every other path returns earlier. enrollNumber is used nowhere else in the method.
             Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "New ProccessManualMovements end: idDevice: " + idDevice + "; enrollNumber: " + enrollNumber + "; date: " + movementDate);
             return false;
