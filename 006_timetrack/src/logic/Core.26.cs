@@ -558,9 +558,9 @@ namespace time.track.logic
                                     entryStartHourCompleted = entryStartHourCompleted.AddHours(-entryStartHour.Hour);
                                     entryStartHourCompleted = entryStartHourCompleted.AddMinutes(-entryStartHour.Minute);
                                     entryStartHourCompleted = entryStartHourCompleted.AddSeconds(-entryStartHour.Second);
-                                    // Here the entry-window open is created with type 0, whereas
-                                    // the first pass uses 3.
-                                    CoreOperations co1 = new CoreOperations(entryStartHourCompleted, 0, idCoreSchedulesCount);
+                                    // Here the entry-window open is created with type 3, as in
+                                    // the first pass.
+                                    CoreOperations co1 = new CoreOperations(entryStartHourCompleted, 3, idCoreSchedulesCount);
 
                                     operations.Add(co1);
 
