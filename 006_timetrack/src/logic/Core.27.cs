@@ -269,10 +269,9 @@ namespace time.track.logic
                 {
                     if (dtLastMov.Rows.Count != 0)
                     {
-                        // This loop reads row 0, unlike the schedule loops above, which read the
-                        // last row.
-                        string movementType = dtLastMov.Rows[0]["movimentType"].ToString();
-                        DateTime dateLastMov = Convert.ToDateTime(dtLastMov.Rows[0]["date"]);
+                        // Like the schedule loops above, this loop reads the last row.
+                        string movementType = dtLastMov.Rows[dtLastMov.Rows.Count - 1]["movimentType"].ToString();
+                        DateTime dateLastMov = Convert.ToDateTime(dtLastMov.Rows[dtLastMov.Rows.Count - 1]["date"]);
                         if (dateLastMov < DateTime.Now.Date.AddDays(-1))
                         {
                             employeesOthers.Add(idEmployee.ToString());
