@@ -313,8 +313,8 @@ namespace time.track.logic
                             if (delete && !trackingRequestDto.IdEmployeesDeleted.Contains(idEmployeeApproveReject.ToString()))
                             {
                                 trackingRequestDto.IdEmployeesDeleted += (String.IsNullOrEmpty(trackingRequestDto.IdEmployeesDeleted) ? "" : ";") + idEmployeeApproveReject.ToString();
-                                // Deleted takes the value of approved, not of delete.
-                                trackingRequestDto.Deleted = approved.ToString();
+                                // Deleted takes the value of delete.
+                                trackingRequestDto.Deleted = delete.ToString();
                                 trackingRequestDto.DateDeleted = DateTime.Now;
                             }
                         }
@@ -329,7 +329,7 @@ namespace time.track.logic
                             if (delete && String.IsNullOrEmpty(trackingRequestDto.IdEmployeesDeleted))
                             {
                                 trackingRequestDto.IdEmployeesDeleted = idEmployeeApproveReject.ToString();
-                                trackingRequestDto.Deleted = approved.ToString();
+                                trackingRequestDto.Deleted = delete.ToString();
                                 trackingRequestDto.DateDeleted = DateTime.Now;
                             }
                         }
@@ -453,8 +453,8 @@ namespace time.track.logic
                     }
                 }
                 float absencesWithReasonsToDiscountFromVacationsNextYear = 0;
-                // The range covers the whole calendar year, up to 23:59:59 on 31 December.
-                List<AbsenceWithReasonDto> absencesWithReasonDtos = _logic.Database.GetAbsencesWithReasonListDto(new List<Guid> { idEmployee }, new DateTime(year, 1, 1), new DateTime(year, 12, 31, 23, 59, 59), null, 0);
+                // The range covers the whole previous calendar year, up to 23:59:59 on 31 December.
+                List<AbsenceWithReasonDto> absencesWithReasonDtos = _logic.Database.GetAbsencesWithReasonListDto(new List<Guid> { idEmployee }, new DateTime(year - 1, 1, 1), new DateTime(year - 1, 12, 31, 23, 59, 59), null, 0);
                 if (absencesWithReasonDtos != null)
                 {
                     List<AbsenceWithReasonDto> absenceWithReasonDto = absencesWithReasonDtos.Where(x => x.Reason.DiscountFromVacationsNextYear == 1).ToList();
@@ -478,8 +478,8 @@ namespace time.track.logic
                     }
                 }
 
-                // Absences marked DiscountFromVacationsNextYear within the requested year reduce
-                // that year's Total.
+                // Absences marked DiscountFromVacationsNextYear within the previous year reduce
+                // the requested year's Total.
                 vacationResumeDto.Total = vacationResumeDto.Total - absencesWithReasonsToDiscountFromVacationsNextYear;
 
                 // IsNew decides between insert and update, so a record read from the database is
