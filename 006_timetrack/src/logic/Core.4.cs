@@ -58,7 +58,7 @@ namespace time.track.logic
             DetermineColors(listAbsencesOfDay, workResume, date, new List<MovementDto>());
 
             // Updates Fault
-            workResume.Fault = listAbsencesOfDay.Where(x => SharedUtils.IsSystemFault(x.Reason.IdReasons, false)).Count() > 0;
+            workResume.Fault = listAbsencesOfDay.Where(x => x.Reason != null && SharedUtils.IsSystemFault(x.Reason.IdReasons, false)).Count() > 0;
 
             // Updates workResume
             _logic.Database.UpdateWorkResumeDto(workResume);
@@ -152,7 +152,7 @@ namespace time.track.logic
             if (employeeSchedules == null) return false;
 
             // Check if weekly starts on last month, packaging hours has already been updated
-            if (startDate.Month < date.Month)
+            if (startDate.Month != date.Month)
             {
                 // Leading days of the week with no schedule are skipped until a scheduled day or
                 // the given date is reached. Each skipped weekday takes one hourDay off the
@@ -631,10 +631,10 @@ namespace time.track.logic
                     int aux = 0;
 
                     // Gets the first day of last month
-                    DateTime lastMonth = DateTime.Now.AddMonths(-1);
+                    DateTime lastMonth = firstDay.AddMonths(-1);
                     DateTime firstDayLastMonth = new DateTime(lastMonth.Year, lastMonth.Month, 1);
                     // Defines the last day os the month
-                    DateTime lastDayLastMonth = firstDay.AddMonths(1).AddSeconds(-1);
+                    DateTime lastDayLastMonth = firstDayLastMonth.AddMonths(1).AddSeconds(-1);
 
                     // Try to get the data from the table
                     HourPackageDto drHourPackageRecord = listHourPackage.FirstOrDefault(x => firstDayLastMonth <= x.Date && x.Date <= lastDayLastMonth);
@@ -645,7 +645,7 @@ namespace time.track.logic
                         // Verifies if it is the last month of the quarter
                         if (hourPackageMaxQuarterPass > 0)
                         {
-                            if (DateTime.Now.Month == 1 || DateTime.Now.Month == 5 || DateTime.Now.Month == 9)
+                            if (date.Month == 1 || date.Month == 5 || date.Month == 9)
                             {
                                 if (aux > hourPackageMaxQuarterPass && hourPackageMaxQuarterPass > 0)
                                     aux = hourPackageMaxQuarterPass;
@@ -675,7 +675,7 @@ namespace time.track.logic
                         totalAnterior = hourPackageMaxMonthMinutesNegative;
                     }
 
-                    drHourPackage = new HourPackageDto() { IdEmployee = employee.IdEmployees, Date = firstDay, Month = DateTime.Now.Month, Year = DateTime.Now.Year, Balance = totalAnterior };
+                    drHourPackage = new HourPackageDto() { IdEmployee = employee.IdEmployees, Date = firstDay, Month = date.Month, Year = date.Year, Balance = totalAnterior };
                     _logic.Database.AddHourPackageDto(drHourPackage);
                 }
             }
