@@ -30,7 +30,7 @@ namespace time.track.logic {
 						idCity = employeeWorkCity.IdCity;
 					}
 				}
-				if (!ignoreHolidays.Value) {
+				if (ignoreHolidays != true) {
 					foreach (HolidayDto holiday in _logic.AuxiliarTables.Holidays.Where(h => h.RecurrentDate == date.Date || (h.StartDate <= date.Date && h.EndDate >= date.Date)).ToList()) {
 						// Holidays for the default city apply to everyone, and the rest apply only
 						// to the employee's work city.
