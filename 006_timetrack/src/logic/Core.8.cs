@@ -386,9 +386,9 @@ namespace time.track.logic
                                         workResumeObj.ExtraHoursTimeSpan = (workResumeObj.EfectiveWorkHoursTimeSpan.Add(absenceTimeSpan)).Subtract(totalWithAbsenceAndWorking);
 
                                         // The subtraction happens only when effective time is
-                                        // strictly greater than the extra. Otherwise effective
+                                        // at least the extra. Otherwise effective
                                         // time is left unchanged even though extra was recorded.
-                                        if (workResumeObj.EfectiveWorkHoursTimeSpan > workResumeObj.ExtraHoursTimeSpan)
+                                        if (workResumeObj.EfectiveWorkHoursTimeSpan >= workResumeObj.ExtraHoursTimeSpan)
                                         {
                                             workResumeObj.EfectiveWorkHoursTimeSpan -= workResumeObj.ExtraHoursTimeSpan;
                                         }
@@ -410,7 +410,7 @@ namespace time.track.logic
                                     if (total.TotalMinutes > 0 && (workResumeObj.EfectiveWorkHoursTimeSpan.Add(total)) >= totalWithAbsence)
                                     {
                                         workResumeObj.ExtraHoursTimeSpan = (workResumeObj.EfectiveWorkHoursTimeSpan.Add(total)).Subtract(totalWithAbsence);
-                                        if (workResumeObj.EfectiveWorkHoursTimeSpan > workResumeObj.ExtraHoursTimeSpan)
+                                        if (workResumeObj.EfectiveWorkHoursTimeSpan >= workResumeObj.ExtraHoursTimeSpan)
                                         {
                                             workResumeObj.EfectiveWorkHoursTimeSpan -= workResumeObj.ExtraHoursTimeSpan;
                                         }
