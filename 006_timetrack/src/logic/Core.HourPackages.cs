@@ -122,18 +122,19 @@ namespace time.track.logic
 
                             Dictionary<DateTime, ScheduleDto> schedules = GetSchedulesDictionary(employee.IdEmployees, dateForSchedule.Date, SharedUtils.GetEndDay(dateForSchedule));
                             // The month or week routine is used only when the loaded schedules
-                            // hold an entry keyed by this day with a schedule.
-                            if (schedules.ContainsKey(date.Date) && schedules[date.Date].EmployeeHasSchedule)
+                            // hold an entry keyed by the preceding Friday with a schedule.
+                            if (schedules.ContainsKey(dateForSchedule.Date) && schedules[dateForSchedule.Date].EmployeeHasSchedule)
                             {
-                                if (schedules[date.Date].MonthIsento || schedules[date.Date].WeekSchedule)
+                                ScheduleDto fridaySchedule = schedules[dateForSchedule.Date];
+                                if (fridaySchedule.MonthIsento || fridaySchedule.WeekSchedule)
                                 {
-                                    if (schedule.MonthIsento)
+                                    if (fridaySchedule.MonthIsento)
                                     {
-                                        return ResumePackageHoursMonth(employee, date, schedule, employeeParameters);
+                                        return ResumePackageHoursMonth(employee, date, fridaySchedule, employeeParameters);
                                     }
-                                    else if (schedule.WeekSchedule)
+                                    else if (fridaySchedule.WeekSchedule)
                                     {
-                                        return ResumePackageHoursWeek(employee, date, schedule, employeeParameters);
+                                        return ResumePackageHoursWeek(employee, date, fridaySchedule, employeeParameters);
                                     }
                                 }
                             }
@@ -686,10 +687,10 @@ namespace time.track.logic
                                 // The month floor caps the discount so that this day plus
                                 // monthValue does not fall below the limit. With a limit of -600
                                 // and monthValue -500, a value of -200 becomes -100.
-                                if (valueToUpdate + monthValue < employeeParameters.HourPackageMaxMonthMinutesNegative && employeeParameters.HourPackageMaxMonthMinutesNegative < 0)
+                                if (valueToUpdate + monthValue < maxMonthNegativeValue && maxMonthNegativeValue < 0)
                                 {
                                     Log.Debug($"{(_logic.UseCloud ? _logic.ClientId + " " : "")}Minutes to discount greater than the defined to the max of the month, valueToUpdate: " + valueToUpdate.ToString() + " + monthValue: " + monthValue.ToString() + "  >  " + employeeParameters.HourPackageMaxMonthMinutesNegative.ToString());
-                                    valueToUpdate = employeeParameters.HourPackageMaxMonthMinutesNegative - monthValue;
+                                    valueToUpdate = maxMonthNegativeValue - monthValue;
                                 }
                             }
                             else if (valueToUpdate >= employeeParameters.HourPackageMinDayMinutes)
