@@ -201,10 +201,16 @@ namespace time.track.logic
 
 
                     // A window that crosses midnight, such as 22:00 to 06:00, ends the next day:
-                    // 06:00 today becomes 06:00 tomorrow. This check uses DateTime.Now, not the
+                    // up to 06:00 the window began yesterday at 22:00, otherwise 06:00 today
+                    // becomes 06:00 tomorrow. This check uses DateTime.Now, not the
                     // movement date.
                     if (endHour < startHour)
-                        endHour = endHour.AddDays(1);
+                    {
+                        if (DateTime.Now <= endHour)
+                            startHour = startHour.AddDays(-1);
+                        else
+                            endHour = endHour.AddDays(1);
+                    }
 
                     if (DateTime.Now < startHour || DateTime.Now > endHour)
                         return new ResultDto<ZoneDto>
@@ -338,7 +344,7 @@ namespace time.track.logic
                 };
             }
 
-            if (_logic.Parameters.ParametersDto.ValidateEmployeeAptitudeExams && !employee.Enable)
+            if (_logic.Parameters.ParametersDto.ValidateEmployeeAptitudeExams)
             {
                 List<AptitudeExamEmployeeDto> aptitudeExamEmployees = _logic.Database.GetAptitudeExamEmployeeListDto(new List<Guid> { idEmployees });
 
