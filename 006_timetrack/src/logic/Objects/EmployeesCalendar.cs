@@ -81,7 +81,7 @@ namespace time.track.logic.Objects
                     try
                     {
                         //Buscar o schedule
-                        var schedule = employeeInformation?.SchedulesDictionary[startDate.Date] ?? new Schedules(_logic, employeeInformation.Employee.IdEmployees.ToString(), startDate, true, true, false, false).SchedulesDto;
+                        var schedule = (employeeInformation != null && employeeInformation.SchedulesDictionary.ContainsKey(startDate.Date) ? employeeInformation.SchedulesDictionary[startDate.Date] : null) ?? new Schedules(_logic, employeeInformation.Employee.IdEmployees.ToString(), startDate, true, true, false, false).SchedulesDto;
                         
                         //Valores Default
                         string textColor = "Black";
