@@ -156,7 +156,7 @@ namespace time.track.logic.Reporting
                         DepName = emp.DepartmentName,
                         RhEmployeeNumber = emp.RhEmployeeNumber,
                         MtName = info.MovimentType != null ? info.MovimentType.Name : string.Empty,
-                        Date = info.Movement.Date,
+                        Date = info.Movement != null ? info.Movement.Date : default,
                         Justification = info.Movement != null ? info.Movement.Justification : string.Empty,
                         DeviceName = info.Device != null ? info.Device.Name : string.Empty
                     };
