@@ -48,7 +48,7 @@ public partial class AccessZoneDetails : BasePageExtended
                     var it = TimeTrackLogic.Logic.Database.GetAccessZoneDto(id);
                     if (it == null)
                     {
-                        ShowAlertBox(Resx.AccessZone + " " + Resx.NotFoundM, "Warning", "AccessZoneList.aspx");
+                        ShowAlertBox(Resx.AccessZone + " " + Resx.NotFoundM, "Warning", "AccessZoneList.aspx?option=" + option);
                         return;
                     }
 
@@ -56,7 +56,7 @@ public partial class AccessZoneDetails : BasePageExtended
                 }
                 else
                 {
-                    ShowAlertBox(Resx.TheIdIsNotValid, "Warning", "AccessZoneList.aspx");
+                    ShowAlertBox(Resx.TheIdIsNotValid, "Warning", "AccessZoneList.aspx?option=" + option);
                     return;
                 }
             }
@@ -248,8 +248,8 @@ public partial class AccessZoneDetails : BasePageExtended
                 });
             }
 
-            if (isNew) ShowAlertBox(Resx.SuccessfullyAdded, "Success", "AccessZoneList.aspx");
-            else ShowAlertBox(Resx.UpdateSuccessfullyM, "Success", "AccessZoneList.aspx");
+            if (isNew) ShowAlertBox(Resx.SuccessfullyAdded, "Success", "AccessZoneList.aspx?option=" + option);
+            else ShowAlertBox(Resx.UpdateSuccessfullyM, "Success", "AccessZoneList.aspx?option=" + option);
         }
         else
         {
@@ -260,6 +260,6 @@ public partial class AccessZoneDetails : BasePageExtended
 
     protected void ButtonBack_Click(object sender, EventArgs e)
     {
-        Page.Response.Redirect("AccessZoneList.aspx");
+        Page.Response.Redirect("AccessZoneList.aspx?option=" + option);
     }
 }
