@@ -144,7 +144,8 @@ namespace time.track_portal.ImportExport
                 if (!basePath.EndsWith(@"\"))
                     basePath += @"\";
 
-                string path = basePath + @"Downloads\";
+                string folder = Guid.NewGuid().ToString("N");
+                string path = basePath + @"Downloads\" + folder + @"\";
                 try
                 {
                     // This does nothing when the folder exists. A failure is only logged, and the
@@ -162,7 +163,7 @@ namespace time.track_portal.ImportExport
                 System.IO.FileInfo fInfo = new System.IO.FileInfo(path + file);
                 if (fInfo.Exists)
                 {
-                    string downloadPath = TimeTrackLogic.PortalUrl + "Downloads/" + fInfo.Name;
+                    string downloadPath = TimeTrackLogic.PortalUrl + "Downloads/" + folder + "/" + fInfo.Name;
                     ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + downloadPath + "','_blank');", true);
                 }
 

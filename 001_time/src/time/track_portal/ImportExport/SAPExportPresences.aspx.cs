@@ -159,7 +159,8 @@ namespace time.track_portal.ImportExport
                 if (!basePath.EndsWith(@"\"))
                     basePath += @"\";
 
-                string path = basePath + @"Downloads\";
+                string folder = Guid.NewGuid().ToString("N");
+                string path = basePath + @"Downloads\" + folder + @"\";
                 try
                 {
                     System.IO.Directory.CreateDirectory(path);
@@ -175,7 +176,7 @@ namespace time.track_portal.ImportExport
                 System.IO.FileInfo fInfo = new System.IO.FileInfo(path + file);
                 if (fInfo.Exists)
                 {
-                    string downloadPath = TimeTrackLogic.PortalUrl + "Downloads/" + fInfo.Name;
+                    string downloadPath = TimeTrackLogic.PortalUrl + "Downloads/" + folder + "/" + fInfo.Name;
                     ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + downloadPath + "','_blank');", true);
                 }
 
