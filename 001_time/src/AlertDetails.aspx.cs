@@ -414,6 +414,11 @@ public partial class AlertDetails : BasePageExtended
         }
 
         var actionInsert = Request.QueryString["idAlerts"] == null;
+        if ((!TimeTrackLogic.Logic.FunctionExists(Oids.idFunctionstimetrackPortalConfigurationsAlertsCreate) && actionInsert) || (!TimeTrackLogic.Logic.FunctionExists(Oids.idFunctionstimetrackPortalConfigurationsAlertsUpdate) && !actionInsert))
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, AlertType.Warning.ToString(), TimeTrackLogic.Logic.EmployeeDetails.HomeUrl);
+            return;
+        }
 
         var idAlert = SharedUtils.GetGuid(Request.QueryString["idAlerts"]);
         // On update, the stored alert is reloaded so that fields this form does not edit keep

@@ -186,6 +186,12 @@ public partial class WarningDetails : BasePageExtended
         }
 
         bool isNewWarning = Request.QueryString["idWarning"] == null;
+        if ((!TimeTrackLogic.Logic.FunctionExists(Oids.idFunctionstimetrackPortalWarningsCreate) && isNewWarning) ||
+            (!TimeTrackLogic.Logic.FunctionExists(Oids.idFunctionstimetrackPortalWarningsUpdate) && !isNewWarning))
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", TimeTrackLogic.Logic.EmployeeDetails.HomeUrl);
+            return;
+        }
 
         var idWarning = SharedUtils.GetGuid(Request.QueryString["idWarning"]);
 
