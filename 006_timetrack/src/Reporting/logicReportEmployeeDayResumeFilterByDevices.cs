@@ -100,9 +100,9 @@ namespace Reporting
                             // reported.
                             while (aux < endDate)
                             {
-                                // Both bounds are strict, so a movement stamped exactly at the day
-                                // boundary matches neither this day nor the next.
-                                DataRow[] rows = empCalc.Select(string.Format("date > '{0}' AND date < '{1}' ", Utils.DateTimeToString(aux), Utils.DateTimeToString(aux.AddDays(1))));
+                                // The lower bound is inclusive and the upper one strict, so a movement
+                                // stamped exactly at midnight belongs to the day it starts.
+                                DataRow[] rows = empCalc.Select(string.Format("date >= '{0}' AND date < '{1}' ", Utils.DateTimeToString(aux), Utils.DateTimeToString(aux.AddDays(1))));
                                 // Days with no movements produce no row in this report.
                                 if (rows != null && rows.Length > 0)
                                 {
@@ -172,7 +172,7 @@ namespace Reporting
                                     // shows "06:00*".
                                     if (last == 1)
                                     {
-                                        DataRow[] rowNextDay = empCalc.Select(string.Format("date > '{0}' AND date < '{1}' ", Utils.DateTimeToString(aux.AddDays(1)), Utils.DateTimeToString(aux.AddDays(2))));
+                                        DataRow[] rowNextDay = empCalc.Select(string.Format("date >= '{0}' AND date < '{1}' ", Utils.DateTimeToString(aux.AddDays(1)), Utils.DateTimeToString(aux.AddDays(2))));
                                         if (rowNextDay != null && rowNextDay.Length > 0 && SharedUtils.IsExitMovement(rowNextDay[0]["movimentType"].ToString(), false))
                                         {
                                             DateTime date = Convert.ToDateTime(rowNextDay[0]["date"]);

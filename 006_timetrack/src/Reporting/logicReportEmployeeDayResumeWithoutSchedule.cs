@@ -72,11 +72,11 @@ namespace Reporting
                         string rhEmployeeNumber = movieOfEmployee.Rows[0]["rhEmployeeNumber"].ToString();
                         selectedEmployees.Rows.Add(idEmp, numEmp, nameEmp, depName, rhEmployeeNumber);
 
-                        // searchStop is exclusive, and both the lower and upper day bounds in the
-                        // select are strict.
+                        // searchStop is exclusive; the lower day bound in the select is inclusive
+                        // and the upper one strict.
                         while (aux < endDate)
                         {
-                            DataRow[] rows = movieOfEmployee.Select(string.Format("date > '{0}' AND date < '{1}' ", Utils.DateTimeToString(aux), Utils.DateTimeToString(aux.AddDays(1))));
+                            DataRow[] rows = movieOfEmployee.Select(string.Format("date >= '{0}' AND date < '{1}' ", Utils.DateTimeToString(aux), Utils.DateTimeToString(aux.AddDays(1))));
                             if (rows != null && rows.Length > 0)
                             {
                                 // Year 2000 is the "unset" value. A real movement dated in year
@@ -197,7 +197,7 @@ namespace Reporting
                                 // marked with "*" and removed from the next day.
                                 if (last == 1 || last == 3 || last == 5 || last == 7 || last == 9)
                                 {
-                                    DataRow[] rowNextDay = movieOfEmployee.Select(string.Format("date > '{0}' AND date < '{1}' ", Utils.DateTimeToString(aux.AddDays(1)), Utils.DateTimeToString(aux.AddDays(2))));
+                                    DataRow[] rowNextDay = movieOfEmployee.Select(string.Format("date >= '{0}' AND date < '{1}' ", Utils.DateTimeToString(aux.AddDays(1)), Utils.DateTimeToString(aux.AddDays(2))));
                                     if (rowNextDay != null && rowNextDay.Length > 0 && SharedUtils.IsExitMovement(rowNextDay[0]["movimentType"].ToString(), false))
                                     {
                                         DateTime date = Convert.ToDateTime(rowNextDay[0]["date"]);
