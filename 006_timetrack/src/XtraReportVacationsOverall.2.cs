@@ -235,11 +235,13 @@ namespace time.track
 
                 if (cellApproved != null)
                 {
+                    cellApproved.Text = "";
                     cellApproved.BackColor = Color.FromArgb(227, 227, 227);
                 }
 
                 if (cellNotApproved != null)
                 {
+                    cellNotApproved.Text = "";
                     cellNotApproved.BackColor = Color.FromArgb(227, 227, 227);
                 }
             }

@@ -233,7 +233,7 @@ namespace time.track
             // are still set.
             try
             {
-                if (brandConfig || !_logic.Parameters.ParametersDto.CompanyLogo.Equals("logologic.png") || (!_logic.Parameters.ParametersDto.CompanyLogo.Equals("report_logo.jpg")))
+                if (brandConfig || (!_logic.Parameters.ParametersDto.CompanyLogo.Equals("logologic.png") && !_logic.Parameters.ParametersDto.CompanyLogo.Equals("report_logo.jpg")))
                 {
                     // Tries the profile-picture lookup first. If that gives no image, it falls
                     // back to the plain picture lookup for the same logo name.
@@ -277,7 +277,7 @@ namespace time.track
             isPortal = true;
             try
             {
-                if (brandConfig || !_logic.Parameters.ParametersDto.CompanyLogo.Equals("logologic.png") || (!_logic.Parameters.ParametersDto.CompanyLogo.Equals("report_logo.jpg")))
+                if (brandConfig || (!_logic.Parameters.ParametersDto.CompanyLogo.Equals("logologic.png") && !_logic.Parameters.ParametersDto.CompanyLogo.Equals("report_logo.jpg")))
                 {
                     Image? image = Utils.SafeImageFromBytes(_logic.DbMethods.getEmployeeProfilePicture(_logic.Parameters.ParametersDto.CompanyLogo, "99999999-9999-9999-9999-999999999999", true));
                     xrPictureBox1.Image = image ?? Utils.SafeImageFromBytes(_logic.DbMethods.getEmployeePicture(_logic.Parameters.ParametersDto.CompanyLogo));
