@@ -136,7 +136,7 @@ namespace time.track.logic
             DateTime stopDateLimit = startDateLimit.AddMonths(1).AddSeconds(-1);
             List<HourPackageResumeDto> hourPackageResumeListDto = _logic.Database.GetHourPackageResumeListDto(new List<Guid>() { employeeDto.IdEmployees }, startDateLimit, stopDateLimit);
 
-            return GetTotalHourPackage(employeeDto, date, hourPackageResumeListDto, settings.HourPackageMaxMonthMinutes, settings.HourPackageMaxMonthPass, settings.HourPackageMaxQuarterPass, settings.HourPackageMaxMonthMinutesNegative);
+            return GetTotalHourPackage(employeeDto, date, hourPackageResumeListDto, settings.HourPackageMaxMonthMinutes, settings.HourPackageMaxMonthPass, settings.HourPackageMaxQuarterPass, -Math.Abs(settings.HourPackageMaxMonthMinutesNegative));
 
         }
 
