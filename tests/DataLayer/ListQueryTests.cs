@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using time.track.logic.Dtos;
 using Xunit;
@@ -24,6 +25,20 @@ namespace time.track.tests
                 db.Dtos.AddVisitorDto(visitor7);
 
                 Assert.Equal(visitor7.IdVisitors, db.Dtos.GetNextVisitorId(5));
+            }
+        }
+
+        [Fact]
+        public void AVacationIsListedForAPeriodLyingInsideIt()
+        {
+            using (var db = new TestDatabase())
+            {
+                var ana = new EmployeeDto { Name = "Ana", Number = 1 };
+                db.Dtos.AddEmployeeDto(ana);
+                var start = new DateTime(2024, 3, 4);
+                db.Dtos.AddVacationDto(new VacationDto { IdEmployees = ana.IdEmployees, Date = start, DateOfProccess = start, StartDate = start, EndDate = start.AddDays(5).AddMinutes(-1), NumberDays = 5 });
+
+                Assert.Single(db.Dtos.GetVacationListDto(new List<Guid> { ana.IdEmployees }, start.AddDays(1), start.AddDays(3).AddSeconds(-1), true));
             }
         }
 

@@ -67,6 +67,26 @@ namespace time.track.tests
         }
 
         [Fact]
+        public void AnAbsenceOverConsecutiveDaysMarksTheDaysWithoutSchedule()
+        {
+            var friday = new DateTime(2024, 3, 8);
+            var (db, employee) = CompanyWithScheduledEmployee(friday);
+            using (db)
+            {
+                ReasonDto reason = AddReason(db, false);
+                db.Load();
+
+                // The absence panel with consecutive days ticked, from Friday 09:00 to Monday 18:00.
+                ArrayList added = db.Logic.Core.ProcessAbsencesToDB(employee.IdEmployees, friday.AddHours(9), friday.AddDays(3).AddHours(18), reason.IdReasons, "Doctor", true, true, Guid.Empty, true, "", true, true, out List<Guid> _);
+
+                // The weekend days, without a schedule, get a marker that takes no time.
+                List<AbsenceDto> absences = added.OfType<AbsenceDto>().ToList();
+                Assert.Equal(new[] { friday, friday.AddDays(1), friday.AddDays(2), friday.AddDays(3) }, absences.Select(a => a.StartDate.Date));
+                Assert.All(absences.Skip(1).Take(2), a => Assert.Equal(a.StartDate, a.EndDate));
+            }
+        }
+
+        [Fact]
         public void AnAfternoonAbsenceLowersTheDaysExpectedHours()
         {
             var day = new DateTime(2024, 3, 5);

@@ -58,5 +58,21 @@ namespace time.track.tests
                 Assert.Equal(210, stored.Balance);
             }
         }
+
+        [Fact]
+        public void APastMonthCarriesTheBalanceOfTheMonthBeforeIt()
+        {
+            using (var db = new LogicDatabase())
+            {
+                EmployeeDto employee = db.AddEmployee(10, "Ana");
+                db.Load();
+                Logic logic = db.Logic;
+                DateTime lastMonth = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(-1);
+                DateTime monthBefore = lastMonth.AddMonths(-1);
+                logic.Database.AddHourPackageDto(new HourPackageDto { IdEmployee = employee.IdEmployees, Date = monthBefore, Month = monthBefore.Month, Year = monthBefore.Year, Balance = 100 });
+
+                Assert.Equal(100, logic.Core.GetTotalPackageHours(employee.IdEmployees, lastMonth.AddDays(3)));
+            }
+        }
     }
 }

@@ -147,6 +147,20 @@ namespace time.track.tests
             Assert.Equal(observations, stored.Observations);
             Assert.True(stored.ExtraHoursManual);
             Assert.Equal(TimeSpan.FromMinutes(90), stored.ExtraHoursManualValueTimeSpan);
+
+            // Once the day is closed, an edit that leaves the closed flag alone is refused.
+            stored.Closed = true;
+            Db.UpdateWorkResumeDto(stored);
+            Treatment(session, employee, Day, Day);
+            session.PostBack(Main + "gridExceptionList", "edit|0");
+            string refused = session.Post(new Dictionary<string, string>
+            {
+                [Main + "gridExceptionList$ed27"] = "Changed " + Unique(),
+                ["__EVENTTARGET"] = Main + "gridExceptionList",
+                ["__EVENTARGUMENT"] = "update"
+            });
+            Assert.Contains(Resx.ValidatedDayItIsNotPossibleToMakeChanges, refused);
+            Assert.Equal(observations, Db.GetWorkResumeDto(stored.IdWorkResume).Observations);
         }
 
         [Fact]

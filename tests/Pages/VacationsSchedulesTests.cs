@@ -149,6 +149,17 @@ namespace time.track.tests
             Assert.True(profile.Enabled);
             Assert.Contains(Oids.idDepartment, _portal.Database.GetProfileDepartmentListDtoByProfile(profile.IdProfile).Select(d => d.IdDepartment));
 
+            // A second plan saved from the same panel is a new plan, and the first keeps its name.
+            string second = session.Post(new Dictionary<string, string>
+            {
+                [Main + "ASPxTextBox1"] = "Second plan " + _tag,
+                [Main + "ASPxTextBox3"] = "S" + _tag,
+                [Main + "ButtonSave"] = "Save"
+            });
+            Assert.Contains("Monthly plan successfully added", second);
+            Assert.NotEqual(profile.IdProfile, _portal.Database.GetAllProfileDto().Single(p => p.Name == "Second plan " + _tag).IdProfile);
+            Assert.Equal("Plan " + _tag, _portal.Database.GetProfileDto(profile.IdProfile).Name);
+
             // The list of plans opens the plan again, and saving it answers with the way back to the list.
             string list = session.Get("Schedules/PanelEditMonthPlane.aspx");
             Match edit = Regex.Match(list, "__doPostBack\\(&#39;([^&]*)&#39;[^>]*>Plan " + _tag + "<");
