@@ -250,13 +250,13 @@ public partial class AlertDetails : BasePageExtended
                 // The value splits on ':' into the days part and the documents part. For example,
                 // "Days=30:Documents=1;3;" gives "Days=30" and "Documents=1;3;". With fewer than
                 // two parts nothing is selected and the text stays empty.
-                var entags = properties.Split(':');
+                var propertyParts = properties.Split(':');
 
-                if (entags.Length > 1)
+                if (propertyParts.Length > 1)
                 {
                     // "Days=30" splits on '=' into "Days" and "30". Only the second part is used
                     // as the spin value.
-                    var intervalValue = entags[0].Split('=');
+                    var intervalValue = propertyParts[0].Split('=');
 
                     if (intervalValue.Length > 1)
                     {
@@ -273,13 +273,13 @@ public partial class AlertDetails : BasePageExtended
                         // Item index n-1 corresponds to document id n, in the same order as the
                         // table built in LoadScreen for expiring documents. Reordering either
                         // place breaks this match.
-                        if (entags[1].Contains("1")) { listBoxProperties.Items[0].Selected = true; textProperties = textProperties + Resx.Contracts + "; "; }
-                        if (entags[1].Contains("2")) { listBoxProperties.Items[1].Selected = true; textProperties = textProperties + Resx.Competencies + "; "; }
-                        if (entags[1].Contains("3")) { listBoxProperties.Items[2].Selected = true; textProperties = textProperties + Resx.ProfessionalCategory + "; "; }
-                        if (entags[1].Contains("4")) { listBoxProperties.Items[3].Selected = true; textProperties = textProperties + Resx.Exam + "; "; }
-                        if (entags[1].Contains("5")) { listBoxProperties.Items[4].Selected = true; textProperties = textProperties + Resx.OperationalSkills + "; "; }
-                        if (entags[1].Contains("6")) { listBoxProperties.Items[5].Selected = true; textProperties = textProperties + Resx.Documents + "; "; }
-                        if (entags[1].Contains("7")) { listBoxProperties.Items[6].Selected = true; textProperties = textProperties + Resx.DocumentDelivered + "; "; }
+                        if (propertyParts[1].Contains("1")) { listBoxProperties.Items[0].Selected = true; textProperties = textProperties + Resx.Contracts + "; "; }
+                        if (propertyParts[1].Contains("2")) { listBoxProperties.Items[1].Selected = true; textProperties = textProperties + Resx.Competencies + "; "; }
+                        if (propertyParts[1].Contains("3")) { listBoxProperties.Items[2].Selected = true; textProperties = textProperties + Resx.ProfessionalCategory + "; "; }
+                        if (propertyParts[1].Contains("4")) { listBoxProperties.Items[3].Selected = true; textProperties = textProperties + Resx.Exam + "; "; }
+                        if (propertyParts[1].Contains("5")) { listBoxProperties.Items[4].Selected = true; textProperties = textProperties + Resx.OperationalSkills + "; "; }
+                        if (propertyParts[1].Contains("6")) { listBoxProperties.Items[5].Selected = true; textProperties = textProperties + Resx.Documents + "; "; }
+                        if (propertyParts[1].Contains("7")) { listBoxProperties.Items[6].Selected = true; textProperties = textProperties + Resx.DocumentDelivered + "; "; }
                     }
                 }
 

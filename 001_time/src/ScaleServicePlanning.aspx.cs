@@ -562,28 +562,28 @@ public partial class ScaleServicePlanning : BasePageExtended
                     {
                         foreach (var employeeScale in tmpScaleMonth)
                         {
-                            var objkey = ScaleServiceScheduleViewModelList.FirstOrDefault(x => x.IdSchedules == employeeScale.IdSchedules);
+                            var shiftSchedule = ScaleServiceScheduleViewModelList.FirstOrDefault(x => x.IdSchedules == employeeScale.IdSchedules);
 
-                            if (objkey != null)
+                            if (shiftSchedule != null)
                             {
                                 // The planning start is midnight (set from .Date), so the
                                 // difference in whole days is the 0-based column index. A shift on
                                 // the 3rd of a period starting on the 1st goes to Day3.
                                 var datediff = (employeeScale.Date - ScaleServicePlanningStartDate).Days;
-                                SetScheduleDay(line, datediff, objkey.Abbreviation);
+                                SetScheduleDay(line, datediff, shiftSchedule.Abbreviation);
                                 
-                                numberWorkHours += objkey.NumberOfWorkingHours;
+                                numberWorkHours += shiftSchedule.NumberOfWorkingHours;
                                 // A working shift on a Sunday uses up one owed Sunday day-off. The
                                 // clear entry has zero minutes and does not.
-                                if (objkey.NumberOfWorkingHours > 0 && (employeeScale.Date.DayOfWeek == DayOfWeek.Sunday))
+                                if (shiftSchedule.NumberOfWorkingHours > 0 && (employeeScale.Date.DayOfWeek == DayOfWeek.Sunday))
                                     sundayDayOff--;
                                 
-                                hoursComp += objkey.NumberOfHoursCompensation;
+                                hoursComp += shiftSchedule.NumberOfHoursCompensation;
                                 // Zero compensation is added to the positive total.
-                                if (objkey.NumberOfHoursCompensation >= 0)
-                                    positive += objkey.NumberOfHoursCompensation;
+                                if (shiftSchedule.NumberOfHoursCompensation >= 0)
+                                    positive += shiftSchedule.NumberOfHoursCompensation;
                                 else
-                                    negative += objkey.NumberOfHoursCompensation;
+                                    negative += shiftSchedule.NumberOfHoursCompensation;
                             }
                         }
                     }

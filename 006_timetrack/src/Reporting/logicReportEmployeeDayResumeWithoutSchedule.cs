@@ -62,21 +62,21 @@ namespace Reporting
                     DateTime endDate = searchStop;
                     // Movements are queried separately for each employee. Rows are removed from
                     // this table while pairing, which stops a later day from reusing them.
-                    DataTable movieOfEmployee = pLogic.DbMethods.GetLastEmployeeMovimentsWithoutWorkCodeFrominterval(idEmployees, searchStart, searchStop, false);
-                    if (movieOfEmployee != null && movieOfEmployee.Rows.Count > 0)
+                    DataTable movimentsOfEmployee = pLogic.DbMethods.GetLastEmployeeMovimentsWithoutWorkCodeFrominterval(idEmployees, searchStart, searchStop, false);
+                    if (movimentsOfEmployee != null && movimentsOfEmployee.Rows.Count > 0)
                     {
-                        string idEmp = movieOfEmployee.Rows[0]["idEmployees"].ToString();
-                        int numEmp = Convert.ToInt32(movieOfEmployee.Rows[0]["number"]);
-                        string nameEmp = movieOfEmployee.Rows[0]["name"].ToString();
-                        string depName = movieOfEmployee.Rows[0]["depName"].ToString();
-                        string rhEmployeeNumber = movieOfEmployee.Rows[0]["rhEmployeeNumber"].ToString();
+                        string idEmp = movimentsOfEmployee.Rows[0]["idEmployees"].ToString();
+                        int numEmp = Convert.ToInt32(movimentsOfEmployee.Rows[0]["number"]);
+                        string nameEmp = movimentsOfEmployee.Rows[0]["name"].ToString();
+                        string depName = movimentsOfEmployee.Rows[0]["depName"].ToString();
+                        string rhEmployeeNumber = movimentsOfEmployee.Rows[0]["rhEmployeeNumber"].ToString();
                         selectedEmployees.Rows.Add(idEmp, numEmp, nameEmp, depName, rhEmployeeNumber);
 
                         // searchStop is exclusive; the lower day bound in the select is inclusive
                         // and the upper one strict.
                         while (aux < endDate)
                         {
-                            DataRow[] rows = movieOfEmployee.Select(string.Format("date >= '{0}' AND date < '{1}' ", Utils.DateTimeToString(aux), Utils.DateTimeToString(aux.AddDays(1))));
+                            DataRow[] rows = movimentsOfEmployee.Select(string.Format("date >= '{0}' AND date < '{1}' ", Utils.DateTimeToString(aux), Utils.DateTimeToString(aux.AddDays(1))));
                             if (rows != null && rows.Length > 0)
                             {
                                 // Year 2000 is the "unset" value. A real movement dated in year
@@ -189,7 +189,7 @@ namespace Reporting
                                                 break;
                                         }
                                     }
-                                    movieOfEmployee.Rows.Remove(row);
+                                    movimentsOfEmployee.Rows.Remove(row);
                                 }
 
                                 // If an entry is still open at day's end, the next day's first
@@ -197,7 +197,7 @@ namespace Reporting
                                 // marked with "*" and removed from the next day.
                                 if (last == 1 || last == 3 || last == 5 || last == 7 || last == 9)
                                 {
-                                    DataRow[] rowNextDay = movieOfEmployee.Select(string.Format("date >= '{0}' AND date < '{1}' ", Utils.DateTimeToString(aux.AddDays(1)), Utils.DateTimeToString(aux.AddDays(2))));
+                                    DataRow[] rowNextDay = movimentsOfEmployee.Select(string.Format("date >= '{0}' AND date < '{1}' ", Utils.DateTimeToString(aux.AddDays(1)), Utils.DateTimeToString(aux.AddDays(2))));
                                     if (rowNextDay != null && rowNextDay.Length > 0 && SharedUtils.IsExitMovement(rowNextDay[0]["movimentType"].ToString(), false))
                                     {
                                         DateTime date = Convert.ToDateTime(rowNextDay[0]["date"]);
@@ -234,7 +234,7 @@ namespace Reporting
                                                 last = 10;
                                                 break;
                                         }
-                                        movieOfEmployee.Rows.Remove(rowNextDay[0]);
+                                        movimentsOfEmployee.Rows.Remove(rowNextDay[0]);
                                     }
                                 }
 

@@ -70,7 +70,7 @@ namespace time.track.logic
                         // This is the complement of the filter above: codes that are non-numeric
                         // or above 10. The shift start is added only when the day has no earlier
                         // movement of either kind, so this punch is the first of the day.
-                        var timeMovGTE11 = lastMovimentsOfDay.Where(x => (!int.TryParse(x.WorkCode, out int as1) || as1 > 10) && x.Date >= schedule.StartOfDay && x.Date < date).ToList();
+                        var timeMovGTE11 = lastMovimentsOfDay.Where(x => (!int.TryParse(x.WorkCode, out int code) || code > 10) && x.Date >= schedule.StartOfDay && x.Date < date).ToList();
                         if (timeMovGTE11 != null && timeMovGTE11.Count == 0)
                         {
                             // One second before the punch, so the generated start sorts ahead of
@@ -116,7 +116,7 @@ namespace time.track.logic
                             var lastMovimentDate = lastMoviment.Date;
                             // This uses a strict > lastMovimentDate. Any movement above code 10
                             // between that exit and this punch cancels the automatic start.
-                            var timeMovGTE11ByLastDate = lastMovimentsOfDay.Where(x => (!int.TryParse(x.WorkCode, out int do1) || do1 > 10) && x.Date > lastMovimentDate && x.Date < date).ToList();
+                            var timeMovGTE11ByLastDate = lastMovimentsOfDay.Where(x => (!int.TryParse(x.WorkCode, out int code) || code > 10) && x.Date > lastMovimentDate && x.Date < date).ToList();
                             if (timeMovGTE11ByLastDate != null && timeMovGTE11ByLastDate.Count == 0)
                             {
                                 var dateStart = date.AddSeconds(-1);

@@ -594,12 +594,12 @@ namespace time.track.logic
             List<MovementDto> lastTimeMovements = movementsList
                 .Where(x =>
                 {
-                    if (!int.TryParse(x.WorkCode, out int motherTaskCode))
+                    if (!int.TryParse(x.WorkCode, out int workCode))
                     {
                         return false;
                     }
 
-                    return motherTaskCode >= -1 && !(motherTaskCode > 10);
+                    return workCode >= -1 && !(workCode > 10);
                 })
                 .ToList();
 

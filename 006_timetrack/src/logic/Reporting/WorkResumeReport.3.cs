@@ -745,11 +745,11 @@ namespace time.track.logic.Reporting {
                             // is built from all of them.
                             var filteredDayAbsences = absences.Where(_ => _.Absence.StartDate.Date == currentDate).ToList();
                             if (filteredDayAbsences != null && filteredDayAbsences.Count > 0) {
-                                var lst = filteredDayAbsences.First();
+                                var firstAbsence = filteredDayAbsences.First();
                                 hasExceptions = true;
                                 AddEmployee(model.SelectedEmployeesAbsences, employee, department.Name, funcao);
-                                backColor = lst.Reason.BackColor;
-                                textColor = lst.Reason.TextColor;
+                                backColor = firstAbsence.Reason.BackColor;
+                                textColor = firstAbsence.Reason.TextColor;
                                 if (showAbsenceDetails) {
                                     absenceDescription = Utils.BuildAbsenceInfo(filteredDayAbsences, true);
                                 }
