@@ -7,7 +7,7 @@ namespace DataLayer
 {
     public partial class DataLayerDtos
     {
-        #region etapa4
+        #region ScaleService
         public List<ScaleServiceRuleDto> GetScaleServiceRuleListDtoByScaleService(Guid IdScalesServices)
         {
             var query = string.Format(@"
@@ -87,7 +87,7 @@ namespace DataLayer
         }
         #endregion
 
-        #region etapa5
+        #region Statistic
         public StatisticDto GetStatisticListDtoByDate(DateTime date)
         {
             // Covers the whole calendar day, from midnight of date to GetEndDay(date). Only the
