@@ -859,8 +859,8 @@ namespace time.track.logic
                     // equality. The stored movimentType value must match exactly, casing and
                     // hyphens included, or the punch ends in the unidentified branch and returns
                     // false.
-                    if (movementType == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || //IN
-                    movementType == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53")
+                    if (movementType == Util.constMovementTypeScheduleIN || //IN
+                    movementType == Util.constMovementTypeBreakIN)
                     {
                         Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                         if (update)
@@ -872,7 +872,7 @@ namespace time.track.logic
                             AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " SCHEDULE OUT  on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                         }
                     }
-                    else if (movementType == "efbee471-0088-4938-b963-2d3ef7b63a55")//EXTRA HOURS IN
+                    else if (movementType == Util.constMovementTypeExtraHoursIN)//EXTRA HOURS IN
                     {
                         Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursOUT");
                         if (update)
@@ -884,9 +884,9 @@ namespace time.track.logic
                             AddMovement(movementDate, idEmployees, nameEmployee, schedule.IdSchedules.ToString(), Util.constMovementTypeExtraHoursMovementtTypeScheduleOUT, idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS OUT  on date: " + movementDate.ToString(), workCode, tnaEvent, reasonDto);
                         }
                     }
-                    else if (movementType == "15fdeb65-f005-4af2-bce3-b65007b2044a" || //OUT
-                    movementType == "0570cc01-35b1-4060-a64b-dc047fcb5276" ||
-                    movementType == "537680e4-965b-4464-a75d-9571fca36bb5")//extraHoursOutScheduleMovementType Type
+                    else if (movementType == Util.constMovementTypeScheduleOUT || //OUT
+                    movementType == Util.constMovementTypeBreakOUT ||
+                    movementType == Util.constMovementTypeExtraHoursMovementtTypeScheduleOUT)//extraHoursOutScheduleMovementType Type
                     {
                         Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "extraHoursIN");
                         if (update)

@@ -431,7 +431,7 @@ namespace time.track.logic
                                         entryStartHourCompleted = entryStartHourCompleted.AddHours(-entryStartHour.Hour);
                                         entryStartHourCompleted = entryStartHourCompleted.AddMinutes(-entryStartHour.Minute);
                                         entryStartHourCompleted = entryStartHourCompleted.AddSeconds(-entryStartHour.Second);
-                                        CoreOperations co1 = new CoreOperations(entryStartHourCompleted, 3, idCoreSchedulesCount);
+                                        CoreOperations co1 = new CoreOperations(entryStartHourCompleted, (int)OperationType.NotStart, idCoreSchedulesCount);
 
                                         operations.Add(co1);
 
@@ -480,7 +480,7 @@ namespace time.track.logic
                                         exitStopHourCompleted = exitStopHourCompleted.AddHours(exitStopHour.Hour);
                                         exitStopHourCompleted = exitStopHourCompleted.AddMinutes(exitStopHour.Minute);
                                         exitStopHourCompleted = exitStopHourCompleted.AddSeconds(exitStopHour.Second);
-                                        CoreOperations co5 = new CoreOperations(exitStopHourCompleted, 2, idCoreSchedulesCount);
+                                        CoreOperations co5 = new CoreOperations(exitStopHourCompleted, (int)OperationType.Start, idCoreSchedulesCount);
 
                                         operations.Add(co5);
 
@@ -560,7 +560,7 @@ namespace time.track.logic
                                     entryStartHourCompleted = entryStartHourCompleted.AddSeconds(-entryStartHour.Second);
                                     // Here the entry-window open is created with type 3, as in
                                     // the first pass.
-                                    CoreOperations co1 = new CoreOperations(entryStartHourCompleted, 3, idCoreSchedulesCount);
+                                    CoreOperations co1 = new CoreOperations(entryStartHourCompleted, (int)OperationType.NotStart, idCoreSchedulesCount);
 
                                     operations.Add(co1);
 
@@ -601,7 +601,7 @@ namespace time.track.logic
                                     exitStopHourCompleted = exitStopHourCompleted.AddHours(exitStopHour.Hour);
                                     exitStopHourCompleted = exitStopHourCompleted.AddMinutes(exitStopHour.Minute);
                                     exitStopHourCompleted = exitStopHourCompleted.AddSeconds(exitStopHour.Second);
-                                    CoreOperations co5 = new CoreOperations(exitStopHourCompleted, 2, idCoreSchedulesCount);
+                                    CoreOperations co5 = new CoreOperations(exitStopHourCompleted, (int)OperationType.Start, idCoreSchedulesCount);
 
                                     operations.Add(co5);
 

@@ -32,7 +32,7 @@ namespace time.track.logic
             // These are the employees still to classify. Each one is removed when a schedule
             // handles them, so an employee in several schedules is classified only once. Whoever
             // is left over is checked in the final loop using only today's movements.
-            var employeesControlled = _logic.AuxiliarTables.Employees.Where(x => x.Enable && (x.TypeOfApproval == 0 || x.TypeOfApproval == 3 || x.TypeOfApproval == 4)).Select(x => x.IdEmployees).ToList();
+            var employeesControlled = _logic.AuxiliarTables.Employees.Where(x => x.Enable && (x.TypeOfApproval == TypeOfApproval.Habilitado || x.TypeOfApproval == TypeOfApproval.Conformado || x.TypeOfApproval == TypeOfApproval.ConformadoAutomatico)).Select(x => x.IdEmployees).ToList();
 
             // clone the list
             var scheds = new ArrayList();
