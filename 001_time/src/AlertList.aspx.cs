@@ -48,7 +48,7 @@ public partial class AlertList : BasePageExtended
                 // loads from the database.
                 BindGridView();
             }
-            ((Dictionary<string, object>)ASPxGridView1.JSProperties)["cpEditRedirectUrl"] = "AlertDetails.aspx?idAlerts=";
+            ASPxGridView1.JSProperties["cpEditRedirectUrl"] = "AlertDetails.aspx?idAlerts=";
         }
         catch (Exception ex)
         {
@@ -98,14 +98,14 @@ public partial class AlertList : BasePageExtended
         {
             if (TimeTrackLogic.Logic.Database.DeleteAlertDto(id))
             {
-                ((Dictionary<string, object>)ASPxGridView1.JSProperties)["cpAlertIcon"] = "s"; ((Dictionary<string, object>)ASPxGridView1.JSProperties)["cpAlertMessage"] = Resx.AlertDeletedSuccessfully;
+                ASPxGridView1.JSProperties["cpAlertIcon"] = "s"; ASPxGridView1.JSProperties["cpAlertMessage"] = Resx.AlertDeletedSuccessfully;
                 // Reloading the full list keeps the session copy in step with the database after a
                 // delete.
                 LoadInitData();
             }
             else
             {
-                ((Dictionary<string, object>)ASPxGridView1.JSProperties)["cpAlertIcon"] = "e"; ((Dictionary<string, object>)ASPxGridView1.JSProperties)["cpAlertMessage"] = Resx.ErrorDeletingAlert;
+                ASPxGridView1.JSProperties["cpAlertIcon"] = "e"; ASPxGridView1.JSProperties["cpAlertMessage"] = Resx.ErrorDeletingAlert;
             }
         }
     }

@@ -110,8 +110,8 @@ public partial class ReportWarningsDocumentsEmployees : BasePageExtended
                 ShowAlertBox("Escolha um aviso!", "Warning", "");
                 return;
             }            
-            TimeTrackLogic.Logic.EmployeeDetails.StartDateFilters = (DateTime)ASPxDateEdit1.Date;
-            TimeTrackLogic.Logic.EmployeeDetails.EndDateFilters = (DateTime)ASPxDateEdit2.Date;
+            TimeTrackLogic.Logic.EmployeeDetails.StartDateFilters = ASPxDateEdit1.Date;
+            TimeTrackLogic.Logic.EmployeeDetails.EndDateFilters = ASPxDateEdit2.Date;
 
             // Guid.Parse throws on a value that is not a Guid. The throw is caught below.
             List<Guid> warningIds = listBox.SelectedItems.Cast<ListEditItem>().Select(i => Guid.Parse(i.Value.ToString())).ToList();

@@ -21,7 +21,7 @@ namespace time.track
   public class XtraReportEvacuation : XtraReport
   {
     private readonly Logic _logic;
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private XRPageInfo xrPageInfo1;
     private DetailBand Detail;
     private XRTable xrTable1;
@@ -85,23 +85,23 @@ namespace time.track
         {
           Image image = Utils.SafeImageFromBytes(this._logic.DbMethods.getEmployeeProfilePicture(this._logic.Parameters.ParametersDto.CompanyLogo, "99999999-9999-9999-9999-999999999999", true));
           // If the profile-picture lookup yields no image, the plain picture lookup is tried next.
-          this.xrPictureBox1.Image = (Image) image ?? (Image) Utils.SafeImageFromBytes(this._logic.DbMethods.getEmployeePicture(this._logic.Parameters.ParametersDto.CompanyLogo));
+          this.xrPictureBox1.Image = image ?? Utils.SafeImageFromBytes(this._logic.DbMethods.getEmployeePicture(this._logic.Parameters.ParametersDto.CompanyLogo));
         }
       }
       catch (Exception ex)
       {
         // Any failure while loading the logo is logged and the built-in logo from
         // InitializeComponent stays in place.
-        utils.Shared.Log.Error((object) ("addData: " + ex.Message), ex);
+        utils.Shared.Log.Error("addData: " + ex.Message, ex);
       }
       this.xrLabelUsername.Text = this._logic.EmployeeDetails.User.Username;
       this.setLanguage();
-      this.DataSource = (object) reportAccessEvacuationList;
+      this.DataSource = reportAccessEvacuationList;
       // Counts entries, not distinct people. For example, three entries print as "Total:  3".
       this.xrLabelTotalValue.Text = Resx.Total + ":  " + reportAccessEvacuationList.Count.ToString();
     }
 
-    private Bitmap Bytes2Bitmap(byte[] bytes) => new Bitmap((Stream) new MemoryStream(bytes));
+    private Bitmap Bytes2Bitmap(byte[] bytes) => new Bitmap(new MemoryStream(bytes));
 
     private void setLanguage()
     {

@@ -47,7 +47,7 @@ namespace time.track
                         .ToList();
 
                     //report administered with group
-                    (DetailReport as XtraReportBase).DataSource = users;
+                    DetailReport.DataSource = users;
 
                     // Totals are matched on both month and year, so the same month in two
                     // different years stays separate.
@@ -85,7 +85,7 @@ namespace time.track
                     // For example, year 2023 and month 2 give 28 days.
                     int numberDays = System.DateTime.DaysInMonth(Convert.ToInt32(dtOrder[0]), Convert.ToInt32(dtOrder[1]));
 
-                    (DetailReport as XtraReportBase).DataSource = dtMonth;
+                    DetailReport.DataSource = dtMonth;
 
                     //set totals for every day!!
                     DataTable dtMonthTotals = logic.Utils.FilterTable(dtResultTotals, filter);

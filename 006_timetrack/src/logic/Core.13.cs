@@ -168,7 +168,7 @@ namespace time.track.logic
                         extraHours = DateTime.Now.Date; //para usar a parte do trabalho extraordinario entrar, mas sem usar a parte das horas extraordinarias serem adicionadas
                                                         //ao total de horas efectivas.
 
-                    totalMinutesWorked += (int)((((effectiveWorkHours.Hour * 60) + (effectiveWorkHours.Minute)) + ((extraHours.Hour * 60) + (extraHours.Minute)))); //reset to min;
+                    totalMinutesWorked += (((effectiveWorkHours.Hour * 60) + (effectiveWorkHours.Minute)) + ((extraHours.Hour * 60) + (extraHours.Minute))); //reset to min;
                 }
                 
                 // Positive means surplus and negative means shortfall. For example, 2500 worked

@@ -767,7 +767,7 @@ namespace time.track.logic
                             if (valueToUpdate != 0)
                             {
                                 currentHourPackageResume.IdEmployee = employee.IdEmployees;
-                                currentHourPackageResume.Total = (float)valueToUpdate;
+                                currentHourPackageResume.Total = valueToUpdate;
                                 currentHourPackageResume.Date = date;
                                 currentHourPackageResume.Day = date.Day;
                                 currentHourPackageResume.Month = date.Month;
@@ -781,7 +781,7 @@ namespace time.track.logic
                         }
                         else if (currentHourPackageResume.Total != valueToUpdate)
                         {
-                            currentHourPackageResume.Total = (float)valueToUpdate;
+                            currentHourPackageResume.Total = valueToUpdate;
 
                             _logic.Database.UpdateHourPackageResumeDto(currentHourPackageResume);
                         }

@@ -110,7 +110,7 @@ namespace TimeTrackPortal.Users
             // before DataBind.
             GridViewDataComboBoxColumn columnMachineType = this.ASPxGridView1.Columns.OfType<GridViewDataComboBoxColumn>().FirstOrDefault(c => c.FieldName == "IdRoles");
             if (columnMachineType != null)
-                ((AutoCompleteBoxPropertiesBase)columnMachineType.PropertiesComboBox).DataSource = TimeTrackLogic.Logic.AuxiliarTables.Roles;
+                columnMachineType.PropertiesComboBox.DataSource = TimeTrackLogic.Logic.AuxiliarTables.Roles;
 
             this.ASPxGridView1.DataSource = UserDtoList;
             this.ASPxGridView1.DataBind();
