@@ -324,8 +324,7 @@ namespace DataLayer
             // Only the first matching movement is returned, and no ORDER BY is given, so if
             // several rows match the same employee and date, which one comes back is not fixed.
             // Null means no movement matched.
-            var employees = GenericRepository.QueryCustom<MovementDto>(sql).FirstOrDefault();
-            return employees;
+            return GenericRepository.QueryCustom<MovementDto>(sql).FirstOrDefault();
         }
 
         /// <summary>

@@ -582,8 +582,7 @@ namespace DataLayer
                 ORDER BY createdAt DESC ";
 
             // Returns the newest live request for idGeneral, or null when there is none.
-            var list = GenericRepository.QueryCustom<TrackingRequestDto>(sql).FirstOrDefault();
-            return list;
+            return GenericRepository.QueryCustom<TrackingRequestDto>(sql).FirstOrDefault();
         }
         public List<EmployeeDataChangedDto> GetEmployeeDataChangedListDto(bool approved, bool deleted, string order)
         {

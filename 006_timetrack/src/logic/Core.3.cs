@@ -32,7 +32,7 @@ namespace time.track.logic
         {
             // The command is a '|'-separated positional list, so the field order must match what
             // reads it. The result is discarded, so a failed insert is silent.
-            CommandsDeviceDto commandsDevice = AddCommandsDeviceDto(idDevices, Oids.idCommandsSendUser, "Enviar utilizador número " + number + " para o terminal",
+            AddCommandsDeviceDto(idDevices, Oids.idCommandsSendUser, "Enviar utilizador número " + number + " para o terminal",
                 $"{number}|{hasPassword}|{hasCard}|{hasFingerPrint}|{hasFace}|{hasAccess}|{privilege}|{doorsInBio}|{hasPalm}|{sendPassword}|{sendCard}|{sendFingerPrint}|{sendFace}|{sendPalm}|{sendVisibleLight}|{sendBioPhoto}");
         }
 
