@@ -26,13 +26,13 @@ public partial class AlertDetails : BasePageExtended
     public string infoTemplates = "";
 
     /// <summary>
-    /// The value is backed by session state so that it survives the postbacks between loading an
-    /// existing alert and saving it.
+    /// The value is backed by session state, one list per alert, so that it survives the postbacks
+    /// between loading an existing alert and saving it.
     /// </summary>
     public List<EmployeeAlertDto> EmployeeAlertList
     {
-        get { return GetSessionValue<List<EmployeeAlertDto>>("EmployeeAlertList"); }
-        set { SetSessionValue("EmployeeAlertList", value); }
+        get { return GetSessionValue<List<EmployeeAlertDto>>("EmployeeAlertList" + Request.QueryString["idAlerts"]); }
+        set { SetSessionValue("EmployeeAlertList" + Request.QueryString["idAlerts"], value); }
     }
 
     protected void Page_Load(object sender, EventArgs e)
@@ -312,20 +312,22 @@ public partial class AlertDetails : BasePageExtended
                     listBoxProperties.UnselectAll();
 
                     // These labels repeat the table bound in LoadScreen for unfilled documents,
-                    // and positions must stay aligned with ids 1 to 13.
-                    if (properties.Contains("1")) { listBoxProperties.Items[0].Selected = true; textProperties = textProperties + "NIF" + "; "; }
-                    if (properties.Contains("2")) { listBoxProperties.Items[1].Selected = true; textProperties = textProperties + "CC/BI" + "; "; }
-                    if (properties.Contains("3")) { listBoxProperties.Items[2].Selected = true; textProperties = textProperties + "Passaporte" + "; "; }
-                    if (properties.Contains("4")) { listBoxProperties.Items[3].Selected = true; textProperties = textProperties + "Morada" + "; "; }
-                    if (properties.Contains("5")) { listBoxProperties.Items[4].Selected = true; textProperties = textProperties + "Código-postal" + "; "; }
-                    if (properties.Contains("6")) { listBoxProperties.Items[5].Selected = true; textProperties = textProperties + "Telemovel pessoal" + "; "; }
-                    if (properties.Contains("7")) { listBoxProperties.Items[6].Selected = true; textProperties = textProperties + "Telemovel empresa" + "; "; }
-                    if (properties.Contains("8")) { listBoxProperties.Items[7].Selected = true; textProperties = textProperties + "Telefone pessoal" + "; "; }
-                    if (properties.Contains("9")) { listBoxProperties.Items[8].Selected = true; textProperties = textProperties + "Telefone empresa" + "; "; }
-                    if (properties.Contains("10")) { listBoxProperties.Items[9].Selected = true; textProperties = textProperties + "Email pessoal" + "; "; }
-                    if (properties.Contains("11")) { listBoxProperties.Items[10].Selected = true; textProperties = textProperties + "Email empresa" + "; "; }
-                    if (properties.Contains("12")) { listBoxProperties.Items[11].Selected = true; textProperties = textProperties + "NIB" + "; "; }
-                    if (properties.Contains("13")) { listBoxProperties.Items[12].Selected = true; textProperties = textProperties + "Segurança Social" + "; "; }
+                    // and positions must stay aligned with ids 1 to 13. The stored "1;10;" is
+                    // split into whole ids, so 10 to 13 don't also tick 1, 2 or 3.
+                    var ids = properties.Split(';');
+                    if (ids.Contains("1")) { listBoxProperties.Items[0].Selected = true; textProperties = textProperties + "NIF" + "; "; }
+                    if (ids.Contains("2")) { listBoxProperties.Items[1].Selected = true; textProperties = textProperties + "CC/BI" + "; "; }
+                    if (ids.Contains("3")) { listBoxProperties.Items[2].Selected = true; textProperties = textProperties + "Passaporte" + "; "; }
+                    if (ids.Contains("4")) { listBoxProperties.Items[3].Selected = true; textProperties = textProperties + "Morada" + "; "; }
+                    if (ids.Contains("5")) { listBoxProperties.Items[4].Selected = true; textProperties = textProperties + "Código-postal" + "; "; }
+                    if (ids.Contains("6")) { listBoxProperties.Items[5].Selected = true; textProperties = textProperties + "Telemovel pessoal" + "; "; }
+                    if (ids.Contains("7")) { listBoxProperties.Items[6].Selected = true; textProperties = textProperties + "Telemovel empresa" + "; "; }
+                    if (ids.Contains("8")) { listBoxProperties.Items[7].Selected = true; textProperties = textProperties + "Telefone pessoal" + "; "; }
+                    if (ids.Contains("9")) { listBoxProperties.Items[8].Selected = true; textProperties = textProperties + "Telefone empresa" + "; "; }
+                    if (ids.Contains("10")) { listBoxProperties.Items[9].Selected = true; textProperties = textProperties + "Email pessoal" + "; "; }
+                    if (ids.Contains("11")) { listBoxProperties.Items[10].Selected = true; textProperties = textProperties + "Email empresa" + "; "; }
+                    if (ids.Contains("12")) { listBoxProperties.Items[11].Selected = true; textProperties = textProperties + "NIB" + "; "; }
+                    if (ids.Contains("13")) { listBoxProperties.Items[12].Selected = true; textProperties = textProperties + "Segurança Social" + "; "; }
                 }
 
                 ASPxDropDownEditProperties.Text = textProperties;
@@ -480,7 +482,7 @@ public partial class AlertDetails : BasePageExtended
         // today. Only links created in this save get the value.
         if (alertDto.IdAlertType == Oids.idAlertsTypeApprovedRejectedInfo || alertDto.IdAlertType == Oids.idAlertsTypeEmployeesVacationsFaults || alertDto.IdAlertType == Oids.idAlertsTypeMarkVacations || alertDto.IdAlertType == Oids.idAlertsTypeApproveVacations || alertDto.IdAlertType == Oids.idAlertsTypeMarkAbsences || alertDto.IdAlertType == Oids.idAlertsTypeApproveAbences || alertDto.IdAlertType == Oids.idAlertsTypeMarkMoviments || alertDto.IdAlertType == Oids.idAlertsTypeApproveMoviments || alertDto.IdAlertType == Oids.idAlertsTypeProofOfLifeSuccess || alertDto.IdAlertType == Oids.idAlertsTypeVacationsExceeded || alertDto.IdAlertType == Oids.idAlertsTypeSchedulesChangesRequest || alertDto.IdAlertType == Oids.idAlertsTypeSchedulesChangesApproved || alertDto.IdAlertType == Oids.idAlertsTypeSchedulesChangesRejected || alertDto.IdAlertType == Oids.idAlertsTypeSchedulesChangesDeleted || alertDto.IdAlertType == Oids.idAlertsTypeSchedulesChangesEmployeesRequest || alertDto.IdAlertType == Oids.idAlertsTypeSchedulesChangesEmployeesApproved || alertDto.IdAlertType == Oids.idAlertsTypeSchedulesChangesEmployeesRejected || alertDto.IdAlertType == Oids.idAlertsTypeSchedulesChangesEmployeesDeleted || alertDto.IdAlertType == Oids.idAlertsTypeSchedulesChangesEmployeesApprovedByEmployee || alertDto.IdAlertType == Oids.idAlertsTypeSchedulesChangesEmployeesRejectedByEmployee || alertDto.IdAlertType == Oids.idAlertsTypeUnmarkVacations || alertDto.IdAlertType == Oids.idAlertsTypeExpensesApprovedRejected || alertDto.IdAlertType == Oids.idAlertsTypeExpensesRequest)
         { hourOfProcess = hourOfProcess.AddYears(100); }
-        else if (alertDto.IdAlertType == Oids.idAlertsTypeConsecutiveFaults || alertDto.IdAlertType == Oids.idAlertsTypeConsecutivesLates || alertDto.IdAlertType == Oids.idAlertsTypeDayExtraHours || alertDto.IdAlertType == Oids.idAlertsTypeLateLimite || alertDto.IdAlertType == Oids.idAlertsTypeMonthExtraHours || alertDto.IdAlertType == Oids.idAlertsTypeMonthFaults || alertDto.IdAlertType == Oids.idAlertsTypeYearExtraHours || alertDto.IdAlertType == Oids.idAlertsTypeYearFaults || alertDto.IdAlertType == Oids.idAlertsTypeReactivation || alertDto.IdAlertType == Oids.idAlertsTypeMonthlyPayment || alertDto.IdAlertType == Oids.idAlertsTypeUntrainedDays || alertDto.IdAlertType == Oids.idAlertsTypeHomeYears || alertDto.IdAlertType == Oids.idAlertsTypeMovementsTasksToBeApproved || alertDto.IdAlertType == Oids.idAlertsTypeProofOfLifeApproachingDate || alertDto.IdAlertType == Oids.idAlertsTypeTravelBreakYearLimit || alertDto.IdAlertType == Oids.idAlertsTypeTravelBreakDaysWithoutBreak || alertDto.IdAlertType == Oids.idAlertsTypeTravelBreakOutsideHomeArea)
+        else if (alertDto.IdAlertType == Oids.idAlertsTypeConsecutiveFaults || alertDto.IdAlertType == Oids.idAlertsTypeConsecutivesLates || alertDto.IdAlertType == Oids.idAlertsTypeDayExtraHours || alertDto.IdAlertType == Oids.idAlertsTypeLateLimite || alertDto.IdAlertType == Oids.idAlertsTypeMonthExtraHours || alertDto.IdAlertType == Oids.idAlertsTypeMonthFaults || alertDto.IdAlertType == Oids.idAlertsTypeYearExtraHours || alertDto.IdAlertType == Oids.idAlertsTypeYearFaults || alertDto.IdAlertType == Oids.idAlertsTypeMonthLate || alertDto.IdAlertType == Oids.idAlertsTypeReactivation || alertDto.IdAlertType == Oids.idAlertsTypeMonthlyPayment || alertDto.IdAlertType == Oids.idAlertsTypeUntrainedDays || alertDto.IdAlertType == Oids.idAlertsTypeHomeYears || alertDto.IdAlertType == Oids.idAlertsTypeMovementsTasksToBeApproved || alertDto.IdAlertType == Oids.idAlertsTypeProofOfLifeApproachingDate || alertDto.IdAlertType == Oids.idAlertsTypeTravelBreakYearLimit || alertDto.IdAlertType == Oids.idAlertsTypeTravelBreakDaysWithoutBreak || alertDto.IdAlertType == Oids.idAlertsTypeTravelBreakOutsideHomeArea)
         {
             // Day-based evaluation types start at 04:00 tomorrow and also save the spin value.
             hourOfProcess = hourOfProcess.AddDays(1);

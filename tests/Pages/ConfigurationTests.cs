@@ -156,6 +156,36 @@ namespace time.track.tests
             Assert.Equal("3", alert.Properties);
             Assert.Equal("09:30:00", alert.Time);
             Assert.Equal(employee.IdEmployees, _portal.Database.GetEmployeeAlertListDtoByAlert(alert.IdAlerts).Single().IdEmployees);
+
+            // A monthly lates alert keeps its number of delays too.
+            session.Get("Alerts/AlertDetails.aspx");
+            session.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = Main + "ASPxComboBoxType", [Main + "ASPxComboBoxType"] = Oids.idAlertsTypeMonthLate.ToString() });
+            session.Post(new Dictionary<string, string> { [Main + "ASPxTextBoxName"] = "Lates " + _tag, [Employees] = employee.IdEmployees.ToString(), [Main + "ASPxSpinProperties"] = "4", [Main + "ASPxTimeEditTime"] = "09:30:00", [Main + "ButtonSave"] = "Save" });
+            Assert.Equal("4", _portal.Database.GetAllAlertDto().Single(a => a.Name == "Lates " + _tag).Properties);
+        }
+
+        [Fact]
+        public void AlertDetailsSavesTheAlertItOpenedBesideAnother()
+        {
+            EmployeeDto reader = AddEmployee("Ana");
+            EmployeeDto other = AddEmployee("Rui");
+            var documents = new AlertDto { Name = "Documents " + _tag, IdAlertType = Oids.idAlertsTypeDocumentsNotFilled, Time = "08:00:00", Date = new DateTime(2024, 5, 1), Active = 1, DaysToRepeat = "", Properties = "10;" };
+            _portal.Database.AddAlertDto(documents);
+            AlertDto faults = AddAlert("Faults");
+            _portal.Database.AddEmployeeAlertDto(new EmployeeAlertDto { IdAlerts = documents.IdAlerts, IdEmployees = reader.IdEmployees, LastProcess = new DateTime(2024, 5, 1) });
+            _portal.Database.AddEmployeeAlertDto(new EmployeeAlertDto { IdAlerts = faults.IdAlerts, IdEmployees = other.IdEmployees, LastProcess = new DateTime(2024, 5, 1) });
+
+            var session = new PortalSession().LogIn();
+            string page = session.Get("Alerts/AlertDetails.aspx?idAlerts=" + documents.IdAlerts);
+            // The other alert opens in a second tab, then the first one is saved as it was shown.
+            session.Get("Alerts/AlertDetails.aspx?idAlerts=" + faults.IdAlerts);
+            session.Page = page;
+            Assert.Contains(Resx.AlertUpdatedSuccessfully, session.Post(new Dictionary<string, string> { [Main + "ButtonSave"] = "Save" }));
+
+            // The personal email (10) stays the only document, not NIF (1) with it, and each alert keeps its own employee.
+            Assert.Equal("10;", _portal.Database.GetAlertDto(documents.IdAlerts).Properties);
+            Assert.Equal(reader.IdEmployees, _portal.Database.GetEmployeeAlertListDtoByAlert(documents.IdAlerts).Single().IdEmployees);
+            Assert.Equal(other.IdEmployees, _portal.Database.GetEmployeeAlertListDtoByAlert(faults.IdAlerts).Single().IdEmployees);
         }
 
         [Fact]

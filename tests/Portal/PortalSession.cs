@@ -17,8 +17,8 @@ namespace time.track.tests
     {
         private readonly CookieContainer _cookies = new CookieContainer();
 
-        /// <summary>The page last read and its address.</summary>
-        public string Page { get; private set; } = string.Empty;
+        /// <summary>The page last read (or one read before, set back as a browser's other tab) and its address.</summary>
+        public string Page { get; set; } = string.Empty;
         public Uri Address { get; private set; }
 
         public PortalSession LogIn(string user = "admin", string password = "admin")
