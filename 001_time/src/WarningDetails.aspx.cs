@@ -19,16 +19,16 @@ public partial class WarningDetails : BasePageExtended
     public List<WarningDocumentDto> WarningDocumentDtoList
     {
         // These lists and the file name are kept in session so staged edits survive postbacks and
-        // callbacks until Save. The keys are fixed, so every instance of this page in one session
-        // shares them.
-        get { return GetSessionValue<List<WarningDocumentDto>>("WarningDocumentDtoList"); }
-        set { SetSessionValue("WarningDocumentDtoList", value); }
+        // callbacks until Save. The lists are kept per warning, so two warnings open in one
+        // session don't mix; the file name is shared.
+        get { return GetSessionValue<List<WarningDocumentDto>>("WarningDocumentDtoList" + Request.QueryString["idWarning"]); }
+        set { SetSessionValue("WarningDocumentDtoList" + Request.QueryString["idWarning"], value); }
     }
 
     public List<EmployeeWarningDto> EmployeeWarningDtoList
     {
-        get { return GetSessionValue<List<EmployeeWarningDto>>("EmployeeWarningDtoList"); }
-        set { SetSessionValue("EmployeeWarningDtoList", value); }
+        get { return GetSessionValue<List<EmployeeWarningDto>>("EmployeeWarningDtoList" + Request.QueryString["idWarning"]); }
+        set { SetSessionValue("EmployeeWarningDtoList" + Request.QueryString["idWarning"], value); }
     }
 
     public string WarningDocumentFileName
@@ -266,11 +266,12 @@ public partial class WarningDetails : BasePageExtended
     }
     private void SaveFiles(List<Guid> employeesSelected, Guid idWarnings)
     {
-        // Each document takes one branch, tested in the order IsNew, IsDeleted, IsEdited.
-        // Unchanged documents fall through all three and are not written.
+        // Each document takes one branch, tested in the order IsNew, IsDeleted, IsEdited. A new
+        // document removed before the save is not stored. Unchanged documents fall through all
+        // three and are not written.
         foreach (var file in WarningDocumentDtoList)
         {
-            if (file.IsNew)
+            if (file.IsNew && !file.IsDeleted)
             {
                 file.IdWarnings = idWarnings;
                 Database.AddWarningDocumentDto(file);

@@ -111,6 +111,9 @@ namespace time.track.tests
             // A document chosen in the Documents upload is listed, and saved with the notice.
             byte[] agenda = System.Text.Encoding.UTF8.GetBytes("1. Budget");
             Assert.Contains("agenda-" + _tag + ".txt", session.PostFile(new Dictionary<string, string>(), Main + "UploadControl", "agenda-" + _tag + ".txt", agenda));
+            // A document uploaded and removed again before the save is not stored.
+            string draft = session.PostFile(new Dictionary<string, string>(), Main + "UploadControl", "draft-" + _tag + ".txt", agenda);
+            Assert.DoesNotContain("draft-" + _tag, session.PostBack(Main + "ASPxGridView1", "delete|" + RowIndex(draft, "draft-" + _tag, "delete")));
             string page = session.Post(new Dictionary<string, string>
             {
                 [Tree] = employee.IdEmployees.ToString(),
@@ -127,7 +130,18 @@ namespace time.track.tests
             Assert.Equal(employee.IdEmployees, recipient.IdEmployees);
             Assert.Equal(agenda, Assert.Single(_portal.Database.GetWarningDocumentListDtoByWarning(stored.IdWarnings)).DocumentBytes);
             // Opened again, the notice shows its recipient ticked in the tree.
-            Assert.Matches("value=\"" + employee.IdEmployees + "\" checked", session.Get("Warnings/WarningDetails.aspx?idWarning=" + stored.IdWarnings));
+            string edit = session.Get("Warnings/WarningDetails.aspx?idWarning=" + stored.IdWarnings);
+            Assert.Matches("value=\"" + employee.IdEmployees + "\" checked", edit);
+
+            // Another notice opened in a second tab keeps its recipient when this one is saved.
+            var other = new WarningDto { Title = "Drill " + _tag, Description = "Fire drill", PublishDate = new DateTime(2025, 7, 2) };
+            _portal.Database.AddWarningDto(other);
+            _portal.Database.AddEmployeeWarningDto(new EmployeeWarningDto { IdWarnings = other.IdWarnings, IdEmployees = Oids.idEmployee });
+            session.Get("Warnings/WarningDetails.aspx?idWarning=" + other.IdWarnings);
+            session.Page = edit;
+            session.Post(new Dictionary<string, string> { [Main + "ButtonSave"] = "Save" });
+            Assert.Equal(Oids.idEmployee, Assert.Single(_portal.Database.GetEmployeeWarningListDtoByWarning(other.IdWarnings)).IdEmployees);
+            Assert.Equal(recipient.IdEmployeeWarnings, Assert.Single(_portal.Database.GetEmployeeWarningListDtoByWarning(stored.IdWarnings)).IdEmployeeWarnings);
         }
 
         [Fact]
