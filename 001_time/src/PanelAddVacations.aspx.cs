@@ -756,10 +756,10 @@ public partial class PanelAddVacations : BasePageExtended
     /// <param name="endDate"></param>
     private bool alreadyExistsAbsences(string idEmployee, DateTime startDate, DateTime endDate)
     {
-        // A day is queried for each day up to, but not including, endDate. For a half-day range on
-        // one date this is a single query over the narrowed hours. When start is not before end,
-        // nothing is queried and the result is false.
-        for (DateTime day = startDate; day < endDate; day = day.AddDays(1))
+        // A day is queried for each day up to and including endDate. For a half-day range on one
+        // date this is a single query over the narrowed hours, and a one-day range is a single
+        // query over that day.
+        for (DateTime day = startDate; day <= endDate; day = day.AddDays(1))
         {
             DataTable dtAbsences = TimeTrackLogic.Logic.DbMethods.GetEmployeeAbsencesFromDate(idEmployee, day, endDate, day, false, false, true);
             if (dtAbsences != null && dtAbsences.Rows.Count > 0)
@@ -775,7 +775,7 @@ public partial class PanelAddVacations : BasePageExtended
         try
         {
             // atenção ferias sem dias associados
-            for (; startDate < endDate; startDate = startDate.AddDays(1))
+            for (; startDate <= endDate; startDate = startDate.AddDays(1))
             {
                 DataTable dtVac = TimeTrackLogic.Logic.DbMethods.getEmployeeVacationsByPeriod(idEmp, startDate, endDate);
                 if (dtVac != null)

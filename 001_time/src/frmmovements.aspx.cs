@@ -137,7 +137,8 @@ public partial class AccessMovements : BasePageExtended
             ShowAlertBox(Resx.TheStartDateMayNotExceedTheEndDate, "Error", "");
             return;
         }
-        var EmployesList = SelectionTree.GetSelectedEmployees();
+        // A data-only role has no tree and gets its own employee.
+        var EmployesList = SelectionTree.GetSelectedEmployeesByRole();
         // An empty selection stops here, before any database call.
         if (EmployesList.Count == 0)
         {

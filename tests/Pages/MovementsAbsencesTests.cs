@@ -61,6 +61,17 @@ namespace time.track.tests
             Assert.Contains(employee.Name, row);
             Assert.Contains(">Entry work<", row);
             Assert.DoesNotContain(desk.Justification, page);
+
+            // A user whose role sees only their own data has no tree, and lists their own movements.
+            var role = new RoleDto { Name = "Own " + Unique(), OnlyIsData = 1 };
+            Db.AddRoleDto(role);
+            var user = new UserDto { Name = employee.Name, Username = "mia" + Unique(), Password = SharedUtils.GetMd5Hash("Own#2024"), IdEmployees = employee.IdEmployees, Active = true };
+            Db.AddUserDto(user);
+            Db.AddUserRoleDto(new UserRoleDto { IdUsers = user.IdUsers, IdRoles = role.IdRoles });
+            var own = new PortalSession().LogIn(user.Username, "Own#2024");
+            own.Get("Attendance/frmmovements.aspx");
+            page = own.Post(new Dictionary<string, string> { [Main + "ASPxDateEditStartDate"] = "2024-03-01", [Main + "ASPxDateEditEndDate"] = "2024-03-31", [Main + "ASPxButtonConsult"] = "Consult" });
+            Assert.Contains(employee.Name, GridRow(page, door.Justification));
         }
 
         [Fact]
@@ -407,6 +418,12 @@ namespace time.track.tests
             });
 
             Assert.Contains(Resx.ThereAreAlreadyHolidaysInThisTimePeriodForTheEmployeeNumber + " " + employee.Number + "!", page);
+
+            // The booked day alone is refused too, and no second booking is stored.
+            session.Get("Schedules/PanelAddVacations.aspx");
+            page = session.Post(new Dictionary<string, string> { [TreeSelection] = employee.IdEmployees.ToString(), [Main + "ASPxDateEdit1"] = "2024-03-12", [Main + "ASPxDateEdit2"] = "2024-03-12", [Main + "ButtonSave"] = "Save" });
+            Assert.Contains(Resx.ThereAreAlreadyHolidaysInThisTimePeriodForTheEmployeeNumber + " " + employee.Number + "!", page);
+            Assert.Single(Db.GetVacationListDto(new List<Guid> { employee.IdEmployees }, booked, booked.AddDays(1).AddSeconds(-1), true));
         }
 
         [Fact]
