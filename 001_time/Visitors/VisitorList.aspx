@@ -10,10 +10,10 @@
         OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
             <dx:GridViewCommandColumn>
-                <%-- The "Enable" button shows on active rows and the "Disable" one on inactive rows (CustomButtonInitialize); either one switches the row's state. --%>
+                <%-- The "Enable" button shows on inactive rows and the "Disable" one on active rows (CustomButtonInitialize); either one switches the row's state. --%>
                 <CustomButtons>
-                    <dx:GridViewCommandColumnCustomButton ID="processOnServerCustomButtonEnable" Text="Deactivate" />
-                    <dx:GridViewCommandColumnCustomButton ID="processOnServerCustomButtonDisable" Text="Activate" />
+                    <dx:GridViewCommandColumnCustomButton ID="processOnServerCustomButtonEnable" Text="Activate" />
+                    <dx:GridViewCommandColumnCustomButton ID="processOnServerCustomButtonDisable" Text="Deactivate" />
                 </CustomButtons>
             </dx:GridViewCommandColumn>
             <dx:GridViewDataTextColumn FieldName="IdVisitors" Caption=" " ReadOnly="true">

@@ -26,12 +26,12 @@ public partial class EmployeesDeviceComms : BasePageExtended
         {
             AddViewPageAudit("Comms");
 
-            loadInitialData();
-
-            // Both dates default to today. Because of the end-of-day widening in the query, this
-            // covers the whole current day.
+            // Both dates default to today before the first query. Because of the end-of-day
+            // widening in the query, this covers the whole current day.
             ASPxDateEdit1.Date = DateTime.Now;
             ASPxDateEdit2.Date = DateTime.Now;
+
+            loadInitialData();
         }
         // movs is bound again on every request whenever it is set. KeyFieldName has to be
         // idCommandsDevices so that GetSelectedFieldValues in the delete handler can read that

@@ -180,11 +180,11 @@ public partial class VisitorList : BasePageExtended
 
             if (e.ButtonID == "processOnServerCustomButtonEnable")
             {
-                e.Visible = showInactive ? DevExpress.Utils.DefaultBoolean.False : DevExpress.Utils.DefaultBoolean.True;
+                e.Visible = showInactive ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             }
             else if (e.ButtonID == "processOnServerCustomButtonDisable")
             {
-                e.Visible = showInactive ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+                e.Visible = showInactive ? DevExpress.Utils.DefaultBoolean.False : DevExpress.Utils.DefaultBoolean.True;
             }
         }
         catch (Exception ex)
