@@ -42,6 +42,11 @@ namespace time.track.tests
             EmployeeDto employee = AddEmployee("Vera");
             _portal.Database.AddVacationResumeDto(new VacationResumeDto { IdEmployee = employee.IdEmployees, Year = _year, Total = 22, Older = 3 });
             AddVacation(employee, new DateTime(_year, 2, 3), 3, approved: true);
+            // One absence of a reason taken from next year's vacations.
+            var reason = new ReasonDto { Name = "Leave " + _tag, Code = "L" + _tag, DiscountFromVacationsNextYear = 1 };
+            _portal.Database.AddReasonDto(reason);
+            DateTime absent = new DateTime(_year, 3, 4, 9, 0, 0);
+            _portal.Database.AddAbsenceDto(new AbsenceDto { IdEmployees = employee.IdEmployees, Reason = reason.IdReasons, DateOfProccess = absent.Date, StartDate = absent, EndDate = absent.AddHours(8), Hours = 8 });
 
             var session = new PortalSession().LogIn();
             session.Get("Reports/ReportVacacions.aspx");
@@ -52,6 +57,8 @@ namespace time.track.tests
             Assert.Contains("3, 4, 5", report);
             Assert.Contains("25.0", report);
             Assert.Contains("22.0", report);
+            // The absence counts once against next year, in the last column.
+            Assert.Matches(">1\\.0</td></tr>", report);
         }
 
         [Fact]

@@ -537,7 +537,8 @@ namespace time.track.logic.Reporting
                             absenceStartDate = absenceStartDate.AddDays(1);
                         }
                     }
-                    foreach (var absence in employeeAbsences.Where(a => a.Reason.DiscountFromVacationsNextYear > 0).ToList())
+                    // Each absence counts once, in the month it starts.
+                    foreach (var absence in employeeAbsences.Where(a => a.Reason.DiscountFromVacationsNextYear > 0 && a.Absence.StartDate.Month == month).ToList())
                     {
                         TimeSpan absenceDurationTimespan = new TimeSpan(absence.Absence.Hours, absence.Absence.Minutes, 0);
                         double absenceDaysValue = (absenceDurationTimespan.TotalMinutes > 300) ? 1 : 0.5;
