@@ -163,10 +163,10 @@ public partial class ExportMovementsCsv : BasePageExtended
 
                 foreach (DataRow row in _finalresult22.Rows)
                 {
-                                        // For number 17 this writes "17,""<yyyy-MM-dd
-                                        // HH:mm:ss.fff>""". The whole line is one quoted field,
-                                        // with the date's quotes doubled inside it.
-                                        l += $"\n\"{row["number"]},\"\"{row["date"]:yyyy-MM-dd HH:mm:ss.fff}\"\"\"";
+                                        // For number 17 this writes "17","<yyyy-MM-dd
+                                        // HH:mm:ss.fff>": one quoted field for each column of
+                                        // the header.
+                                        l += $"\n\"{row["number"]}\",\"{row["date"]:yyyy-MM-dd HH:mm:ss.fff}\"";
                                     }
 
                 // The last row ends with a newline. Rows are separated by \n only.

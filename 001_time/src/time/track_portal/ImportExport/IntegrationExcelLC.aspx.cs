@@ -439,7 +439,7 @@ namespace time.track_portal.ImportExport
                                         {
                                             if (ASPxCheckBoxUpdateEmployees.Checked)
                                             {
-                                                if (Convert.ToBoolean(dtEmployeeNumber.Rows[0]["enable"]) || status)
+                                                if (Convert.ToBoolean(dtEmployeeNumber.Rows[0]["enable"]))
                                                 {
                                                     string idEmployee = dtEmployeeNumber.Rows[0]["idEmployees"].ToString();
                                                     Log.Debug("Number exists, Update employee");

@@ -381,7 +381,7 @@ namespace time.track_portal.ImportExport
                                     if (dScheduleDays.ContainsKey(startDate.Date) && dScheduleDays[startDate.Date].EmployeeHasSchedule)
                                     {
                                         var schedule = dScheduleDays[startDate.Date];
-                                        DateTime minWorkHours = Convert.ToDateTime(dtSchedule.Rows[0]["minWorkHours"]);
+                                        DateTime minWorkHours = schedule.MinWorkHours;
 
                                         // An absence equal to the minimum work hours counts as one
                                         // whole day. Otherwise the ratio is used; for example, 4 h

@@ -102,9 +102,10 @@ namespace time.track_portal.ImportExport
             TalentiaApi.Root data = JsonConvert.DeserializeObject<TalentiaApi.Root>(await talentiaApi.GetEmployees());
             foreach (var emp in data.data.PERSON)
             {
-                // Both dates start at 2000-01-01, so a null or earlier relationship date never
-                // replaces the running maximum. For example, admissions of 2015-03-01 and
-                // 2019-06-10 give 2019-06-10, and all-null dates leave 2000-01-01.
+                // Both dates start at 2000-01-01, so an earlier relationship date never replaces
+                // the running maximum. For example, admissions of 2015-03-01 and 2019-06-10 give
+                // 2019-06-10. A relationship with no inactivation date is still running, so the
+                // person's last date stays empty.
                 DateTime? dateLastDate = new DateTime(2000, 01, 01);
                 DateTime? dateAdminDate = new DateTime(2000, 01, 01);
                 // Persons with no company relationships are not listed at all.
@@ -112,7 +113,7 @@ namespace time.track_portal.ImportExport
                 {
                     foreach (var rel in emp._COMPANYRELATIONSHIP)
                     {
-                        if (rel.DataDeInativacao > dateLastDate)
+                        if (rel.DataDeInativacao == null || rel.DataDeInativacao > dateLastDate)
                             dateLastDate = rel.DataDeInativacao;
                         if (rel.DataDeAdimissao > dateAdminDate)
                             dateAdminDate = rel.DataDeAdimissao;
@@ -178,10 +179,9 @@ namespace time.track_portal.ImportExport
                     }
                     catch (Exception) { }
 
-                    // The employee is active only while the latest inactivation date is still in
-                    // the future. A lastDate of 2000-01-01 or an unparsed 0001-01-01 makes the
-                    // employee inactive.
-                    bool bActive = lastDate > DateTime.Now;
+                    // The employee is active while no inactivation date is set or the latest one
+                    // is still in the future.
+                    bool bActive = talentiaEmployee.IsNull("lastDate") || lastDate > DateTime.Now;
 
                     //Criar colaborador ou atualizar se já existir
                     // Procurar o idEmployee
