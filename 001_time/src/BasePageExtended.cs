@@ -2368,6 +2368,11 @@ public partial class BasePageExtended : BasePage
     /// </summary>
     public void RefreshCostCenterTasksData(bool loadTasks, bool loadCostCenters)
     {
+        if (loadTasks)
+        {
+            TimeTrackLogic.Logic.AuxiliarTables.TaskManagements = TimeTrackLogic.Logic.Database.GetAllTaskManagementDto();
+        }
+
         if (loadCostCenters)
         {
             TimeTrackLogic.Logic.EmployeeDetails.CostCenterList = TimeTrackLogic.Logic.Database.GetCostCenterListDtoByUser(TimeTrackLogic.Logic.EmployeeDetails.User.IdUsers, TimeTrackLogic.Logic.EmployeeDetails.Role.IsAdmin);

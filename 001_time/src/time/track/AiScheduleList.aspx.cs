@@ -98,7 +98,8 @@ namespace time.track
 
         protected void ASPxGridView1_RowInserting(object sender, DevExpress.Web.Data.ASPxDataInsertingEventArgs e)
         {
-            var n = new AiScheduleDto();
+            // The entered schedule is kept, and a row entered by the user is manual.
+            var n = new AiScheduleDto { IdSchedule = SharedUtils.GetGuid(e.NewValues["IdSchedule"], null), IsManual = true };
             TimeTrackLogic.Logic.Database.AddAiScheduleDto(n);
 
             // Cancel stops the grid's own insert; the database call above does the saving.
