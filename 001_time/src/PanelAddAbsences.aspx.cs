@@ -299,6 +299,7 @@ public partial class PanelAddAbsences : BasePageExtended
                         }
 
                         bool isAbsenceEditable = false;
+                        DataTable contingentValuesBefore = null;
                         try
                         {
                             if (!returnLowAndEmptyDays2)
@@ -307,6 +308,7 @@ public partial class PanelAddAbsences : BasePageExtended
                                 if (getAbsence.Rows[0]["reason"].ToString() != reason)
                                 {
                                     isAbsenceEditable = true;
+                                    contingentValuesBefore = Logic.DbMethods.getEmployeeContingentValuesByDate(idEmpX, dateIn);
                                     Logic.Core.DeleteEmployeeContingent(getAbsence.Rows[0]["reason"].ToString(), idEmpX, dateIn, dateEnd, returnLowAndEmptyDays2);
                                 }
                             }
@@ -320,6 +322,10 @@ public partial class PanelAddAbsences : BasePageExtended
                         string checkReasonsContingent = Logic.Core.CheckReasonsContingent(idEmpX, numberEmp, reason, dateIn, dateEnd, returnLowAndEmptyDays2, isApproved, isAbsenceEditable, idAbsencesTreatment);
                         if (checkReasonsContingent != "")
                         {
+                            // The absence keeps its old reason, so the quota given back above is used again.
+                            if (contingentValuesBefore != null)
+                                foreach (DataRow row in contingentValuesBefore.Rows)
+                                    Logic.DbMethods.updateEmployeeContingentValues(row["idEmployeesContingentValues"].ToString(), Convert.ToDouble(row[row["daysOrHours"].ToString() == "1" ? "usedDays" : "usedHours"]));
                             ShowAlertBox(checkReasonsContingent, "Info", "");
                             return;
                         }

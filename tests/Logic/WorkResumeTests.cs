@@ -86,5 +86,25 @@ namespace time.track.tests
                 Assert.Equal(TimeSpan.FromHours(5), Stored(rui).EfectiveWorkHoursTimeSpan);
             }
         }
+
+        [Fact]
+        public void AnExitKeyedInTheExitWindowAfterEarlierExtraHoursKeepsItsPunchTime()
+        {
+            using (var db = new LogicDatabase())
+            {
+                ScheduleDto schedule = db.AddSchedule(entry: 9, exit: 18, expectedHours: 8, breakStart: 13, breakHours: 1);
+                EmployeeDto employee = db.AddEmployee(10, "Ana");
+                db.AssignSchedule(employee, schedule, Day);
+                db.Load();
+                Assert.True(db.Logic.Core.AddMovementDto(Day.AddHours(12), employee.IdEmployees, MovementSource.Manually, Oids.idMovimentsTypeExitExtraHours,
+                    null, "", false, false, "", Oids.idUsers, "0", 1, null, "", 0, 0.00, 0.00, 0, true).Success);
+
+                // The exit key (attState 1) at 18:20, inside the 18:00-18:30 exit window, with fixed entry and exit hours off.
+                Assert.True(db.Logic.Core.NewMoviment(Guid.NewGuid().ToString(), 1, Day.AddHours(18).AddMinutes(20), 10, 0, true, "0", false, -1, employee.IdEmployees.ToString(), "Ana"));
+
+                var last = db.Logic.DbMethods.GetLastMovimentFromDateTime(1, employee.IdEmployees.ToString(), Day.AddDays(1)).Rows[0];
+                Assert.Equal((Day.AddHours(18).AddMinutes(20), Oids.idMovimentsTypeExitWork.ToString()), (Convert.ToDateTime(last["date"]), last["movimentType"].ToString()));
+            }
+        }
     }
 }

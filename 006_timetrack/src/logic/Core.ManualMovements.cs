@@ -3967,19 +3967,19 @@ namespace time.track.logic
                                     {
                                         Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "scheduleOUT");
                                         AddMovement(
-                                            schedule.ExitHourDate,
+                                            movementDate,
                                             idEmployees,
                                             nameEmployee,
                                             schedule.IdSchedules.ToString(),
                                             "15fdeb65-f005-4af2-bce3-b65007b2044a",
                                             idDevice,
                                             string.Empty,
-                                            "Employee -" + nameEmployee + " schedule OUT on date: " + schedule.ExitHourDate.ToString(),
+                                            "Employee -" + nameEmployee + " schedule OUT on date: " + movementDate.ToString(),
                                             workCode,
                                             tnaEvent,
                                             reasonDto,
                                             ""
-                                        ); // usa sched.ExitHour
+                                        );
                                     }
                                 }
                                 return true;
